@@ -1,0 +1,451 @@
+namespace Plugin.Bluetooth
+{
+    using Android.Bluetooth;
+    using Android.Content;
+    using global::Bluetooth.Plugin.Android;
+    using Plugin.Bluetooth.Abstractions;
+    using Plugin.Bluetooth.Abstractions.Args;
+    using System;
+    using System.Linq;
+    using System.Threading.Tasks;
+    using System.Timers;
+
+    /// <summary>
+    /// Implementation for Bluetooth
+    /// </summary>
+    public class BluetoothImplementation : BaseBluetooth
+    {
+
+        #region Properties
+
+        internal BluetoothAdapter btAdapter;
+
+        //UUDI for UART communication over GATT, it's a 128 bits standard Service 
+        //ref : https://docs.nordicsemi.com/bundle/sdk_s132_4.0.0/page/ble_sdk_app_nus_eval.html?cp=5_3_3_4_2_28_8
+        internal BluetoothGattCharacteristic _rXCharacteristic;
+        internal BluetoothGattCharacteristic _tXCharacteristic;
+        internal BluetoothGatt _gatt;
+        internal CustomBluetoothGattCallback _bluetoothGattCallback = new CustomBluetoothGattCallback();
+        internal static Java.Util.UUID _serviceUUID;
+        internal static Java.Util.UUID _rxCharasteristicUUID;
+
+        internal static Java.Util.UUID _txCharasteristicUUID;
+
+        // Client Characteristics Configuration is a standardized Descriptor : https://developer.bluetooth.org/gatt/descriptors/Pages/DescriptorViewer.aspx?u=org.bluetooth.descriptor.gatt.client_characteristic_configuration.xml
+        internal static Java.Util.UUID _clientCharacteristicConfigDescriptorUUID;
+        private BluetoothStatus _status = BluetoothStatus.UNKNOW;
+
+
+        private bool _isReceiverBluetoothEventSubscribed = false;
+
+        private bool _isGattCallBackBluetoothEventTriggeredSubscribed = false;
+
+        private static int MAX_GATT_PACKET_SIZE = 20;
+
+        #endregion
+
+
+
+        #region Constructors
+        /// <summary>
+        /// DefaultAdapter is null on hardware without Bluetooth; IsTurnedOn checks for that, but
+        /// the scan and connect methods use btAdapter directly.
+        /// </summary>
+        public BluetoothImplementation()
+        {
+            btAdapter = BluetoothAdapter.DefaultAdapter;
+        }
+        #endregion
+
+        #region Implementation of IBluetooth
+
+        public override Boolean IsSupportedByDevice
+        {
+            get
+            {
+                // Asks the package manager rather than the adapter, so this works even when
+                // btAdapter is null.
+                Boolean isSupportedByDevice = Android.App.Application.Context.PackageManager.HasSystemFeature(Android.Content.PM.PackageManager.FeatureBluetooth);
+                return isSupportedByDevice;
+            }
+        }
+
+        public override Boolean IsTurnedOn
+        {
+            get
+            {
+                if (btAdapter == null)
+                {
+                    throw new Exception("Device does not support Bluetooth");
+                }
+                try
+                {
+
+                    return btAdapter.IsEnabled;
+                }
+                catch (Exception ex)
+                {
+                    // Wraps any failure reading IsEnabled, most often a missing Bluetooth
+                    // permission in the manifest.
+                    throw new Exception("Error, are you missing permission for bluetooth in manifest ?", ex);
+                }
+
+            }
+
+        }
+
+        public override BluetoothStatus Status
+        {
+            get { return _status; }
+        }
+
+        #endregion
+
+        #region Events
+        public override event EventHandler<BluetoothEventArgs> BluetoothEventTriggered;
+        #endregion
+
+        #region Custom event overrides
+
+        //manage Bluetooth device event triggered from CrossBluetooth.android
+        public override void DoOnBluetoothEventTriggered(BluetoothEvent btevent, IBluetoothDevice device,string message)
+        {
+            // Central state machine: every event from the receiver and the GATT callback passes
+            // through here, updates _status, drives the next connection step, and is then
+            // re-raised to subscribers.
+            switch (btevent)
+            {
+                case BluetoothEvent.Stop:
+                    _status = BluetoothStatus.UNKNOW;
+                    break;
+                case BluetoothEvent.DeviceFound:
+                    break;
+                case BluetoothEvent.DeviceScanEnded:
+                    _status = BluetoothStatus.DEVICE_SCAN_ENDED;
+                    break;
+                case BluetoothEvent.DataReceivedEvent:
+                    break;
+                // Connection leads to service discovery, then the notification subscription, then
+                // a characteristic read; each step is started by the event of the previous one.
+                case BluetoothEvent.GattConnected:
+                    DoOnDeviceGattConnected();
+                    break;
+                case BluetoothEvent.ConnectServiceFound:
+                    _status = BluetoothStatus.DEVICE_SCAN_ENDED;
+                    DoOnServicesDiscoverEnded();
+                    break;
+                case BluetoothEvent.DescriptorWriteSuccess:
+                    //started
+                    _status = BluetoothStatus.LISTENING_GATT_ONPROGRESS;
+                    DoOnDescriptorWriteSuccess();
+                    break;
+                case BluetoothEvent.Disconnected:
+                    _status = BluetoothStatus.DISCONNECTED;
+                    break;
+                default:
+                    break;
+            }
+            // Raised after the status update and follow-up step, so subscribers see the new
+            // Status.
+            BluetoothEventTriggered?.Invoke(this, new BluetoothEventArgs() { BTEvent = btevent, Device = device, Message = message });
+        }
+
+        public override void FindDevices(int scanDuration)
+        {
+            // A new receiver is registered on every call; it is unregistered only when its own
+            // timer fires.
+            _status = BluetoothStatus.DEVICE_SCAN_ONPROGRESS;
+
+            BluetoothBroadcastReceiver receiver = new BluetoothBroadcastReceiver();
+            IntentFilter filter = new IntentFilter();
+
+            filter.AddAction(BluetoothDevice.ActionFound);
+            filter.AddAction(BluetoothAdapter.ActionDiscoveryStarted);
+            filter.AddAction(BluetoothAdapter.ActionDiscoveryFinished);
+
+            filter.AddAction(BluetoothDevice.ActionBondStateChanged);
+
+
+            Android.App.Application.Context.RegisterReceiver(receiver, filter);
+
+            // The flag stops a second handler on later scans, but each call builds a new receiver,
+            // so while the flag is set a new receiver gets no handler.
+            if (!_isReceiverBluetoothEventSubscribed)
+            {
+                receiver.BluetoothEventTriggered += (o, t) => this.DoOnBluetoothEventTriggered(t.BTEvent, t.Device, t.Message);
+                _isReceiverBluetoothEventSubscribed = true;
+            }
+
+            // scanDuration is in milliseconds; for example 10000 stops the scan after ten seconds.
+            // The timer fires on a thread-pool thread.
+            Timer aTimer = new Timer();
+            aTimer.Elapsed += (source, e) => this.UnregisterCustomBroadcastReceiver(source, e, receiver);
+            // Set the Interval to "scanDuration" milliseconds.
+            aTimer.Interval = scanDuration;
+            aTimer.Enabled = true;
+
+            // Start the scan for devices
+            btAdapter.StartDiscovery();
+        }
+
+        /// <summary>
+        /// Invoked when the timer ellapsed (after scanDuration ms).
+        /// </summary>
+        /// <param name="source"></param>
+        /// <param name="e"></param>
+        private void UnregisterCustomBroadcastReceiver(Object source, ElapsedEventArgs e, BluetoothBroadcastReceiver receiver)
+        {
+            ((Timer)source).Stop();
+
+            // Cancel the scan for devices if the BTAdapter is still looking for devices
+            if (btAdapter.IsDiscovering)
+            {
+                btAdapter.CancelDiscovery();
+                // Raised directly, not through DoOnBluetoothEventTriggered, so _status is not set
+                // to DEVICE_SCAN_ENDED on this path.
+                BluetoothEventTriggered?.Invoke(this, new BluetoothEventArgs() { BTEvent = BluetoothEvent.DeviceScanEnded });
+            }
+
+
+
+            // This removes a new lambda instance, not the one added in FindDevices, so the handler
+            // stays attached to the receiver.
+            receiver.BluetoothEventTriggered -= (o, t) => this.DoOnBluetoothEventTriggered(t.BTEvent, t.Device, t.Message);
+
+            Android.App.Application.Context.UnregisterReceiver(receiver);
+            // Reset so the next FindDevices attaches its handler to its new receiver.
+            _isReceiverBluetoothEventSubscribed = false;
+        }
+
+        public async override Task ConnectByGattAsync(IBluetoothDevice device, string serviceUUID, string rxCharasteristicUUID, string txCharasteristicUUID, string clientCharacteristicConfigDescriptorUUID)
+        {
+            // Set before validation, so a rejected device or a null BluetoothDevice still leaves
+            // the status at CONNECTION_GATT_ONPROGRESS.
+            _status = BluetoothStatus.CONNECTION_GATT_ONPROGRESS;
+
+            //try to cancel device search, just to be safe.
+            if (btAdapter.IsDiscovering)
+            {
+                // Discovery is cancelled before connecting; a running scan can hinder connection
+                // setup.
+                btAdapter.CancelDiscovery();
+            }
+
+            //check to the the connectionGatt is asked on the good device type and continue.
+            if (!(device is AndroidBluetoothDevice))
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Device must be of type AndroidBluetoothDevice");
+                return;
+            }
+
+            AndroidBluetoothDevice androidDevice = (AndroidBluetoothDevice)device;
+
+            // A null BluetoothDevice returns silently without any error event.
+            if (androidDevice?.BluetoothDevice != null)
+            {
+                try
+                {
+                    //subscribe to gatt callback
+                    if (!_isGattCallBackBluetoothEventTriggeredSubscribed)
+                    {
+                        _bluetoothGattCallback.BluetoothEventTriggered += (o, t) => this.DoOnBluetoothEventTriggered(t.BTEvent, t.Device, t.Message);
+                        _isGattCallBackBluetoothEventTriggeredSubscribed = true;
+                    }
+
+                    try
+                    {
+                        //setup UUID objects for Gatt connection
+                        _serviceUUID = Java.Util.UUID.FromString(serviceUUID);
+                        // The UUIDs are static, so they are shared by all instances and the last
+                        // connect call wins.
+                        _rxCharasteristicUUID = Java.Util.UUID.FromString(rxCharasteristicUUID);
+                        _txCharasteristicUUID = Java.Util.UUID.FromString(txCharasteristicUUID);
+                        _clientCharacteristicConfigDescriptorUUID = Java.Util.UUID.FromString(clientCharacteristicConfigDescriptorUUID);
+                    }
+                    catch (Exception e)
+                    {
+                        // A bad UUID string is reported, but the connection attempt still goes
+                        // ahead with the earlier UUID values.
+                        this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, $"Error creating UUID Object : {e}");
+                    }
+
+                    //ask for the Gatt
+                    await Task.Run(() => _gatt = androidDevice.BluetoothDevice.ConnectGatt(Android.App.Application.Context, false, _bluetoothGattCallback));
+
+                }
+                catch (Exception e)
+                {
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, $"Error during ConnectGatt: {e}");
+                }
+
+            }
+        }
+
+        public void DoOnDeviceGattConnected()
+        {
+            // _gatt is assigned only after ConnectGatt returns, so a fast callback can arrive
+            // while it is still null.
+            if (_gatt == null)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "gatt is null, error during ConnectGatt");
+                return;
+            }
+            _status = BluetoothStatus.CONNECTED;
+            _gatt.DiscoverServices();
+        }
+
+        public void DoOnServicesDiscoverEnded()
+        {
+            if (_gatt == null)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnServicesDiscoverEnded : gatt is null");
+                return;
+            }
+            // Runs for every services-discovered callback regardless of its status; a missing
+            // service is reported as an error.
+            BluetoothGattService btservice = _gatt.GetService(_serviceUUID);
+            if (btservice != null)
+            {
+                _rXCharacteristic = btservice.GetCharacteristic(_rxCharasteristicUUID);
+                _tXCharacteristic = btservice.GetCharacteristic(_txCharasteristicUUID);
+                SubscribeNotificationService();
+            }
+            else
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnServicesDiscoverEnded : service is null");
+            }
+        }
+
+        private void SubscribeNotificationService()
+        {
+            // The TX characteristic must support Notify; if the service lacks it,
+            // GetCharacteristic returns null and this line throws.
+            if (((int)_tXCharacteristic.Properties & (int)GattProperty.Notify) == 0)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic does not accept NOTIFY");
+                return;
+            }
+            _gatt.SetCharacteristicNotification(_tXCharacteristic, true);
+            // Write to the CCCD - without this step the `OnCharacteristicChanged` callback will not work
+            var descriptor = _tXCharacteristic.GetDescriptor(_clientCharacteristicConfigDescriptorUUID);
+            if (descriptor != null)
+            {
+                descriptor.SetValue(BluetoothGattDescriptor.EnableNotificationValue.ToArray());
+                // Success here only means the write was queued; the result arrives through
+                // OnDescriptorWrite.
+                if (!this.internalWriteDescriptorWorkaround(descriptor))
+                {
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Error occurend during WriteDescriptor");
+                }
+            }
+            else
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Descriptor not found");
+            }
+        }
+
+        //Writes the descriptor with the default write type, then restores the previous write type.
+        private bool internalWriteDescriptorWorkaround(BluetoothGattDescriptor descriptor)
+        {
+            if (_gatt == null || descriptor == null)
+                return false;
+
+            // Writes the descriptor with the default write type, then restores the previous type
+            // even when the write fails.
+            var characteristic = descriptor.Characteristic;
+            var writeType = characteristic.WriteType;
+            characteristic.WriteType = GattWriteType.Default;
+            var success = _gatt.WriteDescriptor(descriptor);
+            characteristic.WriteType = writeType;
+
+            return success;
+        }
+
+        public void DoOnDescriptorWriteSuccess()
+        {
+            if (_gatt == null || _tXCharacteristic == null)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnDescriptorWriteSuccess gatt ou TXCharacteristic are null");
+                return;
+            }
+            // Reads the TX value once after notifications are enabled; later data arrives through
+            // OnCharacteristicChanged.
+            _gatt.ReadCharacteristic(_tXCharacteristic);
+
+        }
+
+        public override void SendCommandByGatt(string command)
+        {
+            // NoResponse is chosen only when the RX characteristic advertises Write; otherwise its
+            // current write type is kept.
+            if (_rXCharacteristic != null && ((int)_rXCharacteristic.Properties & (int)GattProperty.Write) > 0)
+            {
+                _rXCharacteristic.WriteType = GattWriteType.NoResponse;
+            }
+
+            if (_rXCharacteristic != null)
+            {
+                // The string is sent whole; MAX_GATT_PACKET_SIZE (20) is never applied, so longer
+                // commands are not split.
+                if (_rXCharacteristic.SetValue(command))
+                {
+                    // _gatt is not null-checked; it is set whenever the RX characteristic is.
+                    if (!_gatt.WriteCharacteristic(_rXCharacteristic))
+                    {
+                        this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : Error during WriteCharacteristic");
+                    }
+                }
+                else
+                {
+
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : Error setting value in RXCharacteristic");
+                }
+            }
+            else
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : RXCharacteristic is null, can't send command");
+            }
+        }
+
+
+        //new code for GATT
+        public override void DisconnectionGatt()
+        {
+            try
+            {
+                // Only the GATT states call Disconnect; the resulting Disconnected callback sets
+                // the status to DISCONNECTED.
+                switch (_status)
+                {
+                    case BluetoothStatus.UNKNOW:
+                        break;
+                    case BluetoothStatus.DEVICE_SCAN_ONPROGRESS:
+                        if (btAdapter.IsDiscovering)
+                        {
+                            btAdapter.CancelDiscovery();
+                        }
+                        break;
+                    case BluetoothStatus.DEVICE_SCAN_ENDED:
+                        break;
+                    case BluetoothStatus.CONNECTION_GATT_ONPROGRESS:
+                    case BluetoothStatus.CONNECTION_GATT_ENDED:
+                    case BluetoothStatus.CONNECTED:
+                    case BluetoothStatus.READY_TO_COMMUNICATE:
+                    case BluetoothStatus.LISTENING_GATT_ONPROGRESS:
+                        // If the status is GATT-related but _gatt is still null, the exception is
+                        // caught and reported as an error event.
+                        _gatt.Disconnect();
+                        break;
+                    case BluetoothStatus.DISCONNECTED:
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DisconnectionGatt : Error : " + e);
+            }
+
+        }
+        #endregion
+    }
+}

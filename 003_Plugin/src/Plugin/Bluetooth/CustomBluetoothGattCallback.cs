@@ -1,0 +1,90 @@
+using System;
+using System.Text;
+
+using Bluetooth.Plugin.Android;
+using Android.Bluetooth;
+using Android.Runtime;
+using Plugin.Bluetooth.Abstractions.Args;
+using Plugin.Bluetooth.Abstractions;
+
+namespace Plugin.Bluetooth
+{
+    public class CustomBluetoothGattCallback : BluetoothGattCallback
+    {
+
+        public event EventHandler<BluetoothEventArgs> BluetoothEventTriggered;
+
+        /// <summary>
+        /// Decodes each notification with Encoding.Default, so the device must send text in a
+        /// compatible encoding.
+        /// </summary>
+        public override void OnCharacteristicChanged(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic)
+        {
+            base.OnCharacteristicChanged(gatt, characteristic);
+            byte[] _Value = characteristic.GetValue();
+            string _strValue = Encoding.Default.GetString(_Value);
+            this.DoOnBluetoothEventTriggered(BluetoothEvent.DataReceivedEvent, null, _strValue);
+
+        }
+
+
+        /// <summary>
+        /// Callback invoked when the connection to the GATT status change. It handle mostly complete connection and disconnection.
+        /// </summary>
+        /// <param name="gatt"></param>
+        /// <param name="status"></param>
+        /// <param name="newState"></param>
+        public override void OnConnectionStateChange(BluetoothGatt gatt, [GeneratedEnum] GattStatus status, [GeneratedEnum] ProfileState newState)
+        {
+            base.OnConnectionStateChange(gatt, status, newState);
+
+            if (newState == ProfileState.Connected)
+            {
+                DoOnBluetoothEventTriggered(BluetoothEvent.GattConnected, null, null);
+            }
+            else if (newState == ProfileState.Disconnected)
+            {
+                // Both a clean disconnect and a failed connection arrive here; the GattStatus text
+                // tells them apart.
+                DoOnBluetoothEventTriggered(BluetoothEvent.Disconnected, null, "Gatt Status : " + status.ToString());
+            }
+        }
+
+
+
+        /// <summary>
+        /// Callback invoked when the Android new list of GATT services. 
+        /// </summary>
+        /// <param name="gatt"></param>
+        /// <param name="status"></param>
+        public override void OnServicesDiscovered(BluetoothGatt gatt, [GeneratedEnum] GattStatus status)
+        {
+            base.OnServicesDiscovered(gatt, status);
+            // Raised whatever the discovery status is; the handler then looks up the requested
+            // service.
+            DoOnBluetoothEventTriggered(BluetoothEvent.ConnectServiceFound, null, null);
+        }
+
+        public override void OnDescriptorWrite(BluetoothGatt gatt, BluetoothGattDescriptor descriptor, [GeneratedEnum] GattStatus status)
+        {
+            base.OnDescriptorWrite(gatt, descriptor, status);
+            // Only a successful descriptor write moves the flow on to reading the TX
+            // characteristic.
+            if (status == GattStatus.Success)
+            {
+                DoOnBluetoothEventTriggered(BluetoothEvent.DescriptorWriteSuccess, null, null);
+            }
+            else
+            {
+                DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "OnDescriptorWrite : Error occured. GattStatus : " + status.ToString());
+            }
+        }
+
+        /* ------------------ Custom methods ------------------- */
+        public void DoOnBluetoothEventTriggered(BluetoothEvent btevent, IBluetoothDevice device, string message)
+        {
+            // Every callback event is sent through this; the device is always null here.
+            BluetoothEventTriggered?.Invoke(this, new BluetoothEventArgs() { BTEvent = btevent, Device = device, Message = message });
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.Threading.Tasks;
+using Autofac;
+using EvlaNo.AppMobile.Core.Services.Contracts;
+using Dorbetor.Prileno.Framework.Xamarin.ViewModels;
+
+namespace EvlaNo.AppMobile.Core.ViewModels
+{
+    /// <summary>
+    /// Defaults for pages that need no title or setup: an empty title, a visible search, and
+    /// initialisation that completes at once.
+    /// </summary>
+    public class ViewModelBase : ViewModelBase<string>
+    {
+        public override string Title => string.Empty;
+
+        public virtual bool IsSearchVisible => true;
+
+        public override Task InitializeAfterNavigationAsync()
+        {
+            return Task.FromResult(0);
+        }
+
+        public override Task InitializeBeforeNavigationAsync()
+        {
+            return Task.FromResult(0);
+        }
+    }
+}

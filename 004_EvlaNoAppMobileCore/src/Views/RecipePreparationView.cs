@@ -1,0 +1,114 @@
+using System.Threading.Tasks;
+using Autofac;
+using EvlaNo.AppMobile.Core.Controls;
+using EvlaNo.AppMobile.Core.Converters;
+using EvlaNo.AppMobile.Core.Models;
+using EvlaNo.AppMobile.Core.Services;
+using EvlaNo.AppMobile.Core.Tools;
+using EvlaNo.AppMobile.Core.ViewModels;
+using Dorbetor.Prileno.Framework.Xamarin.Controls;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace EvlaNo.AppMobile.Core.Views
+{
+	[XamlCompilation(XamlCompilationOptions.Compile)]
+	public class RecipePreparationView : ViewBase<RecipePreparationViewModel, Recipe>
+	{
+		#region Attributes
+
+		public StackLayout RecipePreparation;
+		public ScrollView ScrollviewRecipe;
+		public AutoWidthEntry EntryRecipeQuantityIngredients;
+		public ItemsStack StepsList;
+
+		#endregion
+
+		#region Methods
+
+		public async Task ScrollToSelectedStepAsync(int? index)
+		{
+			// The index counts from 1, so 3 targets Children[2]. A null index throws
+			// InvalidOperationException here.
+			var stepIndex = index.Value - 1;
+			// An index of 0, an index past the last step, or a StepsList without children leaves
+			// the scroll position unchanged.
+			if (((Layout<View>)this.StepsList)?.Children != null && stepIndex >= 0 && stepIndex < ((Layout<View>)this.StepsList).Children.Count)
+			{
+				var childAt = ((Layout<View>)this.StepsList).Children[stepIndex];
+				await this.ScrollviewRecipe.ScrollToAsync(childAt, ScrollToPosition.Center, true);
+			}
+		}
+
+		protected override void BindDataTemplate()
+		{
+			DataTemplate = new DataTemplate(() =>
+			{
+				var _stackLayoutDataTemplate = new StackLayout
+				{
+					Orientation = StackOrientation.Horizontal,
+					HorizontalOptions = LayoutOptions.Center,
+					Spacing = 3
+				};
+
+				var _stepLabelValue = new Label()
+				{
+					Style = (Style)App.Current.Resources["LabelQuantity"]
+				};
+				// "0.##" keeps at most two decimals and drops trailing zeros: 2.50 shows "2.5",
+				// 3.0 shows "3" and 1.236 shows "1.24".
+				_stepLabelValue.SetBinding(Label.TextProperty, "Quantity", stringFormat: "{0:0.##}");
+
+				var _stepLabelUnit = new Label()
+				{
+					Style = (Style)App.Current.Resources["LabelQuantity"]
+				};
+				_stepLabelUnit.SetBinding(Label.TextProperty, "Unit");
+
+				var _stepLabelValueType = new Label()
+				{
+					Style = (Style)App.Current.Resources["LabelBase"],
+					VerticalOptions = LayoutOptions.Center
+				};
+				_stepLabelValueType.SetBinding(Label.TextProperty, "RecipeIngredient.DisplayedIngredient");
+				// This label and the picker below use opposite converters on the same
+				// RecipeIngredient, so a row shows either a fixed name or a choice.
+				_stepLabelValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsNotChoiceTypeToBoolConverter.Default);
+
+				var _stepPickerValueType = new AutoWidthPicker()
+				{
+					Style = (Style)App.Current.Resources["PickerRecipeDetailIngredientByType"],
+					VerticalOptions = LayoutOptions.Center
+				};
+				_stepPickerValueType.SetBinding(Picker.TitleProperty, "RecipeIngredient.DisplayedIngredient");
+				_stepPickerValueType.SetBinding(Picker.ItemsSourceProperty, "RecipeIngredient.IngredientsList");
+				_stepPickerValueType.ItemDisplayBinding = new Binding($"{nameof(RecipeTypeOrIngredient.CommercialName)}");
+				_stepPickerValueType.SetBinding(Picker.SelectedItemProperty, "RecipeIngredient.SelectedIngredient");
+				_stepPickerValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
+
+				var _stepType = new Image
+				{
+					Source = "ic_recipe_detail_dropdown.png",
+					Margin = new Thickness(4, 0, 0, 0),
+					WidthRequest = 10, HeightRequest = 10,
+					VerticalOptions = LayoutOptions.Center
+				};
+				// The dropdown icon shares the picker's converter, so it appears only alongside
+				// the picker.
+				_stepType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
+
+				// The order of adding sets the left-to-right order: quantity, unit, name or
+				// picker, then icon.
+				_stackLayoutDataTemplate.Children.Add(_stepLabelValue);
+				_stackLayoutDataTemplate.Children.Add(_stepLabelUnit);
+				_stackLayoutDataTemplate.Children.Add(_stepLabelValueType);
+				_stackLayoutDataTemplate.Children.Add(_stepPickerValueType);
+				_stackLayoutDataTemplate.Children.Add(_stepType);
+
+				return _stackLayoutDataTemplate;
+			});
+		}
+
+		#endregion
+	}
+}
