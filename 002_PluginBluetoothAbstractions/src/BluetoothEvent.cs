@@ -15,5 +15,25 @@ namespace Plugin.Bluetooth.Abstractions
         DeviceDisconnected,
         ValueReceived,
         ErrorOccured,
+
+        // The names the plugin (003) and the app (004) use for the same events.
+        Stop = None,
+        PowerTurnedOff = BTPoweredOff,
+        DeviceDiscovered = DeviceFound,
+        DeviceScanEnded = DeviceDiscoverEnded,
+        GattConnected = DeviceConnected,
+        ConnectServiceFound = GattServiceDiscoverEnded,
+        DescriptorWriteSuccess = GattDescriptorWriteSuccess,
+        Disconnected = DeviceDisconnected,
+        CharacteristicValueChanged = DeviceDisconnected,
+        DataReceivedEvent = ValueReceived,
+        CharacteristicReadMessageReceived = ValueReceived,
+        GenericErrorMessage = ErrorOccured,
+        Error = ErrorOccured,
+
+        // Events the app listens for and the plugin never raises.
+        BTStatusChanged = 100,
+        ScanModeChanged,
+        ValueUpdated,
     }
 }

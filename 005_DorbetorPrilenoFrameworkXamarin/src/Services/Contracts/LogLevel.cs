@@ -1,0 +1,12 @@
+namespace Dorbetor.Prileno.Framework.Xamarin.Services.Contracts
+{
+    public enum LogLevel
+    {
+        Trace,
+        Debug,
+        Info,
+        Warn,
+        Error,
+        Fatal
+    }
+}
