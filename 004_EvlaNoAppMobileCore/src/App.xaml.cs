@@ -1,7 +1,7 @@
 using Acr.UserDialogs;
 using Autofac;
 using Autofac.Core.Activators;
-using EvlaNo.AppMobile.Core.Configuration.Config;
+using static EvlaNo.AppMobile.Core.Configuration.Config;
 using EvlaNo.AppMobile.Core.Converters.JsonConverters;
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Resources;
@@ -19,6 +19,7 @@ using Dorbetor.Prileno.Framework.Xamarin.Models;
 using Dorbetor.Prileno.Framework.Xamarin.Services;
 using Dorbetor.Prileno.Framework.Xamarin.Services.Contracts;
 using Splat;
+using LogLevel = Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.LogLevel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

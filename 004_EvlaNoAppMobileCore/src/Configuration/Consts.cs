@@ -93,7 +93,7 @@ namespace EvlaNo.AppMobile.Core.Configuration
 
 
         // -------------------- API - Appels ---------------------
-        public const string CONST_API_BASE_URI = "https://app.evlano.example";
+        public static readonly string CONST_API_BASE_URI = System.Environment.GetEnvironmentVariable("EVLANO_API_BASE_URI") ?? "https://app.evlano.example";
 
         public const int CONST_API_CACHE_DURATION = 86400; // 24h (3600 * 24)
 

@@ -33,7 +33,7 @@ namespace EvlaNo.AppMobile.Core.Converters
                 return relativePath;
             }
 
-            return new UriImageSource { Uri = new Uri(new Uri("https://app.example"), relativePath) };
+            return new UriImageSource { Uri = new Uri(new Uri(Configuration.Consts.CONST_API_BASE_URI), relativePath) };
         }
     }
 }

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using EvlaNo.AppMobile.Core.Common;
-using EvlaNo.AppMobile.Core.Extension;
+using EvlaNo.AppMobile.Core.Extensions;
 
 namespace EvlaNo.AppMobile.Core.Resources
 {

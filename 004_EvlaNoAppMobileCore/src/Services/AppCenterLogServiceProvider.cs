@@ -74,12 +74,12 @@ namespace EvlaNo.AppMobile.Core.Services
 
         ILog ILogProvider.GetLogFor<T>()
         {
-            return null;
+            return GetLogFor<T>();
         }
 
         ILog ILogProvider.GetLogFor(string name)
         {
-            return null;
+            return GetLogFor(name);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace EvlaNo.AppMobile.Core.Services
 	    
         public ConfigService()
         {
-            _baseUri = new Uri("https://app.shop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
         }
 
 	    /// <summary>
@@ -51,7 +51,7 @@ namespace EvlaNo.AppMobile.Core.Services
 	    /// The custom text is shown on error. When it is null, the web view config error label is
 	    /// used.
 	    /// </summary>
-	    public async Task<ResultConfig> GetConfigWithAlertOnError(string TextToShowOnError)
+	    public async Task<ResultConfig> GetConfigWithAlertOnError(string TextToShowOnError = null)
 	    {
 	        var result = await GetConfig();
 	        if (result == null)

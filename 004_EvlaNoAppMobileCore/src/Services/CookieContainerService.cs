@@ -32,7 +32,7 @@ namespace EvlaNo.AppMobile.Core.Services
 			{
 				var sessionIdValue = (string)Application.Current.Properties["SessionIdCookie"];
 				var sessionIdCookie = new Cookie("session_id", sessionIdValue);
-				cookieContainer.Add(new Uri("https://app.cosmetics-shop.example"), sessionIdCookie);
+				cookieContainer.Add(new Uri(Configuration.Consts.CONST_API_BASE_URI), sessionIdCookie);
 			}
 
 			return cookieContainer;
@@ -46,7 +46,7 @@ namespace EvlaNo.AppMobile.Core.Services
 		{
 			var sessionIdCookieFound = false;
 
-			foreach (Cookie cookie in _cookieContainer.Value.GetCookies(new Uri("https://app.cosmetics-shop.example")))
+			foreach (Cookie cookie in _cookieContainer.Value.GetCookies(new Uri(Configuration.Consts.CONST_API_BASE_URI)))
 			{
 				if (cookie.Name.Equals("session_id"))
 				{
@@ -67,7 +67,7 @@ namespace EvlaNo.AppMobile.Core.Services
 
 		public void AddCookieCollection(CookieCollection cookieCollection)
 		{
-			_cookieContainer.Value.Add(new Uri("https://app.cosmetics-shop.example"), cookieCollection);
+			_cookieContainer.Value.Add(new Uri(Configuration.Consts.CONST_API_BASE_URI), cookieCollection);
 		}
 	}
 }

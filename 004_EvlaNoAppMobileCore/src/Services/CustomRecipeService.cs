@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Services.Contracts;
 using EvlaNo.AppMobile.Core.Services.Core;
-using Localization;
+using Autofac;
 
 namespace EvlaNo.AppMobile.Core.Services
 {

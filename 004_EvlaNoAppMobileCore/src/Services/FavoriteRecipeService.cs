@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Services.Contracts;
-using Localization;
+using Autofac;
 
 namespace EvlaNo.AppMobile.Core.Services
 {

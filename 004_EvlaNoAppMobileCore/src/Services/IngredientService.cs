@@ -12,7 +12,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using EvlaNo.AppMobile.Core.Extensions;
-using Localization;
+using Autofac;
 using Xamarin.Forms;
 
 namespace EvlaNo.AppMobile.Core.Services
@@ -44,7 +44,7 @@ namespace EvlaNo.AppMobile.Core.Services
 				throw new Exception("MockIngredientService creation error : Mvx.GetSingleton<IBlacklistedIngredientService>() is null");
 			}
 
-			_baseUri = new Uri("https://app.cosmetics-shop.example");
+			_baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
 		}
 		
 

@@ -19,7 +19,7 @@ namespace EvlaNo.AppMobile.Core.Services
 
         public IngredientTypeService()
         {
-            _baseUri = new Uri("https://app.recipeshop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
         }
         public async Task<List<IngredientType>> GetIngredientTypes()
         {

@@ -42,7 +42,7 @@ namespace EvlaNo.AppMobile.Core.Services
                     "MockRecipeService GetRecipesByType error : Mvx.GetSingleton<IFavoriteRecipeService>() is null");
             }
 
-            _baseUri = new Uri("https://app.recipeshop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
         }
         public async Task<List<Recipe>> GetRecipesByType(int recipeTypeId, bool withCustoms)
         {

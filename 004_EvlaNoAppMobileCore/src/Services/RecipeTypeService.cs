@@ -15,7 +15,7 @@ namespace EvlaNo.AppMobile.Core.Services
 
         public RecipeTypeService()
         {
-            _baseUri = new Uri("https://app.recipeshop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
         } 
 
         public async Task<List<RecipeType>> GetRecipeTypes()

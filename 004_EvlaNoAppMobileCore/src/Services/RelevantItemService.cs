@@ -35,7 +35,7 @@ namespace EvlaNo.AppMobile.Core.Services
             {
                 throw new Exception("RelevantItemService creation error : Mvx.GetSingleton<IUserService>() is null");
             }
-            _baseUri = new Uri("https://app.recipeshop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
         }
 
         public abstract Task<List<T>> GetRelevantsItems();

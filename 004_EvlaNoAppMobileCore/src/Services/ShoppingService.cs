@@ -22,7 +22,7 @@ namespace EvlaNo.AppMobile.Core.Services
         
         public ShoppingService()
         {
-            _baseUri = new Uri("https://app.recipeshop.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
             _userService = App.Container.Resolve<IUserService>();
         }
 

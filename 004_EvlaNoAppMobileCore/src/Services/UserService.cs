@@ -25,7 +25,7 @@ namespace EvlaNo.AppMobile.Core.Services
 
         public UserService()
         {
-            _baseUri = new Uri("https://app.salon.example");
+            _baseUri = new Uri(Configuration.Consts.CONST_API_BASE_URI);
             _popupService = App.Container.Resolve<IPopupService>();
             _cacheService = App.Container.Resolve<ICacheService>();
         }
@@ -83,7 +83,7 @@ namespace EvlaNo.AppMobile.Core.Services
                             var authenticatedImage = App.Container.Resolve<IAuthenticatedImageService>();
                             // The image path is appended to the host as text rather than resolved
                             // against _baseUri.
-                            var imageUri = new Uri("https://app.salon.example" + result.Image);
+                            var imageUri = new Uri(Configuration.Consts.CONST_API_BASE_URI + result.Image);
                             var byteUserImage = await authenticatedImage.GetAuthenticatedImageAsync(imageUri);
                             result.DownloadedImage = ByteArrayToImageSourceConverter.Default.Convert(byteUserImage);
                             // _user is set only after the photo is downloaded and converted, so a

@@ -86,14 +86,14 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                             // The {0} placeholder is filled with the current language, so the key
                             // matches the category list cached for that language. For language
                             // "fr" and type 12, the key ends in "/api/fr/http/products/cat/12".
-                            var url = "https://api.cosmetics-shop.example/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
+                            var url = Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
                             // Application.Current.Properties must hold "Language" here, or the
                             // indexer throws.
                             var keyToInvalidate = string.Format(url, Application.Current.Properties["Language"]);
                             await _cacheService.Delete(keyToInvalidate, CacheMode.InMemory);
                         }
                         // Clear useless cache (because api doesn't return QueryResult Pagination so need to flush all) 
-                        await _cacheService.Delete("https://api.cosmetics-shop.example/api/{0}/http/products", CacheMode.InMemory);
+                        await _cacheService.Delete(string.Format(Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products", Application.Current.Properties["Language"]), CacheMode.InMemory);
                     }
                     else
                     {
@@ -131,12 +131,12 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                         Ingredients.ElementAt(IngredientPosition).IsFavorite = false;
                         if (Parameter != null)
                         {
-                            var url = "https://api.cosmetics-shop.example/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
+                            var url = Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
                             var keyToInvalidate = string.Format(url, Application.Current.Properties["Language"]);
                             await _cacheService.Delete(keyToInvalidate, CacheMode.InMemory);
                         }
                         // Clear useless cache (because api doesn't return QueryResult Pagination so need to flush all) 
-                        await _cacheService.Delete("https://api.cosmetics-shop.example/api/{0}/http/products", CacheMode.InMemory);
+                        await _cacheService.Delete(string.Format(Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products", Application.Current.Properties["Language"]), CacheMode.InMemory);
                     }
                     else
                     {
@@ -172,12 +172,12 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                         Ingredients.ElementAt(IngredientPosition).IsBlackListed = true;
                         if (Parameter != null)
                         {
-                            var url = "https://api.cosmetics-shop.example/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
+                            var url = Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
                             var keyToInvalidate = string.Format(url, Application.Current.Properties["Language"]);
                             await _cacheService.Delete(keyToInvalidate, CacheMode.InMemory);
                         }
                         // Clear useless cache (because api doesn't return QueryResult Pagination so need to flush all) 
-                        await _cacheService.Delete("https://api.cosmetics-shop.example/api/{0}/http/products", CacheMode.InMemory);
+                        await _cacheService.Delete(string.Format(Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products", Application.Current.Properties["Language"]), CacheMode.InMemory);
                     }
                     else
                     {
@@ -212,12 +212,12 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                         Ingredients.ElementAt(IngredientPosition).IsBlackListed = false;
                         if (Parameter != null)
                         {
-                            var url = "https://api.cosmetics-shop.example/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
+                            var url = Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
                             var keyToInvalidate = string.Format(url, Application.Current.Properties["Language"]);
                             await _cacheService.Delete(keyToInvalidate, CacheMode.InMemory);
                         }
                         // Clear useless cache (because api doesn't return QueryResult Pagination so need to flush all) 
-                        await _cacheService.Delete("https://api.cosmetics-shop.example/api/{0}/http/products", CacheMode.InMemory);
+                        await _cacheService.Delete(string.Format(Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products", Application.Current.Properties["Language"]), CacheMode.InMemory);
                     }
                     else
                     {

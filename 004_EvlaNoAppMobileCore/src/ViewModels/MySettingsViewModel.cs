@@ -21,6 +21,26 @@ namespace EvlaNo.AppMobile.Core.ViewModels
     /// <seealso cref="EvlaNo.AppMobile.Core.ViewModels.ViewModelBase{System.String}" />
     public class MySettingsViewModel : ViewModelBase<string>
     {
+        private readonly IUserService _userService;
+        private readonly IPopupService _popupService;
+        private readonly IAuthenticatedImageService _authenticatedImageService;
+        private readonly IConfigService _configService;
+        private readonly ICacheService _cacheService;
+        private string _requestResponse;
+        private User _userConnected;
+        private bool _userIsConnected;
+        private string _Selectedlang;
+        private string _appVersion;
+        private ICommand _goToRecipeCompositionCommand;
+        private ICommand _goToLogBookCommand;
+        private ICommand _changeLanguageCommand;
+        private ICommand _loginCommand;
+        private ICommand _createAccountCommand;
+        private ICommand _modifyAccountCommand;
+        private ICommand _showLegalNoticeCommand;
+        private ICommand _showGCSCommand;
+        private ICommand _showApplianceNoticeCommand;
+
         public MySettingsViewModel(ILogProvider logProvider, INavigationService navigationService, IUserService userService, IPopupService popupService, IAuthenticatedImageService authenticatedImageService, IConfigService configService, ICacheService cacheService)
             : base(logProvider, navigationService)
         {

@@ -1,6 +1,5 @@
 using EvlaNo.AppMobile.Core.Extensions;
 using EvlaNo.AppMobile.Core.Models;
-using EvlaNo.AppMobile.Core.ServiceAgents;
 using EvlaNo.AppMobile.Core.Services.Contracts;
 using Dorbetor.Prileno.Framework.Xamarin.Services.Contracts;
 using Dorbetor.Prileno.Framework.Xamarin.ViewModels;

@@ -18,6 +18,14 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
         protected Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.ILog Logger { get; private set; }
 
+        protected ViewModelBase(Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.ILogProvider logProvider,
+                                Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.INavigationService navigationService)
+            : base(logProvider, navigationService)
+        {
+            _userService = App.Container.Resolve<IUserService>();
+            _shoppingService = App.Container.Resolve<IShoppingService>();
+        }
+
         /// <summary>
         /// Gets a value indicating whether the search is visible.
         /// </summary>

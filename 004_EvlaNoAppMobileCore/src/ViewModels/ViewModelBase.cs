@@ -11,6 +11,12 @@ namespace EvlaNo.AppMobile.Core.ViewModels
     /// </summary>
     public class ViewModelBase : ViewModelBase<string>
     {
+        public ViewModelBase(Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.ILogProvider logProvider,
+                             Dorbetor.Prileno.Framework.Xamarin.Services.Contracts.INavigationService navigationService)
+            : base(logProvider, navigationService)
+        {
+        }
+
         public override string Title => string.Empty;
 
         public virtual bool IsSearchVisible => true;

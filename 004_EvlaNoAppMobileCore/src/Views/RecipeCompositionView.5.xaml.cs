@@ -6,8 +6,7 @@ using Xamarin.Forms.Xaml;
 
 namespace EvlaNo.AppMobile.Core.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    public class RecipeCompositionView : ViewBase<RecipeCompositionViewModel, Recipe>
+    public partial class RecipeCompositionView : ViewBase<RecipeCompositionViewModel, Recipe>
     {
         private DataTemplate stepItemTemplate;
 

@@ -1,18 +1,10 @@
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.ViewModels;
-using EnumerationIngredient = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.IngredientType;
-using Dorbetor.Framework.Domain.Contracts.Enumeration;
 using DLToolkit.Forms.Controls;
-using EnumerationDosageForms = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.FormType;
-using EnumerationRecipeCategory = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.CategoryType;
-using EnumerationRecipeStepCategory = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.RecipeStepType;
-using EnumerationUnitType = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.UnitType;
-using EnumerationDifficulty = EvlaNo.QueryService.EvlaNo.Api.Contracts.V1.Enumeration.RecipeExecutionDifficulty;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using System;
 using System.Windows.Input;
-using Dorbetor.Framework.Presentation.Xamarin.ViewBase;
 
 namespace EvlaNo.AppMobile.Core.Views
 {

@@ -5,21 +5,19 @@ using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.ViewModels;
 using CarouselView.FormsPlugin.Abstractions;
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace EvlaNo.AppMobile.Core.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class RecipePreparationView : ViewBase<RecipePreparationViewModel, Recipe>
     {
-        public RecipePreparationView()
+        void InitStepTemplate()
         {
-            InitializeComponent();
-
-            var collectionViewSteps = this.FindByName<CarouselViewControl>("StepCarouselView");
+            var collectionViewSteps = StepsList;
             if (null != collectionViewSteps)
             {
-                // The template is built in code and not in XAML, so each carousel item gets its
+                // The template is built in code and not in XAML, so each step in the list gets its
                 // own frame whose bindings resolve against that item's step.
                 collectionViewSteps.ItemTemplate = new DataTemplate(LoadStepTemplate);
             }
@@ -60,6 +58,10 @@ namespace EvlaNo.AppMobile.Core.Views
                 }
             }));
 
+            // StepsChangedBehavior finds the card's parts by name, so each card is its own name scope.
+            INameScope nameScope = new NameScope();
+            NameScope.SetNameScope(frame, nameScope);
+
             frame.Behaviors.Add(new StepsChangedBehavior());
 
             var stackView = new StackLayout()
@@ -86,7 +88,8 @@ namespace EvlaNo.AppMobile.Core.Views
                 Style = (Style)FindResource("LabelStep")
             };
             Grid.SetColumn(stepLabel, 0);
-            stepLabel.SetBinding(Label.TextProperty, nameof(Recipe.StepNumber));
+            stepLabel.SetBinding(Label.TextProperty, nameof(RecipeStep.StepNumber));
+            nameScope.RegisterName(stepLabel.StyleId, stepLabel);
             // These AbsoluteLayout bounds only take effect if the label is placed in an
             // AbsoluteLayout. Inside this Grid, only the column setting positions it.
             AbsoluteLayout.SetLayoutBounds(stepLabel, new Rectangle(0, 0, 25, 25));
@@ -100,7 +103,8 @@ namespace EvlaNo.AppMobile.Core.Views
                 VerticalOptions = LayoutOptions.Center
             };
             Grid.SetColumn(descriptionLabel, 1);
-            descriptionLabel.SetBinding(Label.TextProperty, nameof(Recipe.Description));
+            descriptionLabel.SetBinding(Label.TextProperty, nameof(RecipeStep.Description));
+            nameScope.RegisterName(descriptionLabel.StyleId, descriptionLabel);
             grid.Children.Add(descriptionLabel);
 
             var validateButton = new Controls.ImageButton
@@ -117,6 +121,7 @@ namespace EvlaNo.AppMobile.Core.Views
             validateButton.HeightRequest = 40;
             validateButton.WidthRequest = 40;
             validateButton.VerticalOptions = LayoutOptions.Center;
+            nameScope.RegisterName(validateButton.StyleId, validateButton);
             grid.Children.Add(validateButton);
 
             stackView.Children.Add(grid);
@@ -130,6 +135,7 @@ namespace EvlaNo.AppMobile.Core.Views
             // The notice, the timer row and the spinner all bind to IsRunningApplianceStep, so
             // they appear and disappear together.
             detailApplianceLabel.SetBinding(VisualElement.IsVisibleProperty, "IsRunningApplianceStep");
+            nameScope.RegisterName(detailApplianceLabel.StyleId, detailApplianceLabel);
             stackView.Children.Add(detailApplianceLabel);
 
             var timerLayout = new StackLayout

@@ -4,7 +4,6 @@ using EvlaNo.AppMobile.Core.Controls;
 using EvlaNo.AppMobile.Core.Converters;
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Services;
-using EvlaNo.AppMobile.Core.Tools;
 using EvlaNo.AppMobile.Core.ViewModels;
 using Dorbetor.Prileno.Framework.Xamarin.Controls;
 using Xamarin.Forms;
@@ -12,15 +11,12 @@ using Xamarin.Forms.Xaml;
 
 namespace EvlaNo.AppMobile.Core.Views
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
-	public class RecipePreparationView : ViewBase<RecipePreparationViewModel, Recipe>
+	public partial class RecipePreparationView : ViewBase<RecipePreparationViewModel, Recipe>
 	{
 		#region Attributes
 
-		public StackLayout RecipePreparation;
-		public ScrollView ScrollviewRecipe;
-		public AutoWidthEntry EntryRecipeQuantityIngredients;
-		public ItemsStack StepsList;
+		// RecipePreparation, ScrollviewRecipe, EntryRecipeQuantityIngredients and StepsList are the
+		// x:Name fields of RecipePreparationView.xaml.
 
 		#endregion
 
@@ -40,9 +36,9 @@ namespace EvlaNo.AppMobile.Core.Views
 			}
 		}
 
-		protected override void BindDataTemplate()
+		void BindDataTemplate()
 		{
-			DataTemplate = new DataTemplate(() =>
+			IngredientsList.ItemTemplate = new DataTemplate(() =>
 			{
 				var _stackLayoutDataTemplate = new StackLayout
 				{
@@ -82,7 +78,7 @@ namespace EvlaNo.AppMobile.Core.Views
 				};
 				_stepPickerValueType.SetBinding(Picker.TitleProperty, "RecipeIngredient.DisplayedIngredient");
 				_stepPickerValueType.SetBinding(Picker.ItemsSourceProperty, "RecipeIngredient.IngredientsList");
-				_stepPickerValueType.ItemDisplayBinding = new Binding($"{nameof(RecipeTypeOrIngredient.CommercialName)}");
+				_stepPickerValueType.ItemDisplayBinding = new Binding($"{nameof(Ingredient.CommercialName)}");
 				_stepPickerValueType.SetBinding(Picker.SelectedItemProperty, "RecipeIngredient.SelectedIngredient");
 				_stepPickerValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
 

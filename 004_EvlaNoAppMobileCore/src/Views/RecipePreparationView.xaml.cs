@@ -17,6 +17,11 @@ namespace EvlaNo.AppMobile.Core.Views
         public RecipePreparationView()
         {
             InitializeComponent();
+
+            // The ingredient rows (with the picker of a choice ingredient) and the step cards (with
+            // the validate button) are built in code: RecipePreparationView.cs and .3.
+            BindDataTemplate();
+            InitStepTemplate();
         }
 
         #endregion
