@@ -1,0 +1,60 @@
+// Stand-in for the Android system's part in running the app: it starts the launcher activity, hands the app
+// a VIEW intent for an evlano:// link given as argument (cold start) or typed later (running app), and passes
+// on the back button. Pages, popups, toasts and dialogs are printed as they are shown.
+using System;
+using System.Threading.Tasks;
+using Acr.UserDialogs;
+using Android.Content;
+using AndroidStandIn;
+using Plugin.Media;
+
+namespace AndroidHost
+{
+    public static class Program
+    {
+        private static TaskCompletionSource<string> _answer;
+
+        public static void Main(string[] args)
+        {
+            // A confirm dialog waits for the next typed line (y/yes = OK).
+            UserDialogs.ConfirmAnswer = config =>
+            {
+                _answer = new TaskCompletionSource<string>();
+                var line = _answer.Task.Result.Trim().ToLowerInvariant();
+                return line == "y" || line == "yes";
+            };
+
+            Console.WriteLine("Commands: evlano://… (a link), back, photo PATH (the next photo taken or picked), quit");
+            AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, args.Length > 0 ? View(args[0]) : null);
+
+            string input;
+            while ((input = Console.ReadLine()) != null)
+            {
+                var line = input.Trim();
+                var answer = _answer;
+                if (answer != null && !answer.Task.IsCompleted)
+                {
+                    answer.SetResult(line);
+                }
+                else if (line == "quit")
+                {
+                    break;
+                }
+                else if (line == "back")
+                {
+                    AndroidDevice.PressBack();
+                }
+                else if (line.StartsWith("photo "))
+                {
+                    CrossMedia.Current.SourcePath = line.Substring(6).Trim();
+                }
+                else if (line.StartsWith("evlano://"))
+                {
+                    AndroidDevice.StartActivity(View(line));
+                }
+            }
+        }
+
+        private static Intent View(string link) => new Intent(Intent.ActionView, Android.Net.Uri.Parse(link));
+    }
+}
