@@ -144,6 +144,28 @@ namespace AndroidStandIn
             WaitForIdle();
         }
 
+        // The system kills the app's process: every activity goes to the background and is destroyed.
+        public static void KillApp()
+        {
+            RunOnMain(() =>
+            {
+                foreach (var activity in Enumerable.Reverse(ActivityManager.Stack).ToList())
+                {
+                    if (activity.State == Activity.States.Resumed)
+                    {
+                        activity.PerformPause();
+                    }
+                    if (activity.State != Activity.States.Stopped)
+                    {
+                        activity.PerformStop();
+                    }
+                    activity.PerformDestroy();
+                }
+                ActivityManager.Stack.Clear();
+            });
+            WaitForIdle();
+        }
+
         // The Home button, then the app's icon again.
         public static void MoveToBackground()
         {
