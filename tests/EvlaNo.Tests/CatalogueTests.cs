@@ -1,0 +1,200 @@
+using System.Collections.Generic;
+using System.Linq;
+using Autofac;
+using CarouselView.FormsPlugin.Abstractions;
+using DLToolkit.Forms.Controls;
+using EvlaNo.AppMobile.Core;
+using EvlaNo.AppMobile.Core.Controls;
+using EvlaNo.AppMobile.Core.Models;
+using EvlaNo.AppMobile.Core.Resources;
+using EvlaNo.AppMobile.Core.Services.Contracts;
+using EvlaNo.AppMobile.Core.ViewModels;
+using EvlaNo.AppMobile.Core.Views;
+using EvlaNo.AppMobile.Core.Views.PopupsViews;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Forms;
+using Xunit;
+
+namespace EvlaNo.Tests
+{
+    /// <summary>Recipes, ingredients, search, filters, favourites, blacklist and basket, as the user works them.</summary>
+    public class CatalogueTests
+    {
+        /// <summary>Signs in the way the app does after a web sign-in: through its own user service.</summary>
+        private static void SignIn(string login, string password)
+            => Device.Run(() => App.Container.Resolve<IUserService>().Connect(login, password));
+
+        private static List<Element> Tree(Element root) => Device.OnMain(() =>
+        {
+            var all = new List<Element>();
+            void Walk(Element e)
+            {
+                all.Add(e);
+                foreach (var child in ((IElementController)e).LogicalChildren.ToList())
+                    Walk(child);
+            }
+            Walk(root);
+            return all;
+        });
+
+        private static bool Visible(Element e) => Device.OnMain(() =>
+        {
+            for (; e != null; e = e.Parent)
+                if (e is VisualElement v && !v.IsVisible)
+                    return false;
+            return true;
+        });
+
+        /// <summary>The shown image (or image button) with that file.</summary>
+        private static View Icon(Element root, string file) => Device.WaitFor(() => Tree(root).OfType<View>().FirstOrDefault(v =>
+            (v is Image i && (i.Source as FileImageSource)?.File == file || v is EvlaNo.AppMobile.Core.Controls.ImageButton b && b.ImageSource == file) && Visible(v)), file);
+
+        private static void Tap(View view) => Device.OnMain(() =>
+        {
+            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                tap.SendTapped(view);
+            return true;
+        });
+
+        /// <summary>Taps the shown cell of a flow list whose item passes the test.</summary>
+        private static void TapItem(Element root, System.Func<object, bool> which)
+        {
+            var cell = Device.WaitFor(() => Tree(root).OfType<FlowListView>().Where(Visible).SelectMany(l => Tree(l).OfType<View>()).FirstOrDefault(v => v.Parent?.Parent is FlowListView && which(v.BindingContext)), "the item");
+            Tap(cell);
+        }
+
+        private static T Popup<T>() where T : class => Device.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() as T, typeof(T).Name);
+
+        private static void Validate(Page popup)
+        {
+            Device.OnMain(() => { ((IButtonController)Tree(popup).OfType<PaddingButton>().Single()).SendClicked(); return true; });
+            Device.WaitFor(() => !PopupNavigation.Instance.PopupStack.Contains(popup), "the popup to close");
+        }
+
+        private static HomeTabbedView Tabs => Device.WaitFor(() => ((NavigationPage)Application.Current.MainPage).RootPage as HomeTabbedView, "the home tabs");
+
+        private static Page TabPage => Device.OnMain(() => ((NavigationPage)Tabs.CurrentPage).CurrentPage);
+
+        [Fact]
+        public void HomeTilesSwitchToTheirTabs()
+        {
+            Device.Start();
+            var home = Device.WaitForPage<HomeView>();
+            var tiles = Device.OnMain(() => home.FindByName<Grid>("ContainerGrid").Children.ToList());
+
+            foreach (var (tile, tab) in new[] { (0, 1), (1, 2), (2, 3), (4, 4) })
+            {
+                Device.OnMain(() => Tabs.CurrentPage = Tabs.Children[0]);
+                Tap(tiles[tile]);
+                Assert.Equal(tab, Device.OnMain(() => Tabs.Children.IndexOf(Tabs.CurrentPage)));
+                // Lets the tab finish loading before the next tap, so the app is quiet when the test ends.
+                Device.WaitFor(() => TabPage.BindingContext switch
+                {
+                    MyIngredientsViewModel i => i.AllTypeIngredients?.Count == 3 && i.AllTypeIngredients[2].Ingredients.Count > 0,
+                    MyRecipesViewModel r => r.AllTypeRecipes?.Count == 4 && r.AllTypeRecipes[3].Recipes.Count > 0,
+                    MyDiagnosticsViewModel d => d.WebViewSourceUrl != null,
+                    var other => other != null
+                }, "the tab to load");
+            }
+        }
+
+        [Fact]
+        public void IngredientsTabKeepsPickerAndCarouselInStepWithFavouritesFirstAndOpensAProduct()
+        {
+            Device.Start();
+            SignIn("alice@example.com", "alice123");
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+            var sections = Device.WaitFor(() => vm.AllTypeIngredients?.Count == 4 && vm.AllTypeIngredients.Skip(1).All(s => s.Ingredients.Count > 0) ? vm.AllTypeIngredients : null, "the sections");
+            Assert.Equal(new[] { -2, 2, 3, 4 }, sections.Select(s => s.TypeId));
+            Assert.Equal(Labels.MyOwnIngredientsSectionTitle, sections[0].TypeName);
+            Assert.Equal(new[] { 101 }, sections[0].Ingredients.Select(i => i.Id));
+
+            var page = TabPage;
+            var picker = Device.OnMain(() => page.FindByName<HorizontalPicker>("SubSectionNames"));
+            var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
+            Device.WaitFor(() => carousel.Content?.BindingContext == sections[vm.DisplayedTypeIndex], "the shown type");
+
+            Tap(Device.WaitFor(() => picker.ContainerItemStack.Children.Count == 4 ? picker.ContainerItemStack.Children[3] : null, "the type names"));
+            Device.WaitFor(() => vm.DisplayedTypeIndex == 3 && carousel.Content?.BindingContext == sections[3], "the carousel to follow the picker");
+
+            Device.OnMain(() => carousel.Position = 2);
+            Device.WaitFor(() => vm.DisplayedTypeIndex == 2 && picker.Position == 2, "the picker to follow the swipe");
+
+            TapItem(page, item => (item as Ingredient)?.Id == 104);
+            var detail = Device.WaitFor(() => Device.Shown.BindingContext as IngredientDetailViewModel, "the ingredient detail");
+            Assert.Equal((3, 104), (detail.Parameter.IngredientTypeId, detail.Parameter.SelectedIngredientId));
+        }
+
+        /// <summary>Opens the filter popup with the filter button of the page, lets the user set it, and validates.</summary>
+        private static void Filter<T>(Page page, string button, System.Action<T> choose) where T : Page
+        {
+            Tap(Icon(page, button));
+            var popup = Popup<T>();
+            Device.OnMain(() => { choose(popup); return true; });
+            Validate(popup);
+        }
+
+        /// <summary>Waits until the type sections (favourites aside) hold these ingredients.</summary>
+        private static void WaitShown(MyIngredientsViewModel vm, params int[] ids)
+            => Device.WaitFor(() => vm.AllTypeIngredients.Count == 4 && vm.AllTypeIngredients.Skip(1).SelectMany(s => s.Ingredients).Select(i => i.Id).OrderBy(i => i).SequenceEqual(ids), "ingredients " + string.Join(",", ids));
+
+        [Fact]
+        public void IngredientsFilterPopupFiltersByFavouritesBlacklistOriginAndCertificationAndEmptyTypesSayTheyAreEmpty()
+        {
+            Device.Start();
+            SignIn("alice@example.com", "alice123");
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+            Device.WaitFor(() => vm.AllTypeIngredients?.Count == 4 && vm.AllTypeIngredients[3].Ingredients.Count > 0, "the sections");
+            var page = TabPage;
+
+            Filter<FilterIngredientView>(page, "ic_filter_ing.png", p => Tree(p).OfType<Switch>().Single().IsToggled = true);
+            WaitShown(vm, 101);
+            Device.WaitFor(() => vm.AllTypeIngredients[2].ErrorMessage == Labels.IngredientsEmptyTypeMessage, "the empty-type message");
+            Assert.Null(vm.AllTypeIngredients[1].ErrorMessage);
+            Device.OnMain(() => vm.DisplayedTypeIndex = 3);
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientsEmptyTypeMessage && Visible(l)), "the message on screen");
+
+            var blacklist = new[] { new[] { 101, 102, 103, 104, 105 }, new[] { 101, 102, 103, 105 }, new[] { 104 } };
+            for (var choice = 0; choice < 3; choice++)
+            {
+                Filter<FilterIngredientView>(page, "ic_filter_ing.png", p =>
+                {
+                    Tree(p).OfType<Switch>().Single().IsToggled = false;
+                    p.FindByName<Picker>("PickerBlackList").SelectedIndex = choice;
+                });
+                WaitShown(vm, blacklist[choice]);
+            }
+
+            Filter<FilterIngredientView>(page, "ic_filter_ing.png", p =>
+            {
+                p.FindByName<Picker>("PickerBlackList").SelectedIndex = 0;
+                var pickers = Tree(p).OfType<Picker>().Where(x => x.ItemsSource != null && x.Title != null).ToList();
+                Assert.Contains("Maroc", pickers[0].ItemsSource.Cast<string>());
+                pickers[0].SelectedItem = "Maroc";
+            });
+            WaitShown(vm, 101);
+
+            Filter<FilterIngredientView>(page, "ic_filter_ing.png", p =>
+            {
+                var pickers = Tree(p).OfType<Picker>().Where(x => x.ItemsSource != null && x.Title != null).ToList();
+                pickers[0].SelectedItem = Labels.TextFilterDefaultValue;
+                pickers[1].SelectedItem = "Bio";
+            });
+            WaitShown(vm, 101, 102, 103);
+        }
+
+        [Fact]
+        public void IngredientsTabWithNoTypeShowsTheNoTypeMessage()
+        {
+            Device.Start();
+            // A language the server does not know: it then has no product category to give.
+            Device.Run(() => { Application.Current.Properties["Language"] = "xx_XX"; return Application.Current.SavePropertiesAsync(); });
+            Device.Start(keepData: true);
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+
+            var section = Device.WaitFor(() => vm.AllTypeIngredients?.SingleOrDefault(), "the placeholder section");
+            Assert.Equal((-1, Labels.IngredientsNoTypeErrorTitle, Labels.IngredientsNoTypeErrorMessage), (section.TypeId, section.TypeName, section.ErrorMessage));
+            Device.WaitFor(() => Tree(TabPage).OfType<Label>().Any(l => l.Text == Labels.IngredientsNoTypeErrorMessage && Visible(l)), "the message on screen");
+        }
+    }
+}
