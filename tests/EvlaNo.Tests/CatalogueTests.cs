@@ -196,5 +196,93 @@ namespace EvlaNo.Tests
             Assert.Equal((-1, Labels.IngredientsNoTypeErrorTitle, Labels.IngredientsNoTypeErrorMessage), (section.TypeId, section.TypeName, section.ErrorMessage));
             Device.WaitFor(() => Tree(TabPage).OfType<Label>().Any(l => l.Text == Labels.IngredientsNoTypeErrorMessage && Visible(l)), "the message on screen");
         }
+
+        /// <summary>Opens the ingredients tab and taps that product in the shown type.</summary>
+        private static IngredientDetailViewModel OpenIngredient(int typeIndex, int id)
+        {
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+            Device.WaitFor(() => vm.AllTypeIngredients?.Count >= 3 && vm.AllTypeIngredients.All(s => s.TypeId == -2 || s.Ingredients.Count > 0), "the sections");
+            Device.OnMain(() => vm.DisplayedTypeIndex = typeIndex + vm.AllTypeIngredients.Count - 3);
+            TapItem(TabPage, item => (item as Ingredient)?.Id == id);
+            return Device.WaitFor(() => Device.Shown.BindingContext is IngredientDetailViewModel d && d.Ingredients?.ElementAtOrDefault(d.IngredientPosition)?.Id == id ? d : null, "the ingredient detail");
+        }
+
+        private static void Back() => Tap(Icon(Device.Shown, "ic_back_black.png"));
+
+        private static void WaitToast(string toast) => Device.WaitFor(() => Device.LastToast == toast, toast);
+
+        [Fact]
+        public void IngredientDetailSwipesWithinTheTypeAndAnUnknownProductToastsAndGoesBack()
+        {
+            Device.Start();
+            var detail = OpenIngredient(1, 103);
+            var page = Device.Shown;
+            Assert.Equal(new[] { 103, 104 }, detail.Ingredients.Select(i => i.Id));
+            var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
+            var picker = Device.OnMain(() => page.FindByName<HorizontalPicker>("SubSectionNames"));
+
+            Device.OnMain(() => carousel.Position = 1);
+            Device.WaitFor(() => detail.IngredientPosition == 1 && picker.Position == 1 && (carousel.Content?.BindingContext as Ingredient)?.Id == 104, "the next product of the type");
+
+            Device.Link("evlano://diagnostics-ingredient?IngredientTypeId=3&SelectedIngredientId=999");
+            WaitToast(Labels.IngredientDetailErrorNotFound);
+            Device.WaitFor(() => !(Device.Shown.BindingContext is IngredientDetailViewModel d && d.Parameter.SelectedIngredientId == 999), "the way back");
+        }
+
+        [Fact]
+        public void IngredientFavouriteAndBlacklistAreToggledOnTheServerAndTheListsShowThem()
+        {
+            Device.Start();
+            OpenIngredient(2, 105);
+            Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
+            Popup<RequestLoginView>();
+            AndroidStandIn.AndroidDevice.PressBack();
+            Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the sign-in request to close");
+            Back();
+
+            SignIn("bob@example.com", "bob123");
+            foreach (var (on, toasts) in new[] { (true, new[] { Labels.IngredientAddFavoriteSuccess, Labels.IngredientAddBlacklistSuccess }), (false, new[] { Labels.IngredientRemoveFavoriteSuccess, Labels.IngredientRemoveBlacklistSuccess }) })
+            {
+                OpenIngredient(2, 105);
+                var page = Device.Shown;
+                Tap(Icon(page, on ? "ic_favorite_recipe_off.png" : "ic_favorite_recipe_on.png"));
+                WaitToast(toasts[0]);
+                Icon(page, on ? "ic_favorite_recipe_on.png" : "ic_favorite_recipe_off.png");
+                Tap(Icon(page, on ? "ic_blacklisted_ingredient_off.png" : "ic_blacklisted_ingredient_on.png"));
+                WaitToast(toasts[1]);
+                Icon(page, on ? "ic_blacklisted_ingredient_on.png" : "ic_blacklisted_ingredient_off.png");
+
+                Back();
+                var list = Device.WaitFor(() => TabPage.BindingContext as MyIngredientsViewModel, "the ingredients tab");
+                Device.WaitFor(() => list.AllTypeIngredients?.Count == 4 && list.AllTypeIngredients[3].Ingredients.SingleOrDefault() is Ingredient rose
+                    && rose.IsFavorite == on && rose.IsBlackListed == on && list.AllTypeIngredients[0].Ingredients.Any(i => i.Id == 105) == on, "the lists to show the new state");
+            }
+        }
+
+        [Fact]
+        public void IngredientVariantGoesToTheBasketWithSpinnerToastAndBadgeAndOutOfStockSaysSo()
+        {
+            Device.Start();
+            SignIn("bob@example.com", "bob123");
+            var detail = OpenIngredient(0, 102);
+            var page = Device.Shown;
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientVariantOutOfStockMessage && Visible(l)), "the out-of-stock message");
+            Assert.DoesNotContain(Tree(page).OfType<Image>(), i => (i.Source as FileImageSource)?.File == "ic_add_basket.png" && Visible(i));
+
+            Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel").Position = 0);
+            Device.WaitFor(() => detail.IngredientPosition == 0, "the swipe to the argan oil");
+            var before = Device.WaitFor(() => (int?)detail.BadgeCount, "the badge");
+            var variant = detail.Ingredients.First().Variants.First(v => v.VariantId == 1011);
+            var add = Icon(page, "ic_add_basket.png");
+            var spinner = Device.OnMain(() => Tree(add.Parent).OfType<ActivityIndicator>().Single());
+            var spinning = new List<bool>();
+            variant.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IngredientVariant.AddingIngredientInBasket)) spinning.Add(spinner.IsRunning && spinner.IsVisible); };
+
+            Tap(add);
+            WaitToast(Labels.IngredientDetailAddToBasketSuccessMessage);
+            Assert.Equal(new[] { true, false }, spinning);
+            Assert.Equal(before + 1, detail.BadgeCount);
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == (before + 1).ToString() && Visible(l)), "the badge on screen");
+        }
     }
 }
