@@ -284,5 +284,89 @@ namespace EvlaNo.Tests
             Assert.Equal(before + 1, detail.BadgeCount);
             Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == (before + 1).ToString() && Visible(l)), "the badge on screen");
         }
+
+        private static string[][] RecipeNames(MyRecipesViewModel vm) => Device.OnMain(() => vm.AllTypeRecipes.Select(t => t.Recipes.Select(r => r.Name).ToArray()).ToArray());
+
+        private static void WaitRecipes(MyRecipesViewModel vm, params string[] names) => Device.WaitFor(() => vm.AllTypeRecipes?.Count == 5
+            && vm.AllTypeRecipes.Skip(1).All(t => t.Recipes.LastOrDefault()?.Name == Labels.RecipeCreateYourOwn)
+            && vm.AllTypeRecipes.Skip(1).SelectMany(t => t.Recipes).Where(r => r.Mode != RecipeMode.AddNew).Select(r => r.Name).OrderBy(n => n).SequenceEqual(names), "recipes " + string.Join(",", names));
+
+        [Fact]
+        public void RecipesTabListsOwnSectionFirstThenTypesEndingWithCreateYourOwnFiltersAndOpensARecipe()
+        {
+            Device.Start();
+            SignIn("alice@example.com", "alice123");
+            var vm = ServerDataTests.OpenTab<MyRecipesViewModel>(3);
+            WaitRecipes(vm, "Bain d'huile cheveux", "Brume corps", "Sérum éclat");
+            Assert.Equal(new[] { -2, 1, 2, 3, 4 }, vm.AllTypeRecipes.Select(t => t.TypeId));
+            Assert.Equal(Labels.RecipesOwnEmptyTypeMessage, vm.AllTypeRecipes[0].ErrorMessage);
+            Assert.Equal(new[] { Labels.RecipeCreateYourOwn }, RecipeNames(vm)[4]);
+            var page = TabPage;
+
+            Filter<FilterRecipeView>(page, "ic_filter.png", p => Tree(p).OfType<Switch>().First().IsToggled = false);
+            WaitRecipes(vm, "Bain d'huile cheveux", "Brume corps");
+            Filter<FilterRecipeView>(page, "ic_filter.png", p =>
+            {
+                var switches = Tree(p).OfType<Switch>().ToList();
+                switches[0].IsToggled = true;
+                switches[4].IsToggled = false;
+            });
+            WaitRecipes(vm, "Brume corps");
+
+            Device.OnMain(() => vm.DisplayedTypeIndex = 3);
+            TapItem(page, item => (item as Recipe)?.Id == 3);
+            var detail = Device.WaitFor(() => Device.Shown.BindingContext as RecipeDetailViewModel, "the recipe detail");
+            Assert.Equal((3, 3), (detail.Parameter.RecipeTypeId, detail.Parameter.SelectedRecipeId));
+        }
+
+        [Fact]
+        public void RecipeDetailSwipesWithinTheTypeKeepsFavouritesOnTheDeviceAndAnUnknownRecipeToastsAndGoesBack()
+        {
+            Device.Start();
+            var vm = ServerDataTests.OpenTab<MyRecipesViewModel>(3);
+            Device.WaitFor(() => vm.AllTypeRecipes?.Count == 4 && vm.AllTypeRecipes[0].Recipes.Count == 2, "the recipes");
+            TapItem(TabPage, item => (item as Recipe)?.Id == 1);
+            var detail = Device.WaitFor(() => Device.Shown.BindingContext as RecipeDetailViewModel, "the recipe detail");
+            Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
+            Popup<RequestLoginView>();
+            AndroidStandIn.AndroidDevice.PressBack();
+            Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the sign-in request to close");
+            Back();
+
+            SignIn("alice@example.com", "alice123");
+            // An own recipe of the same type, as the composition wizard stores it.
+            Device.Run(() => App.Container.Resolve<ICustomRecipeService>().AddOrUpdateCustomRecipe(new Recipe { Id = -1, TypeId = 1, Name = "Mon sérum", Mode = RecipeMode.Custom, Difficulty = RecipeDifficulty.Facile, PreparationTime = 3 }));
+            ServerDataTests.OpenTab<HomeViewModel>(0);
+            ServerDataTests.OpenTab<MyRecipesViewModel>(3);
+            Device.WaitFor(() => vm.AllTypeRecipes.Count == 5 && vm.AllTypeRecipes[1].Recipes.Count == 3, "the own recipe in its type");
+            Device.OnMain(() => vm.DisplayedTypeIndex = 1);
+            TapItem(TabPage, item => (item as Recipe)?.Id == 1);
+            detail = Device.WaitFor(() => Device.Shown.BindingContext as RecipeDetailViewModel, "the recipe detail");
+            var page = Device.Shown;
+            Device.WaitFor(() => detail.Recipes?.Count == 2 && detail.RecipePosition == 1, "the server recipe after the own one");
+
+            var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
+            Device.OnMain(() => carousel.Position = 0);
+            Device.WaitFor(() => detail.RecipePosition == 0 && (carousel.Content?.BindingContext as Recipe)?.Name == "Mon sérum", "the swipe to the own recipe");
+            Device.OnMain(() => carousel.Position = 1);
+            Device.WaitFor(() => detail.RecipePosition == 1, "the swipe back");
+
+            Tap(Icon(page, "ic_favorite_recipe_off.png"));
+            WaitToast(Labels.RecipeAddFavoriteSuccess);
+            Icon(page, "ic_favorite_recipe_on.png");
+            Back();
+            Device.WaitFor(() => vm.AllTypeRecipes?.Count == 5 && vm.AllTypeRecipes[0].Recipes.Select(r => r.Name).SequenceEqual(new[] { "Mon sérum", "Sérum éclat" }), "the own section with the favourite");
+
+            TapItem(TabPage, item => (item as Recipe)?.Id == 1);
+            page = Device.WaitFor(() => Device.Shown.BindingContext is RecipeDetailViewModel d && d.RecipePosition == 1 ? Device.Shown : null, "the recipe detail");
+            Tap(Icon(page, "ic_favorite_recipe_on.png"));
+            WaitToast(Labels.RecipeRemoveFavoriteSuccess);
+            Icon(page, "ic_favorite_recipe_off.png");
+            Device.Run(async () => Assert.DoesNotContain(1, await App.Container.Resolve<IFavoriteRecipeService>().GetRelevantsItemIds()));
+
+            Device.Link("evlano://diagnostics-recette?RecipeTypeId=1&SelectedRecipeId=999");
+            WaitToast(Labels.RecipeDetailErrorNotFound);
+            Device.WaitFor(() => !(Device.Shown.BindingContext is RecipeDetailViewModel d && d.Parameter.SelectedRecipeId == 999), "the way back");
+        }
     }
 }
