@@ -368,5 +368,63 @@ namespace EvlaNo.Tests
             WaitToast(Labels.RecipeDetailErrorNotFound);
             Device.WaitFor(() => !(Device.Shown.BindingContext is RecipeDetailViewModel d && d.Parameter.SelectedRecipeId == 999), "the way back");
         }
+
+        [Fact]
+        public void SearchFindsRecipesAndIngredientsIgnoringAccentsAndCaseFiltersAndOpensAResult()
+        {
+            Device.Start();
+            Tap(Icon(Device.WaitForPage<HomeView>(), "ic_search_black.png"));
+            var search = Device.WaitFor(() => Device.Shown.BindingContext as SearchViewModel, "the search");
+            var page = Device.Shown;
+            var entry = Device.OnMain(() => Tree(page).OfType<Entry>().Single());
+            Device.WaitFor(() => search.RecipeResults?.Count() == 3 && search.IngredientResults?.Count() == 5, "everything before the first letter");
+
+            Device.OnMain(() => entry.Text = "SERUM");
+            Device.WaitFor(() => search.RecipeResults?.Select(r => r.Id).SequenceEqual(new[] { 1 }), "the recipe found");
+            Device.OnMain(() => entry.Text = "huile");
+            Device.WaitFor(() => search.RecipeResults?.Select(r => r.Id).SequenceEqual(new[] { 2 }) == true
+                && search.IngredientResults.Select(i => i.Id).OrderBy(i => i).SequenceEqual(new[] { 101, 102, 103, 104 }), "the results for huile");
+
+            Filter<FilterRecipeView>(page, "ic_filter.png", p => Tree(p).OfType<Switch>().ElementAt(1).IsToggled = false);
+            Device.WaitFor(() => search.RecipeResults.Any() ? null : "", "the recipe filter");
+
+            Device.OnMain(() => Tree(page).OfType<Switch>().Single().IsToggled = true);
+            Device.WaitFor(() => search.SearchIngredients && Tree(page).OfType<FlowListView>().Count(Visible) == 1 && Visible(Icon(page, "ic_filter_ing.png")), "the ingredient results");
+            Filter<FilterIngredientView>(page, "ic_filter_ing.png", p => Tree(p).OfType<Picker>().Where(x => x.Title != null).First().SelectedItem = "France");
+            Device.WaitFor(() => search.IngredientResults.Select(i => i.Id).SequenceEqual(new[] { 103 }), "the ingredient filter");
+
+            TapItem(page, item => (item as Ingredient)?.Id == 103);
+            var detail = Device.WaitFor(() => Device.Shown.BindingContext as IngredientDetailViewModel, "the ingredient detail");
+            Assert.Equal((3, 103), (detail.Parameter.IngredientTypeId, detail.Parameter.SelectedIngredientId));
+
+            Back();
+            Device.OnMain(() => Tree(Device.Shown).OfType<Switch>().Single().IsToggled = false);
+            Filter<FilterRecipeView>(Device.Shown, "ic_filter.png", p => Tree(p).OfType<Switch>().ElementAt(1).IsToggled = true);
+            TapItem(Device.Shown, item => (item as Recipe)?.Id == 2);
+            var recipe = Device.WaitFor(() => Device.Shown.BindingContext as RecipeDetailViewModel, "the recipe detail");
+            Assert.Equal((2, 2), (recipe.Parameter.RecipeTypeId, recipe.Parameter.SelectedRecipeId));
+        }
+
+        [Fact]
+        public void BasketBadgeShowsOnEveryPageAndFollowsTheUser()
+        {
+            Device.Start();
+            SignIn("bob@example.com", "bob123");
+            // The basket belongs to the server session: it is filled after this sign-in.
+            var count = Device.OnMain(() => App.Container.Resolve<IShoppingService>().AddItemInShoppingCart(1051, 1)).Result;
+            Assert.True(count > 0);
+
+            foreach (var index in new[] { 2, 3, 4, 0 })
+            {
+                ServerDataTests.OpenTab<ViewModelBase<string>>(index);
+                Device.WaitFor(() => Tree(TabPage).OfType<Label>().FirstOrDefault(l => l.Text == count.ToString() && Visible(l)), "the badge on tab " + index);
+            }
+            OpenIngredient(2, 105);
+            Device.WaitFor(() => Tree(Device.Shown).OfType<Label>().Any(l => l.Text == count.ToString() && Visible(l)), "the badge on the detail");
+
+            Device.Run(() => App.Container.Resolve<IUserService>().Disconnect());
+            Device.WaitFor(() => ((IngredientDetailViewModel)Device.Shown.BindingContext).BadgeCount == 0, "no badge once signed out");
+            Assert.DoesNotContain(Tree(Device.Shown).OfType<Label>(), l => l.Text == count.ToString() && Visible(l));
+        }
     }
 }
