@@ -25,7 +25,9 @@ namespace EvlaNo.Tests
     public static class Device
     {
         private static readonly string Root = FindRoot();
+        private static readonly string DataRoot = Path.Combine(Path.GetTempPath(), "evlano-tests-" + Environment.ProcessId);
         private static Process _server;
+        private static int _installs;
 
         public static readonly string BaseUri;
 
@@ -47,8 +49,9 @@ namespace EvlaNo.Tests
             foreach (var popup in PopupNavigation.Instance.PopupStack.ToList())
                 Run(() => PopupNavigation.Instance.RemovePageAsync(popup));
             BlobCache.InMemory.InvalidateAll().Wait();
-            if (!keepData && Directory.Exists(AndroidDevice.DataDirectory))
-                Directory.Delete(AndroidDevice.DataDirectory, true);
+            // A new install gets a new data folder: work left over from the killed app cannot reach it.
+            if (!keepData)
+                AndroidDevice.DataDirectory = Path.Combine(DataRoot, (++_installs).ToString());
             BlobCache.BaseFolder = Path.Combine(AndroidDevice.DataDirectory, "cache");
             AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, link == null ? null : new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
             if (keepData)
@@ -97,14 +100,17 @@ namespace EvlaNo.Tests
 
         private static string StartServer()
         {
-            AndroidDevice.DataDirectory = Path.Combine(Path.GetTempPath(), "evlano-tests-" + Environment.ProcessId);
             var info = new ProcessStartInfo("dotnet", $"run --no-build --project \"{Path.Combine(Root, "stubs", "EvlaNoApi")}\" -- --urls http://127.0.0.1:0")
             {
                 RedirectStandardOutput = true,
                 UseShellExecute = false
             };
             _server = Process.Start(info);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => _server.Kill(true);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                _server.Kill(true);
+                try { Directory.Delete(DataRoot, true); } catch (IOException) { }
+            };
             string line;
             while ((line = _server.StandardOutput.ReadLine()) != null)
             {
