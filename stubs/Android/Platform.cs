@@ -227,6 +227,8 @@ namespace Xamarin.Forms.Platform.Android
             }
             var old = _mainPage;
             _mainPage = _application.MainPage;
+            DetachTree(old);
+            AttachTree(_mainPage);
             if (_resumed && _application.NavigationProxy.ModalStack.Count == 0)
             {
                 old?.SendDisappearing();

@@ -162,6 +162,7 @@ namespace AndroidStandIn
                     activity.PerformDestroy();
                 }
                 ActivityManager.Stack.Clear();
+                Android.Webkit.CookieManager.Instance.DropSessionCookies();
             });
             WaitForIdle();
         }

@@ -46,7 +46,7 @@ namespace Android.Webkit
     // One cookie store for every web view of the process, as on Android.
     public sealed class CookieManager : Java.Lang.Object
     {
-        private readonly CookieContainer _cookies = new CookieContainer();
+        private CookieContainer _cookies = new CookieContainer();
         private bool _acceptCookie = true;
 
         public static CookieManager Instance { get; } = new CookieManager();
@@ -93,6 +93,23 @@ namespace Android.Webkit
             {
                 var header = _cookies.GetCookieHeader(uri);
                 return header.Length == 0 ? null : header;
+            }
+        }
+
+        // The process died: cookies without an expiry lived only in its memory.
+        internal void DropSessionCookies()
+        {
+            lock (_cookies)
+            {
+                var kept = new CookieContainer();
+                foreach (Cookie cookie in _cookies.GetAllCookies())
+                {
+                    if (cookie.Expires != DateTime.MinValue)
+                    {
+                        kept.Add(cookie);
+                    }
+                }
+                _cookies = kept;
             }
         }
 
