@@ -6,7 +6,6 @@ using Acr.UserDialogs;
 using Autofac;
 using EvlaNo.AppMobile.Core;
 using EvlaNo.AppMobile.Core.Controls;
-using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Resources;
 using EvlaNo.AppMobile.Core.Services.Contracts;
 using EvlaNo.AppMobile.Core.ViewModels;
@@ -199,7 +198,7 @@ namespace EvlaNo.Tests
             Tap(Find<Image>(Device.Shown, i => i.GestureRecognizers.Count > 0 && i.Source == home.ImageSource));
             Device.WaitFor(() => home.HelloMessage == Labels.HomeUserDisconnectedMessage, "the signed-out greeting");
             Assert.False(Users.IsConnected);
-            Assert.IsType<WebPopupView>(Device.WaitForPage<WebPopupView>());
+            Device.WaitForPage<WebPopupView>();
             Assert.False(settings.UserIsConnected);
         }
 
