@@ -1,6 +1,7 @@
 // Stand-in for the Android system's part in running the app: it starts the launcher activity, hands the app
 // a VIEW intent for an evlano:// link given as argument (cold start) or typed later (running app), and passes
-// on the back button. Pages, popups, toasts and dialogs are printed as they are shown.
+// on the back button and the user's touches and typing. Pages, popups, toasts and dialogs are printed as they
+// are shown.
 using System;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
@@ -24,7 +25,7 @@ namespace AndroidHost
                 return line == "y" || line == "yes";
             };
 
-            Console.WriteLine("Commands: evlano://… (a link), back, photo PATH (the next photo taken or picked), quit");
+            Console.WriteLine("Commands: evlano://… (a link), back, screen, tab N, tap TEXT, type N TEXT (the Nth field), link TEXT and form NAME=VALUE&… (in the web page), photo PATH (the next photo taken or picked), quit");
             AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, args.Length > 0 ? View(args[0]) : null);
 
             string input;
@@ -51,6 +52,11 @@ namespace AndroidHost
                 else if (line.StartsWith("evlano://"))
                 {
                     AndroidDevice.StartActivity(View(line));
+                }
+                else if (line.Contains(' ') || line == "screen")
+                {
+                    Touch.Run(line);
+                    AndroidDevice.WaitForIdle();
                 }
             }
         }
