@@ -227,6 +227,7 @@ namespace Xamarin.Forms.Platform.Android
             }
             var old = _mainPage;
             _mainPage = _application.MainPage;
+            AttachTree(_mainPage);
             if (_resumed && _application.NavigationProxy.ModalStack.Count == 0)
             {
                 old?.SendDisappearing();
