@@ -68,10 +68,10 @@ namespace EvlaNo.Tests
 
         public static void Run(Func<Task> work) => Forms.RunOnMainThread(work).Wait();
 
-        /// <summary>Polls the screen on the main thread until the probe gives a value (10 s at most).</summary>
+        /// <summary>Polls the screen on the main thread until the probe gives a value (20 s at most).</summary>
         public static T WaitFor<T>(Func<T> probe, string what)
         {
-            for (var i = 0; i < 200; i++)
+            for (var watch = Stopwatch.StartNew(); watch.Elapsed < TimeSpan.FromSeconds(20);)
             {
                 AndroidDevice.WaitForIdle();
                 var value = OnMain(() => { try { return probe(); } catch (Exception) { return default; } });

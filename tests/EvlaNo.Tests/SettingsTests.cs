@@ -80,6 +80,8 @@ namespace EvlaNo.Tests
             Device.Run(async () => Assert.Equal("en_US", (await App.Container.Resolve<IUserService>().GetConnectedUser()).Lang));
             ServerDataTests.OpenTab<MySettingsViewModel>(4);
             Assert.Contains("My preparation log book", VisibleTexts(Device.WaitForPage<MySettingsView>()));
+            // The account speaks French again for the other tests.
+            Device.Run(() => App.Container.Resolve<IUserService>().SwitchUserLanguage("fr_FR"));
         }
 
         [Fact]
