@@ -40,6 +40,9 @@ namespace Xamarin.Forms
 
         public static Context Context { get; private set; }
 
+        // The application of the living process; null once the system killed it.
+        internal static Application Alive { get; set; }
+
         public static void Init(Context activity, global::Android.OS.Bundle bundle)
         {
             Context = activity;
@@ -245,6 +248,11 @@ namespace Xamarin.Forms
 
             public Task SerializePropertiesAsync(IDictionary<string, object> properties)
             {
+                // Work left running by a killed app never reaches the disk.
+                if (Alive == null || !ReferenceEquals(properties, Alive.Properties))
+                {
+                    return Task.CompletedTask;
+                }
                 lock (Serializer)
                 {
                     var temp = FilePath + ".tmp";

@@ -44,6 +44,7 @@ namespace Xamarin.Forms.Platform.Android
         {
             _application = application ?? throw new ArgumentNullException(nameof(application));
             Application.SetCurrentApplication(application);
+            Forms.Alive = application;
             Platform.Show(application);
             if (_current == LifecycleState.Resume)
             {

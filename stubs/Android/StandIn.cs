@@ -162,6 +162,7 @@ namespace AndroidStandIn
                     activity.PerformDestroy();
                 }
                 ActivityManager.Stack.Clear();
+                Xamarin.Forms.Forms.Alive = null;
                 Android.Webkit.CookieManager.Instance.DropSessionCookies();
             });
             WaitForIdle();
