@@ -112,6 +112,8 @@ namespace EvlaNo.Tests
             var (page, vm) = OpenAppliance();
             Device.WaitFor(() => SettingsTests.VisibleTexts(page).Contains(Labels.SettingsBluetoothNoBMFound), "the not-found state");
             Assert.DoesNotContain(Labels.SettingsBluetoothConnected, SettingsTests.VisibleTexts(page));
+            // The app's own 15 s check then reports the time-out.
+            Device.WaitFor(() => vm.ErrorMessage?.Contains(Labels.BluetoothConnexionTimedOutErrorMessage), "the time-out message");
 
             AndroidDevice.ApplianceInRange = true;
             SettingsTests.Tap(page, Labels.SettingsBluetoothSearch);
