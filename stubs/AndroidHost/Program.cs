@@ -3,6 +3,7 @@
 // on the back button and the user's touches and typing. Pages, popups, toasts and dialogs are printed as they
 // are shown.
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
 using Android.Content;
@@ -25,8 +26,11 @@ namespace AndroidHost
                 return line == "y" || line == "yes";
             };
 
-            Console.WriteLine("Commands: evlano://… (a link), back, screen, tab N, tap TEXT, type N TEXT (the Nth field), link TEXT and form NAME=VALUE&… (in the web page), photo PATH (the next photo taken or picked), quit");
-            AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, args.Length > 0 ? View(args[0]) : null);
+            Console.WriteLine("Commands: evlano://… (a link), back, screen, tab N, tap TEXT, type N TEXT (the Nth field), link TEXT and form NAME=VALUE&… (in the web page), photo PATH (the next photo taken or picked), bluetooth off|on|unsupported|away|near|drop, quit");
+            // --bluetooth switches the appliance features on in this run (the shipped value stays off).
+            EvlaNo.AppMobile.Core.Configuration.Consts.BLUETOOTH_FEATURES_ENABLED = args.Contains("--bluetooth");
+            var link = args.FirstOrDefault(a => a.StartsWith("evlano://"));
+            AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, link != null ? View(link) : null);
 
             string input;
             while ((input = Console.ReadLine()) != null)
@@ -44,6 +48,15 @@ namespace AndroidHost
                 else if (line == "back")
                 {
                     AndroidDevice.PressBack();
+                }
+                else if (line.StartsWith("bluetooth "))
+                {
+                    var state = line.Substring(10).Trim();
+                    AndroidDevice.BluetoothEnabled = state != "off";
+                    AndroidDevice.BluetoothSupported = state != "unsupported";
+                    AndroidDevice.ApplianceInRange = state != "away";
+                    if (state == "drop")
+                        AndroidDevice.DropApplianceLink();
                 }
                 else if (line.StartsWith("photo "))
                 {
