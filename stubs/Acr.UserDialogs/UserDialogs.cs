@@ -1,5 +1,6 @@
 // Stand-in for Acr.UserDialogs (not served here): only the members EvlaNo calls.
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace Acr.UserDialogs
@@ -35,11 +36,28 @@ namespace Acr.UserDialogs
         public static Func<ConfirmConfig, bool> ConfirmAnswer { get; set; }
     }
 
-    // Shows each dialog as lines on Console.Out.
+    // Shows each dialog as lines on Console.Out; the titles of the alerts shown are kept for tests.
     public class ConsoleUserDialogs : IUserDialogs
     {
+        private static readonly List<string> _alerts = new List<string>();
+
+        public static IReadOnlyList<string> Alerts
+        {
+            get
+            {
+                lock (_alerts)
+                {
+                    return _alerts.ToArray();
+                }
+            }
+        }
+
         public Task AlertAsync(AlertConfig config)
         {
+            lock (_alerts)
+            {
+                _alerts.Add(config.Title);
+            }
             Console.Out.WriteLine($"[Alert] {config.Title}: {config.Message} [{config.OkText}]");
             return Task.CompletedTask;
         }

@@ -50,7 +50,7 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            SettingsTests.Tap(Device.WaitForPage<MySettingsView>(), Device.OnMain(() => Labels.SettingsBMConnexionButton));
+            Screen.Tap(Device.WaitForPage<MySettingsView>(), Device.OnMain(() => Labels.SettingsBMConnexionButton));
             var page = Device.WaitForPage<SettingsEvlaNoConnectionView>();
             return (page, Device.WaitFor(() => page.BindingContext as SettingsEvlaNoConnectionViewModel, "the appliance view model"));
         }
@@ -83,7 +83,7 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.On, "the appliance's notifications");
 
             var replies = Record(vm, nameof(vm.ValueReceived));
-            SettingsTests.Tap(page, Labels.SettingsBluetoothSendToBM);
+            Screen.Tap(page, Labels.SettingsBluetoothSendToBM);
             Device.WaitFor(() => SettingsTests.VisibleTexts(page).Contains("Step done"), "the appliance's reply");
             Assert.Equal("M=100;P=200;D=2", AndroidDevice.ApplianceCommands.Last());
             Assert.Contains("OK M=100;P=200;D=2", replies);
@@ -100,7 +100,7 @@ namespace EvlaNo.Tests
             Assert.Contains(Labels.SettingsBluetoothCheckState, SettingsTests.VisibleTexts(page));
 
             AndroidDevice.BluetoothSupported = false;
-            SettingsTests.Tap(page, Labels.SettingsBluetoothCheckState);
+            Screen.Tap(page, Labels.SettingsBluetoothCheckState);
             Device.WaitFor(() => SettingsTests.VisibleTexts(page).Contains(Labels.BluetoothNotSupportedDeviceMessage), "the unsupported message");
             AndroidDevice.PressBack();
         }
@@ -116,7 +116,7 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => vm.ErrorMessage?.Contains(Labels.BluetoothConnexionTimedOutErrorMessage), "the time-out message");
 
             AndroidDevice.ApplianceInRange = true;
-            SettingsTests.Tap(page, Labels.SettingsBluetoothSearch);
+            Screen.Tap(page, Labels.SettingsBluetoothSearch);
             Device.WaitFor(() => SettingsTests.VisibleTexts(page).Contains(Labels.SettingsBluetoothConnected), "the connected state");
             Assert.DoesNotContain(Labels.SettingsBluetoothNoBMFound, SettingsTests.VisibleTexts(page));
             AndroidDevice.PressBack();
@@ -135,7 +135,7 @@ namespace EvlaNo.Tests
             Assert.Equal(new object[] { false, true }, states);
             Assert.StartsWith("Device déconnecté", (string)errors.First());
 
-            SettingsTests.Tap(page, Labels.SettingsBluetoothSendToBM);
+            Screen.Tap(page, Labels.SettingsBluetoothSendToBM);
             Device.WaitFor(() => vm.ValueReceived == "Step done", "a reply over the new link");
             AndroidDevice.PressBack();
         }
@@ -144,7 +144,7 @@ namespace EvlaNo.Tests
         public void ApplianceStepSendsItsInstructionCountsDownAndIsValidatedAfterStepDone()
         {
             Device.Start();
-            SettingsTests.SignIn("alice@example.com", "alice123");
+            Screen.SignIn("alice@example.com", "alice123");
             var recipe = new Recipe
             {
                 Name = "Crème test", TypeId = 1, Mode = RecipeMode.Custom, DefaultQuantity = 50, DefaultUnit = "mL", Source = "img_default.png",

@@ -20,47 +20,17 @@ namespace EvlaNo.Tests
     /// <summary>Recipes, ingredients, search, filters, favourites, blacklist and basket, as the user works them.</summary>
     public class CatalogueTests
     {
-        /// <summary>Signs in the way the app does after a web sign-in: through its own user service.</summary>
-        private static void SignIn(string login, string password)
-            => Device.Run(() => App.Container.Resolve<IUserService>().Connect(login, password));
-
-        private static List<Element> Tree(Element root) => Device.OnMain(() =>
-        {
-            var all = new List<Element>();
-            void Walk(Element e)
-            {
-                all.Add(e);
-                foreach (var child in ((IElementController)e).LogicalChildren.ToList())
-                    Walk(child);
-            }
-            Walk(root);
-            return all;
-        });
-
-        private static bool Visible(Element e) => Device.OnMain(() =>
-        {
-            for (; e != null; e = e.Parent)
-                if (e is VisualElement v && !v.IsVisible)
-                    return false;
-            return true;
-        });
+        private static List<Element> Tree(Element root) => Device.OnMain(() => Screen.All(root).ToList());
 
         /// <summary>The shown image (or image button) with that file.</summary>
         private static View Icon(Element root, string file) => Device.WaitFor(() => Tree(root).OfType<View>().FirstOrDefault(v =>
-            (v is Image i && (i.Source as FileImageSource)?.File == file || v is EvlaNo.AppMobile.Core.Controls.ImageButton b && b.ImageSource == file) && Visible(v)), file);
-
-        private static void Tap(View view) => Device.OnMain(() =>
-        {
-            foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                tap.SendTapped(view);
-            return true;
-        });
+            (v is Image i && (i.Source as FileImageSource)?.File == file || v is EvlaNo.AppMobile.Core.Controls.ImageButton b && b.ImageSource == file) && Screen.Visible(v)), file);
 
         /// <summary>Taps the shown cell of a flow list whose item passes the test.</summary>
         private static void TapItem(Element root, System.Func<object, bool> which)
         {
-            var cell = Device.WaitFor(() => Tree(root).OfType<FlowListView>().Where(Visible).SelectMany(l => Tree(l).OfType<View>()).FirstOrDefault(v => v.Parent?.Parent is FlowListView && which(v.BindingContext)), "the item");
-            Tap(cell);
+            var cell = Device.WaitFor(() => Tree(root).OfType<FlowListView>().Where(Screen.Visible).SelectMany(l => Tree(l).OfType<View>()).FirstOrDefault(v => v.Parent?.Parent is FlowListView && which(v.BindingContext)), "the item");
+            Screen.Tap(cell);
         }
 
         private static T Popup<T>() where T : class => Device.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() as T, typeof(T).Name);
@@ -85,7 +55,7 @@ namespace EvlaNo.Tests
             foreach (var (tile, tab) in new[] { (0, 1), (1, 2), (2, 3), (4, 4) })
             {
                 Device.OnMain(() => Tabs.CurrentPage = Tabs.Children[0]);
-                Tap(tiles[tile]);
+                Screen.Tap(tiles[tile]);
                 Assert.Equal(tab, Device.OnMain(() => Tabs.Children.IndexOf(Tabs.CurrentPage)));
                 // Lets the tab finish loading before the next tap, so the app is quiet when the test ends.
                 Device.WaitFor(() => TabPage.BindingContext switch
@@ -102,7 +72,7 @@ namespace EvlaNo.Tests
         public void IngredientsTabKeepsPickerAndCarouselInStepWithFavouritesFirstAndOpensAProduct()
         {
             Device.Start();
-            SignIn("alice@example.com", "alice123");
+            Screen.SignIn("alice@example.com", "alice123");
             var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
             var sections = Device.WaitFor(() => vm.AllTypeIngredients?.Count == 4 && vm.AllTypeIngredients.Skip(1).All(s => s.Ingredients.Count > 0) ? vm.AllTypeIngredients : null, "the sections");
             Assert.Equal(new[] { -2, 2, 3, 4 }, sections.Select(s => s.TypeId));
@@ -114,7 +84,7 @@ namespace EvlaNo.Tests
             var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
             Device.WaitFor(() => carousel.Content?.BindingContext == sections[vm.DisplayedTypeIndex], "the shown type");
 
-            Tap(Device.WaitFor(() => picker.ContainerItemStack.Children.Count == 4 ? picker.ContainerItemStack.Children[3] : null, "the type names"));
+            Screen.Tap(Device.WaitFor(() => picker.ContainerItemStack.Children.Count == 4 ? picker.ContainerItemStack.Children[3] : null, "the type names"));
             Device.WaitFor(() => vm.DisplayedTypeIndex == 3 && carousel.Content?.BindingContext == sections[3], "the carousel to follow the picker");
 
             Device.OnMain(() => carousel.Position = 2);
@@ -128,7 +98,7 @@ namespace EvlaNo.Tests
         /// <summary>Opens the filter popup with the filter button of the page, lets the user set it, and validates.</summary>
         private static void Filter<T>(Page page, string button, System.Action<T> choose) where T : Page
         {
-            Tap(Icon(page, button));
+            Screen.Tap(Icon(page, button));
             var popup = Popup<T>();
             Device.OnMain(() => { choose(popup); return true; });
             Validate(popup);
@@ -142,7 +112,7 @@ namespace EvlaNo.Tests
         public void IngredientsFilterPopupFiltersByFavouritesBlacklistOriginAndCertificationAndEmptyTypesSayTheyAreEmpty()
         {
             Device.Start();
-            SignIn("alice@example.com", "alice123");
+            Screen.SignIn("alice@example.com", "alice123");
             var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
             Device.WaitFor(() => vm.AllTypeIngredients?.Count == 4 && vm.AllTypeIngredients[3].Ingredients.Count > 0, "the sections");
             var page = TabPage;
@@ -152,7 +122,7 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => vm.AllTypeIngredients[2].ErrorMessage == Labels.IngredientsEmptyTypeMessage, "the empty-type message");
             Assert.Null(vm.AllTypeIngredients[1].ErrorMessage);
             Device.OnMain(() => vm.DisplayedTypeIndex = 3);
-            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientsEmptyTypeMessage && Visible(l)), "the message on screen");
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientsEmptyTypeMessage && Screen.Visible(l)), "the message on screen");
 
             var blacklist = new[] { new[] { 101, 102, 103, 104, 105 }, new[] { 101, 102, 103, 105 }, new[] { 104 } };
             for (var choice = 0; choice < 3; choice++)
@@ -194,7 +164,7 @@ namespace EvlaNo.Tests
 
             var section = Device.WaitFor(() => vm.AllTypeIngredients?.SingleOrDefault(), "the placeholder section");
             Assert.Equal((-1, Labels.IngredientsNoTypeErrorTitle, Labels.IngredientsNoTypeErrorMessage), (section.TypeId, section.TypeName, section.ErrorMessage));
-            Device.WaitFor(() => Tree(TabPage).OfType<Label>().Any(l => l.Text == Labels.IngredientsNoTypeErrorMessage && Visible(l)), "the message on screen");
+            Device.WaitFor(() => Tree(TabPage).OfType<Label>().Any(l => l.Text == Labels.IngredientsNoTypeErrorMessage && Screen.Visible(l)), "the message on screen");
         }
 
         /// <summary>Opens the ingredients tab and taps that product in the shown type.</summary>
@@ -207,7 +177,7 @@ namespace EvlaNo.Tests
             return Device.WaitFor(() => Device.Shown.BindingContext is IngredientDetailViewModel d && d.Ingredients?.ElementAtOrDefault(d.IngredientPosition)?.Id == id ? d : null, "the ingredient detail");
         }
 
-        private static void Back() => Tap(Icon(Device.Shown, "ic_back_black.png"));
+        private static void Back() => Screen.Tap(Icon(Device.Shown, "ic_back_black.png"));
 
         private static void WaitToast(string toast) => Device.WaitFor(() => Device.LastToast == toast, toast);
 
@@ -234,21 +204,21 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             OpenIngredient(2, 105);
-            Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
+            Screen.Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
             Popup<RequestLoginView>();
             AndroidStandIn.AndroidDevice.PressBack();
             Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the sign-in request to close");
             Back();
 
-            SignIn("bob@example.com", "bob123");
+            Screen.SignIn("bob@example.com", "bob123");
             foreach (var (on, toasts) in new[] { (true, new[] { Labels.IngredientAddFavoriteSuccess, Labels.IngredientAddBlacklistSuccess }), (false, new[] { Labels.IngredientRemoveFavoriteSuccess, Labels.IngredientRemoveBlacklistSuccess }) })
             {
                 OpenIngredient(2, 105);
                 var page = Device.Shown;
-                Tap(Icon(page, on ? "ic_favorite_recipe_off.png" : "ic_favorite_recipe_on.png"));
+                Screen.Tap(Icon(page, on ? "ic_favorite_recipe_off.png" : "ic_favorite_recipe_on.png"));
                 WaitToast(toasts[0]);
                 Icon(page, on ? "ic_favorite_recipe_on.png" : "ic_favorite_recipe_off.png");
-                Tap(Icon(page, on ? "ic_blacklisted_ingredient_off.png" : "ic_blacklisted_ingredient_on.png"));
+                Screen.Tap(Icon(page, on ? "ic_blacklisted_ingredient_off.png" : "ic_blacklisted_ingredient_on.png"));
                 WaitToast(toasts[1]);
                 Icon(page, on ? "ic_blacklisted_ingredient_on.png" : "ic_blacklisted_ingredient_off.png");
 
@@ -263,11 +233,11 @@ namespace EvlaNo.Tests
         public void IngredientVariantGoesToTheBasketWithSpinnerToastAndBadgeAndOutOfStockSaysSo()
         {
             Device.Start();
-            SignIn("bob@example.com", "bob123");
+            Screen.SignIn("bob@example.com", "bob123");
             var detail = OpenIngredient(0, 102);
             var page = Device.Shown;
-            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientVariantOutOfStockMessage && Visible(l)), "the out-of-stock message");
-            Assert.DoesNotContain(Tree(page).OfType<Image>(), i => (i.Source as FileImageSource)?.File == "ic_add_basket.png" && Visible(i));
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == Labels.IngredientVariantOutOfStockMessage && Screen.Visible(l)), "the out-of-stock message");
+            Assert.DoesNotContain(Tree(page).OfType<Image>(), i => (i.Source as FileImageSource)?.File == "ic_add_basket.png" && Screen.Visible(i));
 
             Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel").Position = 0);
             Device.WaitFor(() => detail.IngredientPosition == 0, "the swipe to the argan oil");
@@ -278,11 +248,11 @@ namespace EvlaNo.Tests
             var spinning = new List<bool>();
             variant.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(IngredientVariant.AddingIngredientInBasket)) spinning.Add(spinner.IsRunning && spinner.IsVisible); };
 
-            Tap(add);
+            Screen.Tap(add);
             WaitToast(Labels.IngredientDetailAddToBasketSuccessMessage);
             Assert.Equal(new[] { true, false }, spinning);
             Assert.Equal(before + 1, detail.BadgeCount);
-            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == (before + 1).ToString() && Visible(l)), "the badge on screen");
+            Device.WaitFor(() => Tree(page).OfType<Label>().Any(l => l.Text == (before + 1).ToString() && Screen.Visible(l)), "the badge on screen");
         }
 
         private static string[][] RecipeNames(MyRecipesViewModel vm) => Device.OnMain(() => vm.AllTypeRecipes.Select(t => t.Recipes.Select(r => r.Name).ToArray()).ToArray());
@@ -295,7 +265,7 @@ namespace EvlaNo.Tests
         public void RecipesTabListsOwnSectionFirstThenTypesEndingWithCreateYourOwnFiltersAndOpensARecipe()
         {
             Device.Start();
-            SignIn("alice@example.com", "alice123");
+            Screen.SignIn("alice@example.com", "alice123");
             var vm = ServerDataTests.OpenTab<MyRecipesViewModel>(3);
             WaitRecipes(vm, "Bain d'huile cheveux", "Brume corps", "Sérum éclat");
             Assert.Equal(new[] { -2, 1, 2, 3, 4 }, vm.AllTypeRecipes.Select(t => t.TypeId));
@@ -327,13 +297,13 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => vm.AllTypeRecipes?.Count == 4 && vm.AllTypeRecipes[0].Recipes.Count == 2, "the recipes");
             TapItem(TabPage, item => (item as Recipe)?.Id == 1);
             var detail = Device.WaitFor(() => Device.Shown.BindingContext as RecipeDetailViewModel, "the recipe detail");
-            Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
+            Screen.Tap(Icon(Device.Shown, "ic_favorite_recipe_off.png"));
             Popup<RequestLoginView>();
             AndroidStandIn.AndroidDevice.PressBack();
             Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the sign-in request to close");
             Back();
 
-            SignIn("alice@example.com", "alice123");
+            Screen.SignIn("alice@example.com", "alice123");
             // An own recipe of the same type, as the composition wizard stores it.
             Device.Run(() => App.Container.Resolve<ICustomRecipeService>().AddOrUpdateCustomRecipe(new Recipe { Id = -1, TypeId = 1, Name = "Mon sérum", Mode = RecipeMode.Custom, Difficulty = RecipeDifficulty.Facile, PreparationTime = 3 }));
             ServerDataTests.OpenTab<HomeViewModel>(0);
@@ -351,7 +321,7 @@ namespace EvlaNo.Tests
             Device.OnMain(() => carousel.Position = 1);
             Device.WaitFor(() => detail.RecipePosition == 1, "the swipe back");
 
-            Tap(Icon(page, "ic_favorite_recipe_off.png"));
+            Screen.Tap(Icon(page, "ic_favorite_recipe_off.png"));
             WaitToast(Labels.RecipeAddFavoriteSuccess);
             Icon(page, "ic_favorite_recipe_on.png");
             Back();
@@ -359,7 +329,7 @@ namespace EvlaNo.Tests
 
             TapItem(TabPage, item => (item as Recipe)?.Id == 1);
             page = Device.WaitFor(() => Device.Shown.BindingContext is RecipeDetailViewModel d && d.RecipePosition == 1 ? Device.Shown : null, "the recipe detail");
-            Tap(Icon(page, "ic_favorite_recipe_on.png"));
+            Screen.Tap(Icon(page, "ic_favorite_recipe_on.png"));
             WaitToast(Labels.RecipeRemoveFavoriteSuccess);
             Icon(page, "ic_favorite_recipe_off.png");
             Device.Run(async () => Assert.DoesNotContain(1, await App.Container.Resolve<IFavoriteRecipeService>().GetRelevantsItemIds()));
@@ -373,7 +343,7 @@ namespace EvlaNo.Tests
         public void SearchFindsRecipesAndIngredientsIgnoringAccentsAndCaseFiltersAndOpensAResult()
         {
             Device.Start();
-            Tap(Icon(Device.WaitForPage<HomeView>(), "ic_search_black.png"));
+            Screen.Tap(Icon(Device.WaitForPage<HomeView>(), "ic_search_black.png"));
             var search = Device.WaitFor(() => Device.Shown.BindingContext as SearchViewModel, "the search");
             var page = Device.Shown;
             var entry = Device.OnMain(() => Tree(page).OfType<Entry>().Single());
@@ -389,7 +359,7 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => search.RecipeResults.Any() ? null : "", "the recipe filter");
 
             Device.OnMain(() => Tree(page).OfType<Switch>().Single().IsToggled = true);
-            Device.WaitFor(() => search.SearchIngredients && Tree(page).OfType<FlowListView>().Count(Visible) == 1 && Visible(Icon(page, "ic_filter_ing.png")), "the ingredient results");
+            Device.WaitFor(() => search.SearchIngredients && Tree(page).OfType<FlowListView>().Count(Screen.Visible) == 1 && Screen.Visible(Icon(page, "ic_filter_ing.png")), "the ingredient results");
             Filter<FilterIngredientView>(page, "ic_filter_ing.png", p => Tree(p).OfType<Picker>().Where(x => x.Title != null).First().SelectedItem = "France");
             Device.WaitFor(() => search.IngredientResults.Select(i => i.Id).SequenceEqual(new[] { 103 }), "the ingredient filter");
 
@@ -409,7 +379,7 @@ namespace EvlaNo.Tests
         public void BasketBadgeShowsOnEveryPageAndFollowsTheUser()
         {
             Device.Start();
-            SignIn("bob@example.com", "bob123");
+            Screen.SignIn("bob@example.com", "bob123");
             // The basket belongs to the server session: it is filled after this sign-in.
             var count = Device.OnMain(() => App.Container.Resolve<IShoppingService>().AddItemInShoppingCart(1051, 1)).Result;
             Assert.True(count > 0);
@@ -417,14 +387,14 @@ namespace EvlaNo.Tests
             foreach (var index in new[] { 2, 3, 4, 0 })
             {
                 ServerDataTests.OpenTab<ViewModelBase<string>>(index);
-                Device.WaitFor(() => Tree(TabPage).OfType<Label>().FirstOrDefault(l => l.Text == count.ToString() && Visible(l)), "the badge on tab " + index);
+                Device.WaitFor(() => Tree(TabPage).OfType<Label>().FirstOrDefault(l => l.Text == count.ToString() && Screen.Visible(l)), "the badge on tab " + index);
             }
             OpenIngredient(2, 105);
-            Device.WaitFor(() => Tree(Device.Shown).OfType<Label>().Any(l => l.Text == count.ToString() && Visible(l)), "the badge on the detail");
+            Device.WaitFor(() => Tree(Device.Shown).OfType<Label>().Any(l => l.Text == count.ToString() && Screen.Visible(l)), "the badge on the detail");
 
             Device.Run(() => App.Container.Resolve<IUserService>().Disconnect());
             Device.WaitFor(() => ((IngredientDetailViewModel)Device.Shown.BindingContext).BadgeCount == 0, "no badge once signed out");
-            Assert.DoesNotContain(Tree(Device.Shown).OfType<Label>(), l => l.Text == count.ToString() && Visible(l));
+            Assert.DoesNotContain(Tree(Device.Shown).OfType<Label>(), l => l.Text == count.ToString() && Screen.Visible(l));
         }
     }
 }

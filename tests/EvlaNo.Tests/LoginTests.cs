@@ -24,19 +24,9 @@ namespace EvlaNo.Tests
         public static T Find<T>(Element root, Func<T, bool> match = null) where T : Element =>
             Device.WaitFor(() => ((IElementController)root).Descendants().OfType<T>().FirstOrDefault(e => match == null || match(e)), typeof(T).Name);
 
-        /// <summary>Taps the button that shows text.</summary>
-        public static void Tap(Element root, string text) => Device.OnMain(() => { ((IButtonController)Find<Button>(root, b => b.Text == text)).SendClicked(); return 0; });
-
-        /// <summary>Taps a view: its tap gesture runs its command with its parameter.</summary>
-        public static void Tap(View view) => Device.OnMain(() =>
-        {
-            var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
-            tap.Command.Execute(tap.CommandParameter);
-            return 0;
-        });
 
         /// <summary>The basket icon of a page's bar.</summary>
-        public static void TapBasket(Page page) => Tap(Find<RelativeLayout>(page, r => r.GestureRecognizers.Count > 0));
+        public static void TapBasket(Page page) => Screen.Tap(Find<RelativeLayout>(page, r => r.GestureRecognizers.Count > 0));
 
         /// <summary>The native web view of the first CookieWebView under root, once a page has loaded in it.</summary>
         public static Android.Webkit.WebView Web(Element root, string urlEnd = null)
@@ -64,7 +54,7 @@ namespace EvlaNo.Tests
         public static MySettingsViewModel SignInFromSettings(string login, string password)
         {
             var settings = ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Tap(Device.Shown, Labels.SettingsConnectionLogin);
+            Screen.Tap(Device.Shown, Labels.SettingsConnectionLogin);
             var popup = Device.WaitForPage<WebPopupView>();
             SignIn(popup, login, password);
             Device.WaitFor(() => !PopupNavigation.Instance.PopupStack.Contains(popup), "the login popup to close");
@@ -88,7 +78,7 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             var home = Device.WaitFor(() => Device.Shown.BindingContext as HomeViewModel, "home");
-            Tap(Find<Image>(Device.Shown, i => i.GestureRecognizers.Count > 0 && i.Source == home.ImageSource));
+            Screen.Tap(Find<Image>(Device.Shown, i => i.GestureRecognizers.Count > 0 && i.Source == home.ImageSource));
             var popup = Device.WaitForPage<WebPopupView>();
             Assert.EndsWith("/web/login", Web(popup).Url);
 
@@ -105,7 +95,7 @@ namespace EvlaNo.Tests
             var home = Device.Shown;
             TapBasket(home);
             var request = Device.WaitForPage<RequestLoginView>();
-            Tap(request, Labels.SettingsConnectionLogin);
+            Screen.Tap(request, Labels.SettingsConnectionLogin);
             var popup = Device.WaitForPage<WebPopupView>();
             Assert.DoesNotContain(request, PopupNavigation.Instance.PopupStack);
 
@@ -120,7 +110,7 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             var settings = ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Tap(Device.Shown, Labels.SettingsCreateAccount);
+            Screen.Tap(Device.Shown, Labels.SettingsCreateAccount);
             var popup = Device.WaitForPage<WebPopupView>();
             var login = "carol" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@example.com";
 
@@ -156,27 +146,18 @@ namespace EvlaNo.Tests
         [Fact]
         public void AccountLanguageDifferentFromTheAppsIsStoredWithAnAlert()
         {
-            var dialogs = new RecordingDialogs();
-            var before = UserDialogs.Instance;
-            UserDialogs.Instance = dialogs;
-            try
-            {
-                Device.Start();
-                Assert.Equal("fr_FR", Device.OnMain(() => Application.Current.Properties["Language"]));
-                SignInFromSettings("bob@example.com", "bob123");
+            var shown = ConsoleUserDialogs.Alerts.Count;
+            Device.Start();
+            Assert.Equal("fr_FR", Device.OnMain(() => Application.Current.Properties["Language"]));
+            SignInFromSettings("bob@example.com", "bob123");
 
-                Device.WaitFor(() => dialogs.Alerts.Contains(Labels.LanguageChangeUserConnectionDialogTitle), "the language alert");
-                Assert.Equal("en_US", Device.OnMain(() => Application.Current.Properties["Language"]));
+            Device.WaitFor(() => ConsoleUserDialogs.Alerts.Skip(shown).Contains(Labels.LanguageChangeUserConnectionDialogTitle), "the language alert");
+            Assert.Equal("en_US", Device.OnMain(() => Application.Current.Properties["Language"]));
 
-                dialogs.Alerts.Clear();
-                Device.Start();
-                SignInFromSettings("alice@example.com", "alice123");
-                Assert.Empty(dialogs.Alerts);
-            }
-            finally
-            {
-                UserDialogs.Instance = before;
-            }
+            shown = ConsoleUserDialogs.Alerts.Count;
+            Device.Start();
+            SignInFromSettings("alice@example.com", "alice123");
+            Assert.Empty(ConsoleUserDialogs.Alerts.Skip(shown));
         }
 
         [Fact]
@@ -184,7 +165,7 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             var settings = SignInFromSettings("alice@example.com", "alice123");
-            Tap(Device.Shown, Labels.SettingsConnectionLogout);
+            Screen.Tap(Device.Shown, Labels.SettingsConnectionLogout);
             Device.WaitFor(() => !settings.UserIsConnected, "the signed-out settings");
             Assert.False(Users.IsConnected);
             Assert.False(Device.OnMain(() => Application.Current.Properties.ContainsKey("SessionIdCookie")));
@@ -195,7 +176,7 @@ namespace EvlaNo.Tests
             SignInFromSettings("alice@example.com", "alice123");
             ServerDataTests.OpenTab<HomeViewModel>(0);
             Device.WaitFor(() => home.HelloMessage == string.Format(Labels.HomeHelloUserMessage, "Alice"), "the greeting");
-            Tap(Find<Image>(Device.Shown, i => i.GestureRecognizers.Count > 0 && i.Source == home.ImageSource));
+            Screen.Tap(Find<Image>(Device.Shown, i => i.GestureRecognizers.Count > 0 && i.Source == home.ImageSource));
             Device.WaitFor(() => home.HelloMessage == Labels.HomeUserDisconnectedMessage, "the signed-out greeting");
             Assert.False(Users.IsConnected);
             Device.WaitForPage<WebPopupView>();
@@ -220,7 +201,7 @@ namespace EvlaNo.Tests
         {
             Device.Start();
             var settings = ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Tap(Device.Shown, Labels.SettingsConnectionLogin);
+            Screen.Tap(Device.Shown, Labels.SettingsConnectionLogin);
             var popup = Device.WaitForPage<WebPopupView>();
 
             SignIn(popup, "alice@example.com", "wrong");
@@ -230,19 +211,6 @@ namespace EvlaNo.Tests
             Assert.False(Users.IsConnected);
             Assert.False(settings.UserIsConnected);
             Assert.False(Device.OnMain(() => Application.Current.Properties.ContainsKey("SessionIdCookie")));
-        }
-
-        private class RecordingDialogs : IUserDialogs
-        {
-            public List<string> Alerts { get; } = new List<string>();
-
-            public Task AlertAsync(AlertConfig config)
-            {
-                Alerts.Add(config.Title);
-                return Task.CompletedTask;
-            }
-
-            public Task<bool> ConfirmAsync(ConfirmConfig config) => Task.FromResult(false);
         }
     }
 }

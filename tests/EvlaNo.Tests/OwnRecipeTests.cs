@@ -21,30 +21,12 @@ namespace EvlaNo.Tests
 {
     public class OwnRecipeTests
     {
-        /// <summary>Signs in as the app does once the web sign-in has succeeded (its own API call).</summary>
-        internal static void SignIn() => Device.Run(() => App.Container.Resolve<IUserService>().Connect("alice@example.com", "alice123"));
-
-        internal static IEnumerable<Element> All(Element element)
-        {
-            yield return element;
-            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
-                foreach (var descendant in All(child))
-                    yield return descendant;
-        }
-
         internal static T Find<T>(Element root, Func<T, bool> match = null) where T : Element
-            => Device.OnMain(() => All(root).OfType<T>().FirstOrDefault(e => match == null || match(e)));
+            => Device.OnMain(() => Screen.All(root).OfType<T>().FirstOrDefault(e => match == null || match(e)));
 
         internal static Button VisibleButton(Element root, string text) => Find<Button>(root, b => b.IsVisible && b.Text == text);
 
         internal static void Click(Button button) => Device.OnMain(() => { ((IButtonController)button).SendClicked(); return 0; });
-
-        internal static void Tap(View view) => Device.OnMain(() =>
-        {
-            var tap = view.GestureRecognizers.OfType<TapGestureRecognizer>().First();
-            tap.Command.Execute(tap.CommandParameter);
-            return 0;
-        });
 
         internal static void Set(Action action) => Device.OnMain(() => { action(); return 0; });
 
@@ -55,7 +37,7 @@ namespace EvlaNo.Tests
             var page = Device.WaitForPage<MyRecipesView>();
             var tile = Device.WaitFor(() => recipes.AllTypeRecipes?.ElementAtOrDefault(section)?.Recipes.FirstOrDefault(r => r.Name == name), name);
             Set(() => Find<CarouselViewControl>(page).Position = section);
-            var list = Device.WaitFor(() => All(page).OfType<FlowListView>().FirstOrDefault(l => l.BindingContext == recipes.AllTypeRecipes[section]), "the section's grid");
+            var list = Device.WaitFor(() => Screen.All(page).OfType<FlowListView>().FirstOrDefault(l => l.BindingContext == recipes.AllTypeRecipes[section]), "the section's grid");
             Set(() => list.FlowPerformTap(recipes.AllTypeRecipes[section].Recipes.First(r => r.Name == name)));
             return recipes;
         }
@@ -71,7 +53,7 @@ namespace EvlaNo.Tests
         public void OwnRecipeIsComposedInThreeScreensSavedAndListedFirstInItsType()
         {
             Device.Start();
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var recipes = TapRecipeTile(1, Labels.RecipeCreateYourOwn);
             var wizard = Device.WaitForPage<RecipeCompositionView>();
             var vm = Device.WaitFor(() => wizard.BindingContext as RecipeCompositionViewModel, "the wizard");
@@ -101,8 +83,8 @@ namespace EvlaNo.Tests
             {
                 Set(() => Named<Picker>("PickerIngredientType").SelectedIndex = kind);
                 choose();
-                Set(() => All(ingredients).OfType<Entry>().First(e => e.Keyboard == Keyboard.Numeric).Text = quantity);
-                Set(() => All(ingredients).OfType<Entry>().Last().Text = unit);
+                Set(() => Screen.All(ingredients).OfType<Entry>().First(e => e.Keyboard == Keyboard.Numeric).Text = quantity);
+                Set(() => Screen.All(ingredients).OfType<Entry>().Last().Text = unit);
                 Click(VisibleButton(ingredients, button));
             }
             Picker PickerOf(object items) => Find<Picker>(wizard, p => p.ItemsSource == items);
@@ -110,14 +92,14 @@ namespace EvlaNo.Tests
             Ingredient(1, () => Set(() => PickerOf(vm.AllIngredients).SelectedItem = vm.AllIngredients.First(i => i.Id == 103)), "2", "mL", Labels.RecipeCompositionButtonAddIngredient);
             Ingredient(2, () => Set(() => Named<Entry>("EntryIngredientTypeOther").Text = "Cire d'abeille"), "5", "g", Labels.RecipeCompositionButtonAddIngredient);
             List<StackLayout> Rows(View screen) => Device.OnMain(() => Find<ItemsStack>(screen).Children.Cast<StackLayout>().ToList());
-            Tap(Rows(ingredients)[1].Children[1]);
+            Screen.Tap(Rows(ingredients)[1].Children[1]);
             Assert.True(Named<View>("SLIngredientTypeIngredient").IsVisible);
-            Tap(Rows(ingredients)[0].Children[2]);
+            Screen.Tap(Rows(ingredients)[0].Children[2]);
             Assert.Equal(Labels.RecipeCompositionIngredientDeleteDisabledToastMessage, Device.LastToast);
             Ingredient(1, () => { }, "3", "mL", Labels.RecipeCompositionButtonEditIngredient);
-            Tap(Rows(ingredients)[0].Children[2]);
+            Screen.Tap(Rows(ingredients)[0].Children[2]);
             Assert.Equal(new[] { "3 mL Huile essentielle de lavande", "5 g Cire d'abeille" },
-                Rows(ingredients).Select(r => Device.OnMain(() => string.Join(" ", All(r).OfType<Label>().Select(l => l.Text)))));
+                Rows(ingredients).Select(r => Device.OnMain(() => string.Join(" ", Screen.All(r).OfType<Label>().Select(l => l.Text)))));
 
             // Screen 3: steps, an appliance one among them, the last edited, the first deleted.
             Click(Named<Button>("ButtonNext"));
@@ -127,16 +109,16 @@ namespace EvlaNo.Tests
                 Set(() => Find<Editor>(steps).Text = text);
                 Set(() => Find<Switch>(steps).IsToggled = duration > 0);
                 if (duration > 0)
-                    Set(() => All(steps).OfType<Entry>().Last().Text = duration.ToString());
+                    Set(() => Screen.All(steps).OfType<Entry>().Last().Text = duration.ToString());
                 Click(VisibleButton(steps, button));
             }
             Step("Fondre la cire", 0, Labels.RecipeCompositionButtonAddStep);
             Step("Mixer", 30, Labels.RecipeCompositionButtonAddStep);
             Step("Verser", 0, Labels.RecipeCompositionButtonAddStep);
-            Tap(Rows(steps)[2].Children[0]);
+            Screen.Tap(Rows(steps)[2].Children[0]);
             Step("Verser dans un pot", 0, Labels.RecipeCompositionButtonEditStep);
-            Tap(((StackLayout)Rows(steps)[0].Children[1]).Children[1]);
-            Assert.Equal(new[] { "1 Mixer", "2 Verser dans un pot" }, Rows(steps).Select(r => Device.OnMain(() => string.Join(" ", All(r).OfType<Label>().Select(l => l.Text)))));
+            Screen.Tap(((StackLayout)Rows(steps)[0].Children[1]).Children[1]);
+            Assert.Equal(new[] { "1 Mixer", "2 Verser dans un pot" }, Rows(steps).Select(r => Device.OnMain(() => string.Join(" ", Screen.All(r).OfType<Label>().Select(l => l.Text)))));
             Assert.Equal(Application.Current.Resources["RecipeItem"], Device.OnMain(() => ((Frame)Rows(steps)[0].Children[0]).BorderColor));
 
             Click(Named<Button>("ButtonFinish"));
@@ -155,7 +137,7 @@ namespace EvlaNo.Tests
         public void OwnRecipeIsEditedFromItsDetailAndDeletedOnlyAfterTheConfirm()
         {
             Device.Start();
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var mine = new Recipe { Id = -1, TypeId = 2, Mode = RecipeMode.Custom, Name = "Mon shampoing", Content = "Doux", DefaultQuantity = 50, DefaultUnit = "mL", PreparationTime = 30, ConservationDaySpan = 5 };
             Device.Run(() => App.Container.Resolve<ICustomRecipeService>().AddOrUpdateCustomRecipe(mine));
             TapRecipeTile(2, "Mon shampoing");

@@ -49,7 +49,7 @@ namespace EvlaNo.Tests
 
         private static View StepCard(RecipePreparationView page, int index) => Device.OnMain(() => page.FindByName<ItemsStack>("StepsList").Children[index]);
 
-        private static void ValidateStep(RecipePreparationView page, int index) => Tap(Device.OnMain(() => ((Frame)StepCard(page, index)).FindByName<View>("ButtonValidate")));
+        private static void ValidateStep(RecipePreparationView page, int index) => Screen.Tap(Device.OnMain(() => ((Frame)StepCard(page, index)).FindByName<View>("ButtonValidate")));
 
         private static Color Background(RecipePreparationView page, int index) => Device.OnMain(() => StepCard(page, index).BackgroundColor);
 
@@ -59,7 +59,7 @@ namespace EvlaNo.Tests
         public void PreparationSheetScalesTheQuantityChoosesIngredientsAndFillsTheBasket()
         {
             Device.Start();
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var (page, vm) = OpenPreparation(1, "Sérum éclat");
             var ingredients = Device.OnMain(() => page.FindByName<ItemsStack>("IngredientsList"));
             string Row(int i) => Device.OnMain(() => string.Join(" ", ((StackLayout)ingredients.Children[i]).Children.OfType<Label>().Where(l => l.IsVisible).Select(l => l.Text)));
@@ -79,22 +79,22 @@ namespace EvlaNo.Tests
 
             // The basket needs every choice line chosen first.
             var basket = Find<Image>(page, i => i.Source is FileImageSource f && f.File == "ic_add_basket.png");
-            Tap(basket);
+            Screen.Tap(basket);
             Assert.Equal(Labels.RecipeAddBasketChooseIngredientErrorMesssage, Device.LastToast);
             Assert.Empty(PopupNavigation.Instance.PopupStack);
-            var pickers = Device.OnMain(() => All(ingredients).OfType<Picker>().Where(p => p.IsVisible).ToList());
+            var pickers = Device.OnMain(() => Screen.All(ingredients).OfType<Picker>().Where(p => p.IsVisible).ToList());
             Assert.Equal(new[] { "Huile essentielle de lavande", "Huile essentielle d'arbre à thé" }, pickers[0].Items);
             Set(() => pickers[0].SelectedIndex = 1);
             Set(() => pickers[1].SelectedIndex = 0);
             Assert.Equal("Huile essentielle d'arbre à thé", ((RecipeIngredientChoice)vm.CurrentRecipe.Ingredients[1].RecipeIngredient).SelectedIngredient.CommercialName);
 
-            Tap(basket);
+            Screen.Tap(basket);
             var popup = Device.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() as AddRecipeIngredientsCartView, "the basket popup");
-            var addButtons = Device.OnMain(() => All(popup).OfType<View>().Where(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.CommandParameter is IngredientVariant)).ToList());
+            var addButtons = Device.OnMain(() => Screen.All(popup).OfType<View>().Where(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.CommandParameter is IngredientVariant)).ToList());
             var variants = addButtons.Select(b => (IngredientVariant)b.GestureRecognizers.OfType<TapGestureRecognizer>().First().CommandParameter).ToList();
             Assert.Equal(new[] { 1011, 1012, 1041, 1051 }, variants.Select(v => v.VariantId));
             Assert.Equal(new[] { 8.5f, 15f }, variants.Take(2).Select(v => v.CalculatedPrice));
-            Tap(addButtons[1]);
+            Screen.Tap(addButtons[1]);
             Device.WaitFor(() => Device.LastToast == Labels.IngredientDetailAddToBasketSuccessMessage, "the add toast");
             Click(Find<Button>(popup));
             Device.WaitFor(() => vm.BadgeCount == 1, "the badge");
@@ -147,7 +147,7 @@ namespace EvlaNo.Tests
         public void StepStillMarkedRunningAfterARestartBecomesTheCurrentStep()
         {
             Device.Start();
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var mixing = new RecipeApplianceStep { StepNumber = 2, Description = "Mixer", ApplianceInstruction = "M=100;P=200;R=300;D=5", ApplianceInstructionDuration = 30, IsRunningApplianceStep = true };
             var mine = new Recipe
             {
@@ -158,7 +158,7 @@ namespace EvlaNo.Tests
             Device.Run(() => { Application.Current.Properties["IsStepRunning"] = false; return Application.Current.SavePropertiesAsync(); });
 
             Device.Start(keepData: true);
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var (page, vm) = OpenPreparation(3, "Mon lait");
             Device.WaitFor(() => vm.CurrentRecipe.Steps[1].IsCurrentStep, "the running step made current");
             Assert.False(vm.CurrentRecipe.Steps[1].IsRunningApplianceStep);
@@ -173,7 +173,7 @@ namespace EvlaNo.Tests
         public void LogBookListsPreparedRecipesWithTheirExpiryShowsOneAndDeletesAfterTheConfirm()
         {
             Device.Start();
-            SignIn();
+            Screen.SignIn("alice@example.com", "alice123");
             var prepared = new DateTime(2026, 3, 1, 10, 0, 0);
             var service = App.Container.Resolve<IPreparedRecipeService>();
             var ingredients = new ObservableCollection<RecipeIngredientQuantity> { new RecipeIngredientQuantity { Quantity = 2, Unit = "g", RecipeIngredient = new RecipeIngredientExternal { IngredientName = "Vitamine E", DisplayedIngredient = "Vitamine E" } } };
@@ -187,11 +187,11 @@ namespace EvlaNo.Tests
             var list = Device.OnMain(() => page.FindByName<ItemsStack>("PreparedRecipesItemsStack"));
             Assert.True(Device.OnMain(() => list.IsVisible));
             var cards = Device.OnMain(() => list.Children.ToList());
-            string Texts(Element e) => Device.OnMain(() => string.Join(" | ", All(e).OfType<Label>().Select(l => l.Text)));
+            string Texts(Element e) => Device.OnMain(() => string.Join(" | ", Screen.All(e).OfType<Label>().Select(l => l.Text)));
             Assert.StartsWith("SÉRUM ÉCLAT", Texts(cards[0]));
             Assert.Contains(prepared.AddDays(90).ToString("dd MMMM yyyy"), Texts(cards[0]));
 
-            Tap(Device.OnMain(() => All(cards[0]).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == vm.ShowPopupDetailsPreparedRecipeCommand))));
+            Screen.Tap(Device.OnMain(() => Screen.All(cards[0]).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == vm.ShowPopupDetailsPreparedRecipeCommand))));
             var popup = Device.WaitFor(() => PopupNavigation.Instance.PopupStack.LastOrDefault() as DetailsPreparationView, "the detail popup");
             var shown = Texts(popup);
             Assert.Contains(prepared.ToString("dd MMMM yyyy"), shown);
@@ -199,12 +199,12 @@ namespace EvlaNo.Tests
             Assert.Contains("2 | g | Vitamine E", shown);
             Device.Run(() => PopupNavigation.Instance.RemovePageAsync(popup));
 
-            View DeleteOf(View card) => Device.OnMain(() => All(card).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == vm.DeletePreparedRecipeCommand)));
+            View DeleteOf(View card) => Device.OnMain(() => Screen.All(card).OfType<View>().First(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Any(g => g.Command == vm.DeletePreparedRecipeCommand)));
             UserDialogs.ConfirmAnswer = c => false;
-            Tap(DeleteOf(cards[1]));
+            Screen.Tap(DeleteOf(cards[1]));
             Assert.Equal(2, Device.OnMain(() => list.Children.Count));
             UserDialogs.ConfirmAnswer = c => c.Message == Labels.LogBookDeletePreparedRecipeConfirmDialogMessage;
-            Tap(DeleteOf(cards[1]));
+            Screen.Tap(DeleteOf(cards[1]));
             Device.WaitFor(() => list.Children.Count == 1, "the card removed");
             UserDialogs.ConfirmAnswer = null;
             List<PreparedRecipe> stored = null;

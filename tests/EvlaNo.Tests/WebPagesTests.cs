@@ -29,14 +29,14 @@ namespace EvlaNo.Tests
         {
             var back = Device.OnMain(() => ((dynamic)page).ImageButtonWebviewBack as View);
             Device.WaitFor(() => back.IsVisible, "the web back button");
-            Tap(back);
+            Screen.Tap(back);
             Web(page, urlEnd);
             Device.WaitFor(() => !back.IsVisible, "the web back button to hide");
         }
 
         /// <summary>Taps the Home tile bound to the command.</summary>
         private static void TapTile(Page home, Func<HomeViewModel, ICommand> command) =>
-            Tap(Find<Grid>(home, g => g.GestureRecognizers.OfType<TapGestureRecognizer>().Any(t => t.Command == command((HomeViewModel)home.BindingContext))));
+            Screen.Tap(Find<Grid>(home, g => g.GestureRecognizers.OfType<TapGestureRecognizer>().Any(t => t.Command == command((HomeViewModel)home.BindingContext))));
 
         [Fact]
         public void OnboardingShowsAtFirstLaunchOnly()
@@ -55,7 +55,7 @@ namespace EvlaNo.Tests
             Device.Start();
             TapBasket(Device.Shown);
             var request = Device.WaitForPage<RequestLoginView>();
-            Tap(Find<ImageButton>(request));
+            Screen.Tap(Find<ImageButton>(request));
             Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the request to close");
 
             SignInFromSettings("alice@example.com", "alice123");
@@ -77,12 +77,12 @@ namespace EvlaNo.Tests
             })
             {
                 if (text == Labels.SettingModifyAccount)
-                    Tap(settings, text);
+                    Screen.Tap(settings, text);
                 else
-                    Tap(Find<PaddingLabel>(settings, l => l.Text == text));
+                    Screen.Tap(Find<PaddingLabel>(settings, l => l.Text == text));
                 var popup = Device.WaitForPage<WebPopupView>();
                 Assert.Contains(shows, Web(popup, page).PageHtml);
-                Tap(Find<ImageButton>(popup));
+                Screen.Tap(Find<ImageButton>(popup));
                 Device.WaitFor(() => PopupNavigation.Instance.PopupStack.Count == 0, "the popup to close");
             }
         }
@@ -95,7 +95,7 @@ namespace EvlaNo.Tests
             TapTile(home, vm => vm.NavigateToMagazineCommand);
             var magazine = Device.WaitForPage<MagazineView>();
             Assert.Contains("Magazine", Web(magazine, "/web/magazine").PageHtml);
-            Tap(Find<ImageButton>(magazine, b => b.Command == ((MagazineViewModel)magazine.BindingContext).NavigateBack));
+            Screen.Tap(Find<ImageButton>(magazine, b => b.Command == ((MagazineViewModel)magazine.BindingContext).NavigateBack));
             Device.WaitForPage<HomeView>();
             TapTile(home, vm => vm.SwitchToApplianceShopCommand);
             var shop = Device.WaitForPage<ApplianceShopView>();
@@ -108,7 +108,7 @@ namespace EvlaNo.Tests
             TapWebBack(diagnostics, "/web/diagnostic");
 
             ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Tap(Device.Shown, Labels.GoToLogBookButton);
+            Screen.Tap(Device.Shown, Labels.GoToLogBookButton);
             var logBook = Device.WaitForPage<LogBookView>();
             Device.OnMain(() => ((LogBookViewModel)logBook.BindingContext).ShowPreparedRecipe = true);
             Follow(logBook, "Soin des cheveux", "/web/diagnostic?type=2");
@@ -136,7 +136,7 @@ namespace EvlaNo.Tests
             Assert.Equal((2, 2), (recipe.RecipeTypeId, recipe.SelectedRecipeId));
 
             ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Tap(Device.Shown, Labels.GoToLogBookButton);
+            Screen.Tap(Device.Shown, Labels.GoToLogBookButton);
             var logBook = Device.WaitForPage<LogBookView>();
             Device.OnMain(() => ((LogBookViewModel)logBook.BindingContext).ShowPreparedRecipe = true);
             Follow(logBook, "Soin des cheveux", "/web/diagnostic?type=2");
