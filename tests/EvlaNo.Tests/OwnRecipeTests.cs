@@ -24,8 +24,6 @@ namespace EvlaNo.Tests
         internal static T Find<T>(Element root, Func<T, bool> match = null) where T : Element
             => Device.OnMain(() => Screen.All(root).OfType<T>().FirstOrDefault(e => match == null || match(e)));
 
-        internal static Button VisibleButton(Element root, string text) => Find<Button>(root, b => b.IsVisible && b.Text == text);
-
         internal static void Click(Button button) => Device.OnMain(() => { ((IButtonController)button).SendClicked(); return 0; });
 
         internal static void Set(Action action) => Device.OnMain(() => { action(); return 0; });
@@ -68,7 +66,7 @@ namespace EvlaNo.Tests
             var photo = Path.Combine(Path.GetTempPath(), "evlano-test-photo.png");
             File.WriteAllBytes(photo, new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
             CrossMedia.Current.SourcePath = photo;
-            Click(VisibleButton(wizard, Labels.RecipeCompositionTakePicture));
+            Screen.Tap(wizard, Labels.RecipeCompositionTakePicture);
             var photoPath = Device.WaitFor(() => vm.CustomRecipe.CustomRecipeImagePath, "the photo");
             Assert.Equal(photoPath, ((FileImageSource)vm.RecipeImageSource).File);
             Set(() => Named<Entry>("EntryName").Text = "Mon baume");
@@ -85,7 +83,7 @@ namespace EvlaNo.Tests
                 choose();
                 Set(() => Screen.All(ingredients).OfType<Entry>().First(e => e.Keyboard == Keyboard.Numeric).Text = quantity);
                 Set(() => Screen.All(ingredients).OfType<Entry>().Last().Text = unit);
-                Click(VisibleButton(ingredients, button));
+                Screen.Tap(ingredients, button);
             }
             Picker PickerOf(object items) => Find<Picker>(wizard, p => p.ItemsSource == items);
             Ingredient(0, () => Set(() => PickerOf(vm.AllIngredientTypes).SelectedItem = vm.AllIngredientTypes.First(t => t.Id == 2)), "20", "mL", Labels.RecipeCompositionButtonAddIngredient);
@@ -110,7 +108,7 @@ namespace EvlaNo.Tests
                 Set(() => Find<Switch>(steps).IsToggled = duration > 0);
                 if (duration > 0)
                     Set(() => Screen.All(steps).OfType<Entry>().Last().Text = duration.ToString());
-                Click(VisibleButton(steps, button));
+                Screen.Tap(steps, button);
             }
             Step("Fondre la cire", 0, Labels.RecipeCompositionButtonAddStep);
             Step("Mixer", 30, Labels.RecipeCompositionButtonAddStep);
@@ -144,7 +142,7 @@ namespace EvlaNo.Tests
             var detail = Device.WaitForPage<RecipeDetailView>();
             var vm = Device.WaitFor(() => detail.BindingContext as RecipeDetailViewModel, "the detail");
 
-            Click(Device.WaitFor(() => VisibleButton(detail, Labels.RecipeDetailEdit), "the edit button"));
+            Screen.Tap(detail, Labels.RecipeDetailEdit);
             var wizard = Device.WaitForPage<RecipeCompositionView>();
             Device.WaitFor(() => (wizard.BindingContext as RecipeCompositionViewModel)?.SelectedRecipeType?.Id == 2, "the wizard on the recipe");
             Assert.Equal("Mon shampoing", Device.OnMain(() => wizard.FindByName<Entry>("EntryName").Text));
@@ -157,12 +155,12 @@ namespace EvlaNo.Tests
             Assert.Equal("Mon shampoing doux", Assert.Single(StoredRecipes()).Name);
 
             UserDialogs.ConfirmAnswer = c => false;
-            Click(VisibleButton(detail, Labels.RecipeDetailDelete));
+            Screen.Tap(detail, Labels.RecipeDetailDelete);
             Assert.Same(detail, Device.WaitForPage<RecipeDetailView>());
             Assert.Single(StoredRecipes());
 
             UserDialogs.ConfirmAnswer = c => c.Message == Labels.RecipeDetailDeleteRecipeConfirmDialogMessage;
-            Click(VisibleButton(detail, Labels.RecipeDetailDelete));
+            Screen.Tap(detail, Labels.RecipeDetailDelete);
             Device.WaitForPage<MyRecipesView>();
             Assert.Empty(StoredRecipes());
             UserDialogs.ConfirmAnswer = null;

@@ -33,7 +33,7 @@ namespace EvlaNo.Tests
         {
             TapRecipeTile(section, name);
             var detail = Device.WaitForPage<RecipeDetailView>();
-            Click(Device.WaitFor(() => VisibleButton(detail, Labels.RecipeDetailCreateNew), "the preparation button"));
+            Screen.Tap(detail, Labels.RecipeDetailCreateNew);
             var page = Device.WaitForPage<RecipePreparationView>();
             var vm = Device.WaitFor(() => page.BindingContext as RecipePreparationViewModel, "the preparation");
             Device.WaitFor(() => vm.StartRecipeLabelText, "the sheet");
@@ -110,7 +110,7 @@ namespace EvlaNo.Tests
             var scrolledTo = new List<Element>();
             Set(() => ((IScrollViewController)scroll).ScrollToRequested += (s, e) => scrolledTo.Add(e.Element));
 
-            Click(VisibleButton(page, Labels.RecipeDetailStartRecipe));
+            Screen.Tap(page, Labels.RecipeDetailStartRecipe);
             Device.WaitFor(() => Background(page, 0) == Resource(Consts.RECIPE_CURRENT_STEP_BACKGROUND), "step 1 current");
             Assert.Equal(Color.White, Device.OnMain(() => ((Frame)StepCard(page, 0)).FindByName<Label>("DescriptionLabel").TextColor));
             Assert.Same(StepCard(page, 0), scrolledTo.Last());
@@ -181,7 +181,7 @@ namespace EvlaNo.Tests
             Device.Run(() => service.AddOrUpdatePreparedRecipe(new PreparedRecipe(new Recipe { Id = 2, Name = "Bain d'huile cheveux", DefaultUnit = "mL", ConservationDaySpan = 10 }, 50, prepared)));
 
             var settings = ServerDataTests.OpenTab<MySettingsViewModel>(4);
-            Click(Device.WaitFor(() => VisibleButton(Device.Shown, Labels.GoToLogBookButton), "the log book button"));
+            Screen.Tap(Device.Shown, Labels.GoToLogBookButton);
             var page = Device.WaitForPage<LogBookView>();
             var vm = Device.WaitFor(() => (page.BindingContext as LogBookViewModel)?.PreparedRecipes?.Count == 2 ? (LogBookViewModel)page.BindingContext : null, "the prepared recipes");
             var list = Device.OnMain(() => page.FindByName<ItemsStack>("PreparedRecipesItemsStack"));
