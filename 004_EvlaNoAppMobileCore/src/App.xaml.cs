@@ -181,9 +181,12 @@ namespace EvlaNo.AppMobile.Core
             // Handle when your app starts
             AppDomain.CurrentDomain.UnhandledException += CurrentDomain_UnhandledException;
 
+            // Stores the app's language (the phone's, or fr_FR) before the first web call.
+            new Extensions.TranslateExtension();
+
             // A link that arrived before start-up is stored in DeepLinkUri; starting from it
-            // replaces the usual home screen.
-            if (this.DeepLinkUri == null)
+            // replaces the usual home screen, unless it matches no route.
+            if (this.DeepLinkUri == null || Container.Resolve<IDeepLinkService>().GetStackItemsFromDeepLink(this.DeepLinkUri) == null)
             {
                 await Container.Resolve<INavigationService>().InitializeAsync<HomeTabbedViewModel>(Container);
             }

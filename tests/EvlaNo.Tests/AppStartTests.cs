@@ -2,6 +2,7 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Autofac;
+using AndroidStandIn;
 using Dorbetor.Prileno.Framework.Xamarin.Extensions;
 using Dorbetor.Prileno.Framework.Xamarin.Services;
 using Dorbetor.Prileno.Framework.Xamarin.Services.Contracts;
@@ -63,14 +64,26 @@ namespace EvlaNo.Tests
         [Fact]
         public void LinkAtColdStartAndWhileRunningOpensTheDetailItNames()
         {
-            Device.Start();
-            Device.Start("evlano://diagnostics-recette?RecipeTypeId=2&SelectedRecipeId=2", keepData: true);
+            Device.Start("evlano://diagnostics-recette?RecipeTypeId=2&SelectedRecipeId=2");
             var recipe = Device.WaitFor(() => (Device.Shown.BindingContext as RecipeDetailViewModel)?.Parameter, "the recipe detail");
             Assert.Equal((2, 2), (recipe.RecipeTypeId, recipe.SelectedRecipeId));
 
             Device.Link("evlano://diagnostics-ingredient?IngredientTypeId=2&SelectedIngredientId=101");
             var ingredient = Device.WaitFor(() => (Device.Shown.BindingContext as IngredientDetailViewModel)?.Parameter, "the ingredient detail");
             Assert.Equal((2, 101), (ingredient.IngredientTypeId, ingredient.SelectedIngredientId));
+        }
+
+        [Fact]
+        public void LinkMatchingNoRouteLeavesTheAppRunning()
+        {
+            var crashes = AndroidDevice.Crashes.Count;
+            Device.Start("evlano://recette?id=1");
+            Device.WaitForPage<HomeView>();
+
+            Device.Link("evlano://");
+            Device.Link("evlano://recette?id=1");
+            Assert.IsType<HomeView>(Device.Shown);
+            Assert.Equal(crashes, AndroidDevice.Crashes.Count);
         }
     }
 }

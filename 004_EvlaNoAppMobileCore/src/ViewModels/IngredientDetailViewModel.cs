@@ -87,8 +87,6 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                             // matches the category list cached for that language. For language
                             // "fr" and type 12, the key ends in "/api/fr/http/products/cat/12".
                             var url = Configuration.Consts.CONST_API_BASE_URI + "/api/{0}/http/products/cat/" + Parameter.IngredientTypeId;
-                            // Application.Current.Properties must hold "Language" here, or the
-                            // indexer throws.
                             var keyToInvalidate = string.Format(url, Application.Current.Properties["Language"]);
                             await _cacheService.Delete(keyToInvalidate, CacheMode.InMemory);
                         }

@@ -196,8 +196,10 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
 
         public async Task NavigateToDeepLinkAsync(Uri deeplink)
         {
-            // For an unrecognised link the service returns null, and then Last throws.
+            // An unrecognised link (the service returns null) is ignored.
             List<DeepLinkStackItemBase> viewModelTypes = _container.Resolve<IDeepLinkService>().GetStackItemsFromDeepLink(deeplink);
+            if (viewModelTypes == null)
+                return;
 
             // The last item is the page that is shown. The earlier items are inserted beneath it
             // in list order.

@@ -53,8 +53,8 @@ namespace EvlaNo.AppMobile.Core.Services.Core
 
         protected Task<TResponse> Get<TResponse>(string url, bool withCache = false)
         {
-            // The url may hold a {0} placeholder for the language, which must be in Application
-            // properties or the lookup throws.
+            // The url may hold a {0} placeholder for the language, which App.OnStart stores in the
+            // Application properties before any call.
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
             // With cache the entry lives 24 * 60 * 60 = 86400 seconds, one day; without it the
             // expiration is 0.
