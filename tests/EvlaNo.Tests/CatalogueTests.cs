@@ -290,6 +290,43 @@ namespace EvlaNo.Tests
         }
 
         [Fact]
+        public void SignedInTabsOpenOnTheFirstTypeAndShowTheChosenTypeAgainAfterAnItem()
+        {
+            Device.Start();
+            Screen.SignIn("alice@example.com", "alice123");
+            // The tab, the type the user moves to, an item of that type.
+            foreach (var (tab, type, id) in new[] { (2, 3, 105), (3, 2, 2) })
+            {
+                var vm = ServerDataTests.OpenTab<ViewModelBase<string>>(tab);
+                var page = TabPage;
+                var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
+                System.Collections.IList Filled() => vm switch
+                {
+                    MyIngredientsViewModel i when i.AllTypeIngredients.Skip(1).All(s => s.Ingredients.Count > 0) => i.AllTypeIngredients,
+                    MyRecipesViewModel r when r.AllTypeRecipes.Skip(1).All(s => s.Recipes.Count > 0) => r.AllTypeRecipes,
+                    _ => null
+                };
+                var sections = Device.WaitFor(Filled, "the sections");
+                Device.WaitFor(() => carousel.Position == 1 && carousel.Content?.BindingContext == sections[1], "the first type");
+
+                Device.OnMain(() => carousel.Position = type);
+                TapItem(page, item => (item as Ingredient)?.Id == id || (item as Recipe)?.Id == id);
+                Device.WaitFor(() => Device.Shown != page, "the item");
+                Back();
+                sections = Device.WaitFor(() => Filled() is var again && again != sections ? again : null, "the sections again");
+                Device.WaitFor(() => carousel.Position == type && carousel.Content?.BindingContext == sections[type], "the chosen type");
+            }
+        }
+
+        [Fact]
+        public void CreateYourOwnTileShowsTheBundledDefaultImage()
+        {
+            Device.Start();
+            ServerDataTests.OpenTab<MyRecipesViewModel>(3);
+            Assert.Equal(Labels.RecipeCreateYourOwn, ((Recipe)Icon(TabPage, "img_default.png").BindingContext).Name);
+        }
+
+        [Fact]
         public void RecipeDetailSwipesWithinTheTypeKeepsFavouritesOnTheDeviceAndAnUnknownRecipeToastsAndGoesBack()
         {
             Device.Start();
@@ -367,7 +404,12 @@ namespace EvlaNo.Tests
             var detail = Device.WaitFor(() => Device.Shown.BindingContext as IngredientDetailViewModel, "the ingredient detail");
             Assert.Equal((3, 103), (detail.Parameter.IngredientTypeId, detail.Parameter.SelectedIngredientId));
 
+            var shown = search.IngredientResults;
             Back();
+            // The results reloaded on the way back are narrowed by the filters still chosen.
+            Device.WaitFor(() => search.IngredientResults != shown, "the results reloaded");
+            Assert.Empty(search.RecipeResults);
+            Assert.Equal(new[] { 103 }, search.IngredientResults.Select(i => i.Id));
             Device.OnMain(() => Tree(Device.Shown).OfType<Switch>().Single().IsToggled = false);
             Filter<FilterRecipeView>(Device.Shown, "ic_filter.png", p => Tree(p).OfType<Switch>().ElementAt(1).IsToggled = true);
             TapItem(Device.Shown, item => (item as Recipe)?.Id == 2);

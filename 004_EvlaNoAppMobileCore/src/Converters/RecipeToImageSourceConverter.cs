@@ -36,7 +36,7 @@ namespace EvlaNo.AppMobile.Core.Converters
                 return RecipeHelper.GetImageSourceFromPath(customImagePath);
             }
 
-            if (!string.IsNullOrWhiteSpace(source))
+            if (!string.IsNullOrWhiteSpace(source) && source != Consts.CONST_DEFAULT_IMAGE_NAME)
             {
                 return ImageRelativePathToUrlConverter.Default.Convert(source);
             }

@@ -140,13 +140,14 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             else
             {
                 var myOwnIngredientsUnfiltered = new List<Ingredient>();
+                var displayedTypeIndex = DisplayedTypeIndex;
 
                 if (_userService.IsConnected && _isFirstRefresh)
                 {
                     // The favourites section is inserted at index 0 when the user is connected, so
                     // index 1 selects the first real ingredient type. This happens only on the
                     // first refresh, so later refreshes keep the section the user has moved to.
-                    DisplayedTypeIndex = 1;
+                    displayedTypeIndex = 1;
                     _isFirstRefresh = false;
                 }
                 
@@ -179,6 +180,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                         });
                     }
                 }
+                // Binding the new, still empty list pulls the carousel back to the first section,
+                // so the chosen one is shown again once the sections are there.
+                DisplayedTypeIndex = displayedTypeIndex;
 
                 for (int i = 0; i < AllTypeIngredients.Count; i++)
                 {

@@ -138,12 +138,13 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             }
             else
             {
+                var displayedTypeIndex = DisplayedTypeIndex;
                 if (_userService.IsConnected && _isFirstRefresh)
                 {
                     // On the first refresh after sign-in, index 1 selects the first real category
                     // rather than the personal section. Later refreshes keep whatever index the
                     // user last displayed.
-                    DisplayedTypeIndex = 1;
+                    displayedTypeIndex = 1;
                     _isFirstRefresh = false;
                 }
                 AllTypeRecipes = new ObservableCollection<RecipesListByType>();
@@ -169,6 +170,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                         ErrorMessage = null
                     });
                 }
+                // Binding the new, still empty list pulls the carousel back to the first section,
+                // so the chosen one is shown again once the sections are there.
+                DisplayedTypeIndex = displayedTypeIndex;
 
 
                 // The personal section (-2) is skipped here because it is filled separately below

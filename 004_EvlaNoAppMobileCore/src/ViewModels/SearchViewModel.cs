@@ -287,16 +287,15 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         {
             base.ViewAppearing();
 
-            // Unlike GetSearchResults, these results are assigned without applying the current
-            // filters.
-            RecipeResults =await _recipeService.SearchRecipes(SearchText);
-            IngredientResults = await _ingredientService.SearchIngredients(SearchText);
+            // As in GetSearchResults, the results are narrowed by the current filters.
+            RecipeResults = (await _recipeService.SearchRecipes(SearchText)).FilterBy(_recipeActualFilter);
+            var ingredients = await _ingredientService.SearchIngredients(SearchText);
 
-            // The origin and certification choices are rebuilt from the ingredient results just
-            // loaded. They must be set after IngredientResults is assigned, or the popup would
-            // offer choices from a previous search.
-            _ingredientActualFilter.OriginList = IngredientResults.GetOriginList();
-            _ingredientActualFilter.CertificationList = IngredientResults.GetCertificationList();
+            // The origin and certification choices are rebuilt from the unfiltered ingredient
+            // results just loaded, so the popup offers every choice of this search.
+            _ingredientActualFilter.OriginList = ingredients.GetOriginList();
+            _ingredientActualFilter.CertificationList = ingredients.GetCertificationList();
+            IngredientResults = ingredients.FilterBy(_ingredientActualFilter);
         }
 
         /// <summary>
