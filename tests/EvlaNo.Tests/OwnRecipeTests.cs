@@ -132,6 +132,37 @@ namespace EvlaNo.Tests
         }
 
         [Fact]
+        public void RefusedValuesKeepTheWizardOnScreenOneAndKeepTheRecipe()
+        {
+            Device.Start();
+            Screen.SignIn("alice@example.com", "alice123");
+            TapRecipeTile(1, Labels.RecipeCreateYourOwn);
+            var wizard = Device.WaitForPage<RecipeCompositionView>();
+            var vm = Device.WaitFor(() => wizard.BindingContext as RecipeCompositionViewModel, "the wizard");
+            T Named<T>(string name) where T : Element => Device.OnMain(() => wizard.FindByName<T>(name));
+            Set(() => Named<Entry>("EntryName").Text = "Mon baume");
+            Set(() => Named<Editor>("EditorDescription").Text = "Doux");
+            Set(() => Named<Entry>("EntryConservationDaySpan").Text = "10");
+            Set(() => Named<Entry>("EntryPreparationTime").Text = "0");
+
+            Click(Named<Button>("ButtonNext"));
+            Device.WaitFor(() => vm.IsErrorVisible, "the error message");
+            Assert.True(Named<View>("SLGlobal").IsVisible);
+            Assert.False(Named<View>("SLIngredients").IsVisible);
+            // Finish's command, refused the same way, leaves neither the wizard nor its recipe.
+            Click(Named<Button>("ButtonFinish"));
+            Assert.Same(wizard, Device.WaitForPage<RecipeCompositionView>());
+            Assert.Equal("Mon baume", Named<Entry>("EntryName").Text);
+            Assert.Empty(StoredRecipes());
+
+            Set(() => Named<Entry>("EntryPreparationTime").Text = "20");
+            Click(Named<Button>("ButtonNext"));
+            Device.WaitFor(() => Named<View>("SLIngredients").IsVisible, "screen 2");
+            var saved = Device.WaitFor(() => StoredRecipes().SingleOrDefault(), "the saved recipe");
+            Assert.Equal(("Mon baume", 20), (saved.Name, saved.PreparationTime));
+        }
+
+        [Fact]
         public void OwnRecipeIsEditedFromItsDetailAndDeletedOnlyAfterTheConfirm()
         {
             Device.Start();

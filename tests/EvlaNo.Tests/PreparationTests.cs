@@ -137,10 +137,48 @@ namespace EvlaNo.Tests
             Assert.Equal(("Sérum éclat", 30, 1), (saved.RecipeName, saved.Quantity, saved.PreparedId));
             Assert.Equal(saved.PreparationDateTime.AddDays(90), saved.ExpirationDateTime);
             // The reminder: 85 % of the 90 conservation days, rounded, so 76 days from now.
-            var reminder = CrossLocalNotifications.Current.Scheduled[2];
+            var reminder = Device.WaitFor(() => CrossLocalNotifications.Current.Scheduled.GetValueOrDefault(2), "the reminder");
             Assert.Equal(Labels.ExpirationNotificationTitle, reminder.Title);
             Assert.Equal(string.Format(Labels.ExpirationNotificationBody, "Sérum éclat", "3 mois"), reminder.Body);
             Assert.InRange(reminder.NotifyTime, before.AddDays(76), after.AddDays(76));
+        }
+
+        [Fact]
+        public void EachPreparationOfARecipeStartsFromTheRecipesQuantities()
+        {
+            Device.Start();
+            var (page, vm) = OpenPreparation(0, "Sérum éclat");
+            TypeQuantity(Device.OnMain(() => page.FindByName<Entry>("EntryRecipeQuantityIngredients")), "60");
+            Assert.Equal(40d, vm.CurrentRecipe.Ingredients[0].Quantity);
+
+            AndroidDevice.PressBack();
+            Screen.Tap(Device.WaitForPage<RecipeDetailView>(), Labels.RecipeDetailCreateNew);
+            var again = Device.WaitFor(() => Device.Shown.BindingContext is RecipePreparationViewModel v && v != vm && v.StartRecipeLabelText != null ? v : null, "the second preparation");
+            Assert.Equal(30, again.RecipeQuantity);
+            Assert.Equal(new[] { 20d, 1, 8, 1 }, again.CurrentRecipe.Ingredients.Select(i => i.Quantity));
+        }
+
+        [Fact]
+        public void TwoPreparedRecipesLeaveTwoRemindersScheduled()
+        {
+            Device.Start();
+            foreach (var (section, name) in new[] { (0, "Sérum éclat"), (2, "Brume corps") })
+            {
+                var (page, vm) = OpenPreparation(section, name);
+                Screen.Tap(page, Labels.RecipeDetailStartRecipe);
+                for (var step = 0; step < vm.CurrentRecipe.Steps.Count; step++)
+                {
+                    Device.WaitFor(() => vm.CurrentRecipe.Steps[step].IsCurrentStep, "the current step");
+                    ValidateStep(page, step);
+                }
+                Device.WaitFor(() => vm.OpacityEndMessage == 1, "the end message");
+                AndroidDevice.PressBack();
+                AndroidDevice.PressBack();
+            }
+
+            string Reminder(int id) => Device.WaitFor(() => CrossLocalNotifications.Current.Scheduled.GetValueOrDefault(id)?.Body, "reminder " + id);
+            Assert.Equal(string.Format(Labels.ExpirationNotificationBody, "Sérum éclat", "3 mois"), Reminder(2));
+            Assert.Equal(string.Format(Labels.ExpirationNotificationBody, "Brume corps", "1 mois"), Reminder(3));
         }
 
         [Fact]

@@ -488,9 +488,10 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
         private async Task FinishCustomRecipe()
         {
-            // Finishing saves first and then leaves the page.
+            // Finishing saves first and then leaves the page, unless the save was refused.
             await SaveCustomRecipe();
-            await NavigationService.GoBackAsync(this);
+            if (!IsErrorVisible)
+                await NavigationService.GoBackAsync(this);
         }
 
         public ICommand SaveIngredientCommand

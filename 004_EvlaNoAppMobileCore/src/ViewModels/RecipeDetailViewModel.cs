@@ -7,6 +7,7 @@ using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Resources;
 using EvlaNo.AppMobile.Core.Services.Contracts;
 using Dorbetor.Prileno.Framework.Xamarin.Services.Contracts;
+using Newtonsoft.Json;
 using Xamarin.Forms;
 
 namespace EvlaNo.AppMobile.Core.ViewModels
@@ -87,9 +88,10 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                 // from the resolve step or from navigation leaves it set to true.
                 IsRecipePreparationLoading = true;
 
-                // Ingredient names are resolved into the recipe object itself, so the preparation
-                // screen receives a filled-in instance and needs no lookups of its own.
-                Recipe recipe = await CalculateDisplayedIngredientAsync(Recipes[RecipePosition]);
+                // Ingredient names are resolved into a copy of the recipe (a JSON round trip, as the
+                // cache stores recipes), so the preparation receives a filled-in instance and its
+                // scaled quantities and flagged steps leave the detail's recipe as shown.
+                Recipe recipe = await CalculateDisplayedIngredientAsync(JsonConvert.DeserializeObject<Recipe>(JsonConvert.SerializeObject(Recipes[RecipePosition])));
 
                 await NavigationService.NavigateToInsideParentAsync<RecipePreparationViewModel, Recipe>(recipe);
 

@@ -119,7 +119,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			}
 		}
 
-		private void GoNextStep()
+		private async void GoNextStep()
 		{
 			if (_currentRecipe != null && _currentRecipe.Steps != null)
 			{
@@ -138,7 +138,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 					OpacityEndMessage = 1;
 
 					var preparedRecipe = new PreparedRecipe(_currentRecipe, RecipeQuantity, DateTime.Now);
-					_preparedRecipeService.AddOrUpdatePreparedRecipe(preparedRecipe);
+					await _preparedRecipeService.AddOrUpdatePreparedRecipe(preparedRecipe);
 
 					// A span of zero means no expiry, so no reminder is scheduled.
 					if (_currentRecipe.ConservationDaySpan != 0)
@@ -152,8 +152,10 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 						var duration = ConservationDaySpanToString.Default.Convert(_currentRecipe, typeof(string), null, CultureInfo.CurrentCulture).ToString();
 
+						// Each reminder has its own id: the saved recipe's PreparedId (from 1) plus
+						// one, as 1 is the appliance step's notification.
 						var ns = DependencyService.Get<INotificationService>();
-						var notif = new Notification(2,
+						var notif = new Notification(preparedRecipe.PreparedId + 1,
 													 Labels.ExpirationNotificationTitle,
 													 string.Format(Labels.ExpirationNotificationBody, preparedRecipe.RecipeName, duration),
 													 date);

@@ -167,8 +167,9 @@ namespace EvlaNo.AppMobile.Core.Views
         }
 
         /// <summary>
-        /// Text that is only whitespace counts as empty. If any field is missing, the user stays on
-        /// the Global screen with no message.
+        /// Text that is only whitespace counts as empty. If any field is missing, or the view model
+        /// refused the save just made (its error shows, e.g. for a time or quantity of 0), the user
+        /// stays on the Global screen.
         /// </summary>
         private void CheckAllGlobalInfos()
         {
@@ -176,7 +177,7 @@ namespace EvlaNo.AppMobile.Core.Views
             if (!string.IsNullOrWhiteSpace(EntryName.Text) && !string.IsNullOrWhiteSpace(EditorDescription.Text)
                 && !string.IsNullOrWhiteSpace(EntryPreparationTime.Text) && !string.IsNullOrWhiteSpace(EntryDefaultQuantity.Text)
                 && !string.IsNullOrWhiteSpace(EntryDefaultUnit.Text) && !string.IsNullOrWhiteSpace(EntryConservationDaySpan.Text)
-                && PickerType.SelectedIndex > -1)
+                && PickerType.SelectedIndex > -1 && !ViewModel.IsErrorVisible)
             {
                 DisplayScreen(DisplayedScreen.Ingredients);
             }
