@@ -185,5 +185,23 @@ namespace EvlaNo.Tests
             Assert.True(step.IsDone && steps[2].IsCurrentStep);
             AndroidDevice.PressBack();
         }
+
+        [Fact]
+        public void ServerRecipesApplianceStepRunsWhenTheApplianceWasConnectedFromTheSettingsFirst()
+        {
+            OpenAppliance();
+            Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.On, "the appliance's notifications");
+            AndroidDevice.PressBack();
+            var (page, preparation) = PreparationTests.OpenPreparation(2, "Brume corps");
+            var step = (RecipeApplianceStep)preparation.CurrentRecipe.Steps[0];
+            Screen.Tap(page, Labels.RecipeDetailSendEvlaNo);
+            Device.WaitFor(() => step.IsCurrentApplianceStep, "the appliance step");
+
+            PreparationTests.ValidateStep(page, 0);
+            Device.WaitFor(() => AndroidDevice.ApplianceCommands.LastOrDefault() == "M=100;P=200;R=300;D=30", "the instruction");
+            Assert.True(step.IsRunningApplianceStep);
+            Device.WaitFor(() => step.IsCurrentStep && !step.IsRunningApplianceStep, "the appliance's step done");
+            AndroidDevice.PressBack();
+        }
     }
 }

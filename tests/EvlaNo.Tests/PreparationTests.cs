@@ -29,7 +29,7 @@ namespace EvlaNo.Tests
     public class PreparationTests
     {
         /// <summary>Opens a recipe's detail from the recipes tab and taps its preparation button.</summary>
-        private static (RecipePreparationView, RecipePreparationViewModel) OpenPreparation(int section, string name)
+        internal static (RecipePreparationView, RecipePreparationViewModel) OpenPreparation(int section, string name)
         {
             TapRecipeTile(section, name);
             var detail = Device.WaitForPage<RecipeDetailView>();
@@ -49,7 +49,7 @@ namespace EvlaNo.Tests
 
         private static View StepCard(RecipePreparationView page, int index) => Device.OnMain(() => page.FindByName<ItemsStack>("StepsList").Children[index]);
 
-        private static void ValidateStep(RecipePreparationView page, int index) => Screen.Tap(Device.OnMain(() => ((Frame)StepCard(page, index)).FindByName<View>("ButtonValidate")));
+        internal static void ValidateStep(RecipePreparationView page, int index) => Screen.Tap(Device.OnMain(() => ((Frame)StepCard(page, index)).FindByName<View>("ButtonValidate")));
 
         private static Color Background(RecipePreparationView page, int index) => Device.OnMain(() => StepCard(page, index).BackgroundColor);
 

@@ -337,9 +337,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			// Guarded by a flag so the handler is subscribed once, and removed again in
 			// ViewDisappearing.
 			if (Consts.BLUETOOTH_FEATURES_ENABLED
-				&& _bluetooth != null
 				&& !_isBluetoothStatusChangedSubscribed)
 			{
+				_bluetooth = CrossBluetooth.Current;
 				_bluetooth.BluetoothEventTriggered += DoOnBluetoothStatusChanged;
 				_isBluetoothStatusChangedSubscribed = true;
 			}
