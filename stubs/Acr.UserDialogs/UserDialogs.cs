@@ -1,6 +1,7 @@
 // Stand-in for Acr.UserDialogs (not served here): only the members EvlaNo calls.
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace Acr.UserDialogs
@@ -32,7 +33,8 @@ namespace Acr.UserDialogs
         // Set before new App(...): the App constructor registers it.
         public static IUserDialogs Instance { get; set; } = new ConsoleUserDialogs();
 
-        // The user's answer to a confirm (true = OK). When null, a line is read from Console.In.
+        // The user's answer to a confirm (true = OK). When null, the confirm stays open until the user
+        // types y or n (ConsoleUserDialogs.Answer).
         public static Func<ConfirmConfig, bool> ConfirmAnswer { get; set; }
     }
 
@@ -40,6 +42,7 @@ namespace Acr.UserDialogs
     public class ConsoleUserDialogs : IUserDialogs
     {
         private static readonly List<string> _alerts = new List<string>();
+        private static TaskCompletionSource<bool> _open;
 
         public static IReadOnlyList<string> Alerts
         {
@@ -70,12 +73,23 @@ namespace Acr.UserDialogs
             {
                 return Task.FromResult(answer(config));
             }
-            Console.Out.WriteLine("Answer y/yes for OK:");
-            return Task.Run(() =>
+            Console.Out.WriteLine("Answer y (OK) or n:");
+            _open = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
+            return _open.Task;
+        }
+
+        // A typed y/yes (OK) or n/no answers the open confirm; false when the line is no answer or none is open.
+        public static bool Answer(string line)
+        {
+            line = line.Trim().ToLowerInvariant();
+            var ok = line == "y" || line == "yes";
+            if (!ok && line != "n" && line != "no")
             {
-                var line = Console.In.ReadLine()?.Trim().ToLowerInvariant();
-                return line == "y" || line == "yes";
-            });
+                return false;
+            }
+            var open = Interlocked.Exchange(ref _open, null);
+            open?.SetResult(ok);
+            return open != null;
         }
     }
 }

@@ -168,6 +168,14 @@ namespace AndroidStandIn
             WaitForIdle();
         }
 
+        // The phone restarts: the app and its services die, then BOOT_COMPLETED reaches the app's receivers.
+        public static void Reboot()
+        {
+            KillApp();
+            RunOnMain(Services.StopAll);
+            SendBroadcast(new Intent(Intent.ActionBootCompleted));
+        }
+
         // The Home button, then the app's icon again.
         public static void MoveToBackground()
         {
@@ -565,6 +573,11 @@ namespace AndroidStandIn
                 service.OnStartCommand(intent, 0, ++_startId);
             });
             return intent.Component;
+        }
+
+        internal static void StopAll()
+        {
+            Running.Clear();
         }
     }
 

@@ -1,5 +1,5 @@
 // Stand-in for Mono.Android's Android.Webkit: a WebView that loads pages over HTTP with a cookie store and
-// calls its WebViewClient as Android does. Url, Html, PageLoad, FollowLink and SubmitForm are the host's hooks.
+// calls its WebViewClient as Android does. Url, PageHtml, PageText, PageLoad, FollowLink and SubmitForm are the host's hooks.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -144,6 +144,10 @@ namespace Android.Webkit
 
         // The HTML of the page on screen (the host's and tests' view of it).
         public string PageHtml { get; private set; }
+
+        // The text of the page on screen as the user reads it; a form's fields show as [name].
+        public string PageText => TextOf(Regex.Replace(PageHtml ?? "", @"<(head|script|style)\b.*?</\1>|<(?:input|select|textarea)\b(?![^>]*type=""hidden"")[^>]*\bname=""([^""]*)""[^>]*>|<[^>]*>",
+            m => m.Groups[2].Success ? " [" + m.Groups[2].Value + "] " : " ", HtmlOptions));
 
         // Completes once the latest load has called OnPageFinished.
         public Task PageLoad { get; private set; } = Task.CompletedTask;

@@ -1,49 +1,54 @@
 // Stand-in for the Android system's part in running the app: it starts the launcher activity, hands the app
 // a VIEW intent for an evlano:// link given as argument (cold start) or typed later (running app), and passes
-// on the back button and the user's touches and typing. Pages, popups, toasts and dialogs are printed as they
-// are shown.
+// on the back button, the user's touches and typing, the answers to dialogs, a reboot of the phone and the
+// leaving of the app. Pages, popups, toasts and dialogs are printed as they are shown.
 using System;
+using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
+using System.Reactive.Linq;
 using Acr.UserDialogs;
+using Akavache;
 using Android.Content;
 using AndroidStandIn;
+using Plugin.LocalNotifications;
 using Plugin.Media;
+using Rg.Plugins.Popup.Services;
 
 namespace AndroidHost
 {
     public static class Program
     {
-        private static TaskCompletionSource<string> _answer;
-
         public static void Main(string[] args)
         {
-            // A confirm dialog waits for the next typed line (y/yes = OK).
-            UserDialogs.ConfirmAnswer = config =>
-            {
-                _answer = new TaskCompletionSource<string>();
-                var line = _answer.Task.Result.Trim().ToLowerInvariant();
-                return line == "y" || line == "yes";
-            };
-
-            Console.WriteLine("Commands: evlano://… (a link), back, screen, tab N, tap TEXT, type N TEXT (the Nth field), link TEXT and form NAME=VALUE&… (in the web page), photo PATH (the next photo taken or picked), bluetooth off|on|unsupported|away|near|drop, quit");
+            Console.WriteLine("Commands: evlano://… (a link), back, screen, tab N, tap [N] NAME (the Nth element showing a text or an image's name), "
+                + "switch N, pick N ITEM (the Nth switch or picker), swipe left|right, type N TEXT (the Nth field), link TEXT and form NAME=VALUE&… (in the web page), "
+                + "y|n (a confirm), photo PATH (the next photo taken or picked), bluetooth off|on|unsupported|away|near|drop, reboot, quit");
             // --bluetooth switches the appliance features on in this run (the shipped value stays off).
             EvlaNo.AppMobile.Core.Configuration.Consts.BLUETOOTH_FEATURES_ENABLED = args.Contains("--bluetooth");
             var link = args.FirstOrDefault(a => a.StartsWith("evlano://"));
-            AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, link != null ? View(link) : null);
+            Start(link != null ? View(link) : null);
 
             string input;
             while ((input = Console.ReadLine()) != null)
             {
                 var line = input.Trim();
-                var answer = _answer;
-                if (answer != null && !answer.Task.IsCompleted)
+                if (ConsoleUserDialogs.Answer(line))
                 {
-                    answer.SetResult(line);
+                    AndroidDevice.WaitForIdle();
                 }
                 else if (line == "quit")
                 {
+                    // Leaving the app pauses and stops it (it saves its properties) before the host ends.
+                    AndroidDevice.MoveToBackground();
                     break;
+                }
+                else if (line == "reboot")
+                {
+                    // The alarms die with the phone; the app's boot receiver sets them again. Then the user opens the app.
+                    foreach (var id in CrossLocalNotifications.Current.Scheduled.Keys.ToList())
+                        CrossLocalNotifications.Current.Cancel(id);
+                    AndroidDevice.Reboot();
+                    Start(null);
                 }
                 else if (line == "back")
                 {
@@ -72,6 +77,17 @@ namespace AndroidHost
                     AndroidDevice.WaitForIdle();
                 }
             }
+        }
+
+        // A new process of the app: the popups and memory cache of a killed one are gone; its object cache
+        // lives in the phone's data folder.
+        private static void Start(Intent intent)
+        {
+            foreach (var popup in PopupNavigation.Instance.PopupStack)
+                Xamarin.Forms.Forms.RunOnMainThread(() => PopupNavigation.Instance.RemovePageAsync(popup)).Wait();
+            BlobCache.InMemory.InvalidateAll().Wait();
+            BlobCache.BaseFolder = Path.Combine(AndroidDevice.DataDirectory, "cache");
+            AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, intent);
         }
 
         private static Intent View(string link) => new Intent(Intent.ActionView, Android.Net.Uri.Parse(link));

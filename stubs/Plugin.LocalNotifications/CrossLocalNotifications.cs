@@ -13,7 +13,7 @@ namespace Plugin.LocalNotifications
 
     public sealed record ScheduledNotification(int Id, string Title, string Body, DateTime NotifyTime);
 
-    // Keeps the scheduled notifications by id; Cancel may come from a timer thread.
+    // Keeps the scheduled notifications by id and prints each one scheduled; Cancel may come from a timer thread.
     public class LocalNotificationsImplementation
     {
         private readonly ConcurrentDictionary<int, ScheduledNotification> _scheduled = new ConcurrentDictionary<int, ScheduledNotification>();
@@ -24,6 +24,7 @@ namespace Plugin.LocalNotifications
         public void Show(string title, string body, int id, DateTime notifyTime)
         {
             _scheduled[id] = new ScheduledNotification(id, title, body, notifyTime);
+            Console.WriteLine($"[notification] {id} at {notifyTime:g}: {title}: {body}");
         }
 
         public void Cancel(int id)
