@@ -144,7 +144,8 @@ namespace AndroidStandIn
             WaitForIdle();
         }
 
-        // The system kills the app's process: every activity goes to the background and is destroyed.
+        // The system kills the app's process: every activity goes to the background and is destroyed, and what
+        // lived only in its memory (popups, the in-memory cache, session cookies) is gone.
         public static void KillApp()
         {
             RunOnMain(() =>
@@ -162,6 +163,11 @@ namespace AndroidStandIn
                     activity.PerformDestroy();
                 }
                 ActivityManager.Stack.Clear();
+                foreach (var popup in Rg.Plugins.Popup.Services.PopupNavigation.Instance.PopupStack)
+                {
+                    Rg.Plugins.Popup.Services.PopupNavigation.Instance.RemovePageAsync(popup);
+                }
+                Akavache.BlobCache.InMemory.InvalidateAll();
                 Xamarin.Forms.Forms.Alive = null;
                 Android.Webkit.CookieManager.Instance.DropSessionCookies();
             });

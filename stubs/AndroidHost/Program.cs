@@ -5,14 +5,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reactive.Linq;
 using Acr.UserDialogs;
 using Akavache;
 using Android.Content;
 using AndroidStandIn;
 using Plugin.LocalNotifications;
 using Plugin.Media;
-using Rg.Plugins.Popup.Services;
 
 namespace AndroidHost
 {
@@ -79,13 +77,9 @@ namespace AndroidHost
             }
         }
 
-        // A new process of the app: the popups and memory cache of a killed one are gone; its object cache
-        // lives in the phone's data folder.
+        // A new process of the app: its object cache lives in the phone's data folder.
         private static void Start(Intent intent)
         {
-            foreach (var popup in PopupNavigation.Instance.PopupStack)
-                Xamarin.Forms.Forms.RunOnMainThread(() => PopupNavigation.Instance.RemovePageAsync(popup)).Wait();
-            BlobCache.InMemory.InvalidateAll().Wait();
             BlobCache.BaseFolder = Path.Combine(AndroidDevice.DataDirectory, "cache");
             AndroidDevice.Launch(typeof(EvlaNo.AppMobile.Droid.MainActivity).Assembly, intent);
         }

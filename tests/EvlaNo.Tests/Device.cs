@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reactive.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Akavache;
@@ -46,9 +45,6 @@ namespace EvlaNo.Tests
         public static WebPopupViewFullScreen Start(string link = null, bool keepData = false)
         {
             AndroidDevice.KillApp();
-            foreach (var popup in PopupNavigation.Instance.PopupStack.ToList())
-                Run(() => PopupNavigation.Instance.RemovePageAsync(popup));
-            BlobCache.InMemory.InvalidateAll().Wait();
             // A new install gets a new data folder: work left over from the killed app cannot reach it.
             if (!keepData)
                 AndroidDevice.DataDirectory = Path.Combine(DataRoot, (++_installs).ToString());
