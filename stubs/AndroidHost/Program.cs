@@ -58,7 +58,7 @@ namespace AndroidHost
                     AndroidDevice.BluetoothEnabled = state != "off";
                     AndroidDevice.BluetoothSupported = state != "unsupported";
                     AndroidDevice.ApplianceInRange = state != "away";
-                    if (state == "drop")
+                    if (state == "drop" || state == "off")
                         AndroidDevice.DropApplianceLink();
                 }
                 else if (line.StartsWith("photo "))
