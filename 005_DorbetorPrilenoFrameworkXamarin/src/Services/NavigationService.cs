@@ -290,19 +290,21 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
         private async Task<Page> InsertDeepLinkStackItemBefore(DeepLinkStackItemBase viewModelType)
         {
             Page page = await CreatePageFromDeepLinkStackItem(viewModelType);
-            // The current top page stays on top, and each new page goes directly beneath it.
-            Page last = NestedOrMainPage.Navigation.NavigationStack[NestedOrMainPage.Navigation.NavigationStack.Count - 1];
+            // The current top page stays on top, and each new page goes directly beneath it, in the
+            // stack that InternalNavigateToAsync pushes such an item onto.
+            INavigation navigation = (viewModelType.IsInner ? NestedNavigationPage ?? Application.Current.MainPage : Application.Current.MainPage).Navigation;
+            Page last = navigation.NavigationStack[navigation.NavigationStack.Count - 1];
             if (page is MultiPage<Page> mp)
             {
                 // A MultiPage is inserted as it is. Other pages get a NavigationPage with no bar,
                 // the same wrapping CreateNavigationPage applies to pushed pages.
-                Application.Current.MainPage?.Navigation?.InsertPageBefore(page, last);
+                navigation.InsertPageBefore(page, last);
             }
             else
             {
                 var navPage = new NavigationPage(page);
                 NavigationPage.SetHasNavigationBar(navPage, false);
-                Application.Current.MainPage?.Navigation?.InsertPageBefore(navPage, last);
+                navigation.InsertPageBefore(navPage, last);
             }
 
             if (page.BindingContext is ViewModelBase vm) await vm.InitializeAfterNavigationIfNecessaryAsync();

@@ -67,7 +67,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Views
 		public static readonly BindableProperty ContentProperty = BindableProperty.Create(
 			"Content",
 			typeof(View),
-			typeof(TabbedPage<TViewModel, TRootControl>),
+			typeof(MasterDetailPage<TViewModel, TRootControl>),
 			null,
 			propertyChanged: ContentPropertyChanged);
 
@@ -80,7 +80,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Views
 		public static readonly BindableProperty HasNavigationBarProperty = BindableProperty.Create(
 			"HasNavigationBar",
 			typeof(bool),
-			typeof(TabbedPage<TViewModel, TRootControl>),
+			typeof(MasterDetailPage<TViewModel, TRootControl>),
 			true,
 			propertyChanged: HasNavigationBarChanged);
 
