@@ -9,6 +9,8 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        public const string NotificationService = "notification";
+
         public virtual Context ApplicationContext => Android.App.Application.Context;
 
         public string PackageName => AndroidDevice.PackageName;
@@ -43,7 +45,9 @@ namespace Android.Content
 
         public ComponentName StartService(Intent intent) => Services.Start(intent);
 
-        public ComponentName StartForegroundService(Intent intent) => Services.Start(intent);
+        public ComponentName StartForegroundService(Intent intent) => Services.Start(intent, true);
+
+        public Java.Lang.Object GetSystemService(string name) => name == NotificationService ? Android.App.NotificationManager.Instance : null;
 
         public ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Get(name);
     }
@@ -424,6 +428,85 @@ namespace Android.App
         }
 
         public abstract Android.OS.IBinder OnBind(Intent intent);
+
+        // Set by StartForegroundService until StartForeground is called with a notification id other than 0.
+        internal bool ForegroundRequired { get; set; }
+
+        // As from API 26: the notification needs a small icon and a channel the app has created.
+        public void StartForeground(int id, Notification notification)
+        {
+            if (notification.SmallIcon == 0 || ((int)Android.OS.Build.VERSION.SdkInt >= 26 && !NotificationManager.Instance.Channels.Contains(notification.ChannelId)))
+            {
+                throw new InvalidOperationException("Bad notification for startForeground: " + notification.ChannelId);
+            }
+            ForegroundRequired &= id == 0;
+            Console.WriteLine("[foreground] " + notification.Title);
+        }
+
+        public void StopForeground(bool removeNotification)
+        {
+        }
+    }
+
+    public class Notification : Java.Lang.Object
+    {
+        internal string ChannelId { get; private set; }
+
+        internal int SmallIcon { get; private set; }
+
+        internal string Title { get; private set; }
+
+        public class Builder : Java.Lang.Object
+        {
+            private readonly Notification _notification = new Notification();
+
+            public Builder(Context context, string channelId)
+            {
+                _notification.ChannelId = channelId;
+            }
+
+            public Builder SetSmallIcon(int icon)
+            {
+                _notification.SmallIcon = icon;
+                return this;
+            }
+
+            public Builder SetContentTitle(string title)
+            {
+                _notification.Title = title;
+                return this;
+            }
+
+            public Notification Build() => _notification;
+        }
+    }
+
+    public enum NotificationImportance
+    {
+        Low = 2
+    }
+
+    public class NotificationChannel : Java.Lang.Object
+    {
+        public NotificationChannel(string id, string name, NotificationImportance importance)
+        {
+            Id = id;
+        }
+
+        public string Id { get; }
+    }
+
+    // One for the device; the channels an app creates outlive its process.
+    public class NotificationManager : Java.Lang.Object
+    {
+        internal static NotificationManager Instance { get; } = new NotificationManager();
+
+        internal HashSet<string> Channels { get; } = new HashSet<string>();
+
+        public void CreateNotificationChannel(NotificationChannel channel)
+        {
+            Channels.Add(channel.Id);
+        }
     }
 
     [AttributeUsage(AttributeTargets.Class)]

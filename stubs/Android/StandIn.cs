@@ -65,6 +65,9 @@ namespace AndroidStandIn
 
         public static BuildVersionCodes SdkInt { get; set; } = BuildVersionCodes.Q;
 
+        // How long a service started by StartForegroundService has to call StartForeground (10 s on Android Q).
+        public static TimeSpan ForegroundServiceTimeout { get; set; } = TimeSpan.FromSeconds(10);
+
         public static bool BluetoothSupported { get; set; } = true;
 
         public static bool BluetoothEnabled { get; set; } = true;
@@ -560,8 +563,9 @@ namespace AndroidStandIn
         private static readonly Dictionary<Type, Service> Running = new Dictionary<Type, Service>();
         private static int _startId;
 
-        // One instance per service type, created on first start; OnStartCommand runs on the main thread.
-        internal static ComponentName Start(Intent intent)
+        // One instance per service type, created on first start; OnStartCommand runs on the main thread. A service
+        // started in the foreground that has not called StartForeground when the timeout ends is killed, with a crash.
+        internal static ComponentName Start(Intent intent, bool foreground = false)
         {
             var type = intent.Component?.Type;
             if (type == null || !typeof(Service).IsAssignableFrom(type))
@@ -575,6 +579,18 @@ namespace AndroidStandIn
                     service = (Service)Activator.CreateInstance(type);
                     Running[type] = service;
                     service.OnCreate();
+                }
+                if (foreground)
+                {
+                    service.ForegroundRequired = true;
+                    Task.Delay(AndroidDevice.ForegroundServiceTimeout).ContinueWith(t => MainLooper.Post(() =>
+                    {
+                        if (service.ForegroundRequired && Running.GetValueOrDefault(type) == service)
+                        {
+                            Running.Remove(type);
+                            AndroidDevice.ReportCrash(new InvalidOperationException("Context.startForegroundService() did not then call Service.startForeground(): " + type.Name));
+                        }
+                    }));
                 }
                 service.OnStartCommand(intent, 0, ++_startId);
             });

@@ -262,10 +262,15 @@ namespace EvlaNo.Tests
             var future = DateTime.Now.AddDays(5);
             notifications.Show(new Notification(2, "Bientôt périmée", "Sérum éclat", future));
             notifications.Show(new Notification(3, "Périmée", "Bain d'huile", DateTime.Now.AddMinutes(-1)));
+            notifications.Show(new Notification(4, "Annulée", "Brume corps", future));
+            notifications.Cancel(4);
             var preferences = PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
             Assert.Equal(2, preferences.GetInt("NbNotification", 0));
 
-            // A reboot loses the scheduled alarms; the boot broadcast schedules the stored ones again.
+            // A reboot loses the scheduled alarms; the boot broadcast schedules the stored ones again, from a service
+            // started in the foreground (Android Q), which the system kills unless it calls StartForeground in time.
+            AndroidDevice.ForegroundServiceTimeout = TimeSpan.FromMilliseconds(100);
+            var crashes = AndroidDevice.Crashes.Count;
             CrossLocalNotifications.Current.Cancel(2);
             CrossLocalNotifications.Current.Cancel(3);
             AndroidDevice.SendBroadcast(new Intent(Intent.ActionBootCompleted));
@@ -273,7 +278,11 @@ namespace EvlaNo.Tests
             var again = Device.WaitFor(() => CrossLocalNotifications.Current.Scheduled.GetValueOrDefault(2), "the future reminder");
             Assert.Equal(("Bientôt périmée", "Sérum éclat", future), (again.Title, again.Body, again.NotifyTime));
             Assert.False(CrossLocalNotifications.Current.Scheduled.ContainsKey(3));
+            Assert.False(CrossLocalNotifications.Current.Scheduled.ContainsKey(4));
             Assert.Equal(1, preferences.GetInt("NbNotification", 0));
+            System.Threading.Thread.Sleep(500);
+            AndroidDevice.WaitForIdle();
+            Assert.Equal(crashes, AndroidDevice.Crashes.Count);
         }
     }
 }

@@ -50,6 +50,13 @@ namespace EvlaNo.AppMobile.Droid.Services
 
         private const string _keyCount = "NbNotification";
 
+        private const string _channelId = "reminders";
+
+        /// <summary>
+        /// Reminders take ids from 1 up, so the foreground notification replaces none of them.
+        /// </summary>
+        private const int _foregroundId = -1;
+
         private bool _isInit;
 
         private readonly List<Notification> _notificationsList = new List<Notification>();
@@ -63,7 +70,24 @@ namespace EvlaNo.AppMobile.Droid.Services
         {
             if (intent != null && intent.GetBooleanExtra("BootCompleted", false))
             {
+                // From API 26 the receiver starts this service in the foreground: Android kills the app
+                // unless it calls StartForeground, with a notification on a channel, within seconds.
+                if ((int)Build.VERSION.SdkInt >= 26)
+                {
+                    var manager = (NotificationManager)GetSystemService(Context.NotificationService);
+                    manager.CreateNotificationChannel(new NotificationChannel(_channelId, "Rappels", NotificationImportance.Low));
+                    StartForeground(_foregroundId, new Android.App.Notification.Builder(this, _channelId)
+                        .SetSmallIcon(Resource.Drawable.icon)
+                        .SetContentTitle("EvlaNo")
+                        .Build());
+                }
+
                 ReSendNotificationAtReboot();
+
+                if ((int)Build.VERSION.SdkInt >= 26)
+                {
+                    StopForeground(true);
+                }
             }
 
             // Sticky lets Android recreate the killed service, which is then started with a null
@@ -88,9 +112,15 @@ namespace EvlaNo.AppMobile.Droid.Services
             CrossLocalNotifications.Current.Show(notification.Title, notification.Description, notification.Id, notification.ShowDate);
         }
 
+        /// <summary>
+        /// The entry leaves the saved list too, so a reboot does not schedule it again.
+        /// </summary>
         public void Cancel(int id)
         {
             CrossLocalNotifications.Current.Cancel(id);
+
+            _notificationsList.RemoveAll(n => n.Id == id);
+            SaveNotificationToSharedPreferences();
         }
 
         /// <summary>
