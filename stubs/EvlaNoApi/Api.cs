@@ -7,6 +7,7 @@ using System.Text.Json.Nodes;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Routing;
+using Microsoft.Net.Http.Headers;
 
 namespace EvlaNoApi
 {
@@ -23,7 +24,8 @@ namespace EvlaNoApi
             if (s == null)
             {
                 s = st.NewSession(user);
-                c.Response.Cookies.Append(Cookie, s.Id, new CookieOptions { Path = "/", HttpOnly = true });
+                // The base64 id goes out as it is (Cookies.Append would percent-encode its '=' padding).
+                c.Response.Headers.Append(HeaderNames.SetCookie, new SetCookieHeaderValue(Cookie, s.Id) { Path = "/", HttpOnly = true }.ToString());
             }
             s.User = user;
         }

@@ -71,6 +71,8 @@ namespace EvlaNo.Tests
             Assert.Equal("Alice", settings.UserConnected.DisplayName);
             Assert.NotNull(settings.UserConnected.DownloadedImage);
             Assert.Empty(PopupNavigation.Instance.PopupStack);
+            // The server's session id is base64: the web page's cookie reaches the app with its '=' padding.
+            Assert.EndsWith("==", Device.OnMain(() => (string)Application.Current.Properties["SessionIdCookie"]));
         }
 
         [Fact]

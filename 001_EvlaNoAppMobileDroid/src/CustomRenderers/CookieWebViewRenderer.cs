@@ -84,13 +84,13 @@ namespace EvlaNo.AppMobile.Droid.CustomRenderers
 
             if (cookieStr != null)
             {
-                // The native string looks like "a=1; b=2"; each pair is split on '=' and trimmed,
-                // so " b=2" gives name b and value 2.
+                // The native string looks like "a=1; b=2; c"; each pair is split at its first '=' (a
+                // value may hold more) and trimmed, so " b=2" gives name b and value 2, " c" an empty value.
                 var splits = cookieStr.Split(';');
 
                 foreach (var split in splits)
                 {
-                    var keyValue = split.Split('=');
+                    var keyValue = split.Split(new[] { '=' }, 2);
 
                     if (keyValue[0].Contains(":"))
                     {
@@ -100,7 +100,7 @@ namespace EvlaNo.AppMobile.Droid.CustomRenderers
                     }
 
                     var key = keyValue[0];
-                    var value = keyValue[1];
+                    var value = keyValue.Length > 1 ? keyValue[1] : null;
 
                     if (key != null)
                         key = key.Trim();

@@ -22,8 +22,8 @@ namespace EvlaNo.AppMobile.Droid.CustomRenderers
         {
             base.OnElementChanged(e);
 
-            // Only the first attach subscribes; any later element change returns here.
-            if (e.OldElement != null || Element == null)
+            // A detach returns here; Dispose unsubscribes the elements still in the list.
+            if (Element == null)
             {
                 return;
             }
