@@ -15,6 +15,7 @@ namespace Plugin.Bluetooth.Abstractions
         DeviceDisconnected,
         ValueReceived,
         ErrorOccured,
+        GattCharacteristicWriteSuccess,
 
         // The names the plugin (003) and the app (004) use for the same events.
         Stop = None,

@@ -207,11 +207,17 @@ namespace Android.Bluetooth
         }
     }
 
+    // A GATT client: it holds one of the stack's 32 client slots (GATT_MAX_APPS) from ConnectGatt to Close, and
+    // gets no callback once closed.
     public sealed class BluetoothGatt : Java.Lang.Object
     {
-        private readonly BluetoothGattCallback _callback;
+        private const int MaxClients = 32;
+        private static readonly object ClientsLock = new object();
+        private static int _clients;
+        private BluetoothGattCallback _callback;
         private List<BluetoothGattService> _services = new List<BluetoothGattService>();
         private volatile bool _connected;
+        private bool _registered;
 
         internal BluetoothGatt(BluetoothDevice device, BluetoothGattCallback callback)
         {
@@ -225,6 +231,17 @@ namespace Android.Bluetooth
 
         internal bool IsConnected => _connected;
 
+        internal static int Clients
+        {
+            get
+            {
+                lock (ClientsLock)
+                {
+                    return _clients;
+                }
+            }
+        }
+
         public bool DiscoverServices()
         {
             if (!_connected)
@@ -236,7 +253,7 @@ namespace Android.Bluetooth
                 if (_connected)
                 {
                     _services = Appliance.Profile();
-                    _callback.OnServicesDiscovered(this, GattStatus.Success);
+                    _callback?.OnServicesDiscovered(this, GattStatus.Success);
                 }
             });
             return true;
@@ -264,7 +281,7 @@ namespace Android.Bluetooth
             GattThread.Post(30, () =>
             {
                 descriptor.Written = value;
-                _callback.OnDescriptorWrite(this, descriptor, GattStatus.Success);
+                _callback?.OnDescriptorWrite(this, descriptor, GattStatus.Success);
             });
             return true;
         }
@@ -275,7 +292,7 @@ namespace Android.Bluetooth
             {
                 return false;
             }
-            GattThread.Post(30, () => _callback.OnCharacteristicRead(this, characteristic, GattStatus.Success));
+            GattThread.Post(30, () => _callback?.OnCharacteristicRead(this, characteristic, GattStatus.Success));
             return true;
         }
 
@@ -285,10 +302,16 @@ namespace Android.Bluetooth
             {
                 return false;
             }
+            // A write without response is one ATT packet: the default MTU of 23 bytes less its 3-byte header.
+            // Android cuts what is longer.
             var value = characteristic.GetValue();
+            if (characteristic.WriteType == GattWriteType.NoResponse && value?.Length > 20)
+            {
+                value = value.Take(20).ToArray();
+            }
             GattThread.Post(30, () =>
             {
-                _callback.OnCharacteristicWrite(this, characteristic, GattStatus.Success);
+                _callback?.OnCharacteristicWrite(this, characteristic, GattStatus.Success);
                 Appliance.Receive(this, value);
             });
             return true;
@@ -301,27 +324,49 @@ namespace Android.Bluetooth
                 return;
             }
             _connected = false;
-            GattThread.Post(30, () => _callback.OnConnectionStateChange(this, GattStatus.Success, ProfileState.Disconnected));
+            GattThread.Post(30, () => _callback?.OnConnectionStateChange(this, GattStatus.Success, ProfileState.Disconnected));
         }
 
         public void Close()
         {
             _connected = false;
+            _callback = null;
+            lock (ClientsLock)
+            {
+                _clients -= _registered ? 1 : 0;
+                _registered = false;
+            }
         }
 
+        // With no client slot left the registration fails, reported as a failed connection (GATT_FAILURE).
         // Android gives up on an unreachable device with status 133 (GATT_ERROR).
         internal void Connect()
         {
+            lock (ClientsLock)
+            {
+                _registered = _clients < MaxClients;
+                _clients += _registered ? 1 : 0;
+            }
+            if (!_registered)
+            {
+                GattThread.Post(0, () => _callback?.OnConnectionStateChange(this, GattStatus.Failure, ProfileState.Disconnected));
+                return;
+            }
             if (!AndroidDevice.ApplianceInRange)
             {
-                GattThread.Post(2000, () => _callback.OnConnectionStateChange(this, (GattStatus)133, ProfileState.Disconnected));
+                GattThread.Post(2000, () => _callback?.OnConnectionStateChange(this, (GattStatus)133, ProfileState.Disconnected));
                 return;
             }
             GattThread.Post(50, () =>
             {
+                var callback = _callback;
+                if (callback == null)
+                {
+                    return;
+                }
                 _connected = true;
                 Appliance.Link = this;
-                _callback.OnConnectionStateChange(this, GattStatus.Success, ProfileState.Connected);
+                callback.OnConnectionStateChange(this, GattStatus.Success, ProfileState.Connected);
             });
         }
 
@@ -331,13 +376,13 @@ namespace Android.Bluetooth
             if (_connected)
             {
                 _connected = false;
-                GattThread.Post(0, () => _callback.OnConnectionStateChange(this, (GattStatus)8, ProfileState.Disconnected));
+                GattThread.Post(0, () => _callback?.OnConnectionStateChange(this, (GattStatus)8, ProfileState.Disconnected));
             }
         }
 
         internal void Notify(BluetoothGattCharacteristic characteristic)
         {
-            _callback.OnCharacteristicChanged(this, characteristic);
+            _callback?.OnCharacteristicChanged(this, characteristic);
         }
     }
 
@@ -474,8 +519,9 @@ namespace Android.Bluetooth
         }
     }
 
-    // The "EvlaNo" appliance: a Nordic UART peripheral. It answers each written command "K=V;K=V" on TX
-    // with "OK <command>" (or "ERR <command>"), then "Step done" once its D= duration has passed.
+    // The "EvlaNo" appliance: a Nordic UART peripheral. Packets written back to back (each as soon as the one
+    // before is written) make one command "K=V;K=V"; it answers each command on TX with "OK <command>" (or
+    // "ERR <command>"), then "Step done" once its D= duration has passed.
     internal static class Appliance
     {
         internal static readonly BluetoothDevice Device = new BluetoothDevice("EvlaNo", "E4:5F:01:A7:3C:10");
@@ -484,6 +530,8 @@ namespace Android.Bluetooth
         private static readonly UUID TxUuid = UUID.FromString("6E400003-B5A3-F393-E0A9-E50E24DCCA9E");
         private static readonly UUID CccdUuid = UUID.FromString("00002902-0000-1000-8000-00805f9b34fb");
         private static readonly List<string> Received = new List<string>();
+        private static readonly List<byte> Incoming = new List<byte>();
+        private static int _packets;
 
         internal static BluetoothGatt Link { get; set; }
 
@@ -514,9 +562,31 @@ namespace Android.Bluetooth
             Link = null;
         }
 
+        // The command ends when no packet is queued behind its last one on the binder thread.
         internal static void Receive(BluetoothGatt gatt, byte[] value)
         {
-            var command = Encoding.UTF8.GetString(value ?? new byte[0]).Trim('\0', '\r', '\n', ' ');
+            int packet;
+            lock (Incoming)
+            {
+                Incoming.AddRange(value ?? new byte[0]);
+                packet = ++_packets;
+            }
+            GattThread.Post(0, () => Execute(gatt, packet));
+        }
+
+        private static void Execute(BluetoothGatt gatt, int packet)
+        {
+            byte[] value;
+            lock (Incoming)
+            {
+                if (packet != _packets)
+                {
+                    return;
+                }
+                value = Incoming.ToArray();
+                Incoming.Clear();
+            }
+            var command = Encoding.UTF8.GetString(value).Trim('\0', '\r', '\n', ' ');
             lock (Received)
             {
                 Received.Add(command);

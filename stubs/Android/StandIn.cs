@@ -76,6 +76,9 @@ namespace AndroidStandIn
 
         public static IReadOnlyList<string> ApplianceCommands => Android.Bluetooth.Appliance.Commands;
 
+        // The GATT clients the apps hold open (the stack has room for 32).
+        public static int GattClients => Android.Bluetooth.BluetoothGatt.Clients;
+
         // The appliance goes out of range: a connected GATT gets a disconnection.
         public static void DropApplianceLink() => Android.Bluetooth.Appliance.DropLink();
 

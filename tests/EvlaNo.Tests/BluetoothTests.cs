@@ -134,6 +134,8 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => states.Count >= 2 && vm.ConnectedToEvlaNo, "the reconnection");
             Assert.Equal(new object[] { false, true }, states);
             Assert.StartsWith("Device déconnecté", (string)errors.First());
+            // The lost link's GATT client was closed: only the new one holds a slot of the phone's stack.
+            Assert.Equal(1, AndroidDevice.GattClients);
 
             Screen.Tap(page, Labels.SettingsBluetoothSendToBM);
             Device.WaitFor(() => vm.ValueReceived == "Step done", "a reply over the new link");

@@ -7,6 +7,7 @@ namespace Plugin.Bluetooth
     using Plugin.Bluetooth.Abstractions.Args;
     using System;
     using System.Linq;
+    using System.Text;
     using System.Threading.Tasks;
     using System.Timers;
 
@@ -41,6 +42,9 @@ namespace Plugin.Bluetooth
         private bool _isGattCallBackBluetoothEventTriggeredSubscribed = false;
 
         private static int MAX_GATT_PACKET_SIZE = 20;
+
+        // What is left to send of the command being written.
+        private string _commandRest;
 
         #endregion
 
@@ -131,7 +135,7 @@ namespace Plugin.Bluetooth
                     DoOnDeviceGattConnected();
                     break;
                 case BluetoothEvent.ConnectServiceFound:
-                    _status = BluetoothStatus.DEVICE_SCAN_ENDED;
+                    _status = BluetoothStatus.READY_TO_COMMUNICATE;
                     DoOnServicesDiscoverEnded();
                     break;
                 case BluetoothEvent.DescriptorWriteSuccess:
@@ -141,6 +145,16 @@ namespace Plugin.Bluetooth
                     break;
                 case BluetoothEvent.Disconnected:
                     _status = BluetoothStatus.DISCONNECTED;
+                    // Frees the client's slot in the Bluetooth stack; the next ConnectByGattAsync
+                    // makes a new client.
+                    _gatt?.Close();
+                    break;
+                case BluetoothEvent.GattCharacteristicWriteSuccess:
+                    // A command longer than one packet goes on with its next packet.
+                    if (!string.IsNullOrEmpty(_commandRest))
+                    {
+                        SendCommandByGatt(_commandRest);
+                    }
                     break;
                 default:
                     break;
@@ -152,6 +166,11 @@ namespace Plugin.Bluetooth
 
         public override void FindDevices(int scanDuration)
         {
+            if (btAdapter == null)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Device does not support Bluetooth");
+                return;
+            }
             // A new receiver is registered on every call; it is unregistered only when its own
             // timer fires.
             _status = BluetoothStatus.DEVICE_SCAN_ONPROGRESS;
@@ -196,14 +215,13 @@ namespace Plugin.Bluetooth
         private void UnregisterCustomBroadcastReceiver(Object source, ElapsedEventArgs e, BluetoothBroadcastReceiver receiver)
         {
             ((Timer)source).Stop();
+            ((Timer)source).Dispose();
 
             // Cancel the scan for devices if the BTAdapter is still looking for devices
             if (btAdapter.IsDiscovering)
             {
                 btAdapter.CancelDiscovery();
-                // Raised directly, not through DoOnBluetoothEventTriggered, so _status is not set
-                // to DEVICE_SCAN_ENDED on this path.
-                BluetoothEventTriggered?.Invoke(this, new BluetoothEventArgs() { BTEvent = BluetoothEvent.DeviceScanEnded });
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.DeviceScanEnded, null, null);
             }
 
 
@@ -264,12 +282,13 @@ namespace Plugin.Bluetooth
                     }
                     catch (Exception e)
                     {
-                        // A bad UUID string is reported, but the connection attempt still goes
-                        // ahead with the earlier UUID values.
+                        // A bad UUID string is reported, and no connection is attempted.
                         this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, $"Error creating UUID Object : {e}");
+                        return;
                     }
 
-                    //ask for the Gatt
+                    //ask for the Gatt; the client it replaces is closed, freeing its slot
+                    _gatt?.Close();
                     await Task.Run(() => _gatt = androidDevice.BluetoothDevice.ConnectGatt(Android.App.Application.Context, false, _bluetoothGattCallback));
 
                 }
@@ -283,8 +302,8 @@ namespace Plugin.Bluetooth
 
         public void DoOnDeviceGattConnected()
         {
-            // _gatt is assigned only after ConnectGatt returns, so a fast callback can arrive
-            // while it is still null.
+            // The client that connected: the callback can come before ConnectGatt has returned it.
+            _gatt = _bluetoothGattCallback.Gatt;
             if (_gatt == null)
             {
                 this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "gatt is null, error during ConnectGatt");
@@ -318,8 +337,12 @@ namespace Plugin.Bluetooth
 
         private void SubscribeNotificationService()
         {
-            // The TX characteristic must support Notify; if the service lacks it,
-            // GetCharacteristic returns null and this line throws.
+            // The TX characteristic must be in the service and support Notify.
+            if (_tXCharacteristic == null)
+            {
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic not found");
+                return;
+            }
             if (((int)_tXCharacteristic.Properties & (int)GattProperty.Notify) == 0)
             {
                 this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic does not accept NOTIFY");
@@ -376,18 +399,26 @@ namespace Plugin.Bluetooth
 
         public override void SendCommandByGatt(string command)
         {
-            // NoResponse is chosen only when the RX characteristic advertises Write; otherwise its
-            // current write type is kept.
-            if (_rXCharacteristic != null && ((int)_rXCharacteristic.Properties & (int)GattProperty.Write) > 0)
+            // NoResponse is chosen only when the RX characteristic advertises WriteNoResponse;
+            // otherwise its current write type is kept.
+            if (_rXCharacteristic != null && ((int)_rXCharacteristic.Properties & (int)GattProperty.WriteNoResponse) > 0)
             {
                 _rXCharacteristic.WriteType = GattWriteType.NoResponse;
             }
 
             if (_rXCharacteristic != null)
             {
-                // The string is sent whole; MAX_GATT_PACKET_SIZE (20) is never applied, so longer
-                // commands are not split.
-                if (_rXCharacteristic.SetValue(command))
+                // A write carries MAX_GATT_PACKET_SIZE (20) bytes at the default MTU, so the command
+                // goes in packets, cut where a character starts: this one now, the rest once it is
+                // written (GattCharacteristicWriteSuccess).
+                byte[] value = Encoding.UTF8.GetBytes(command);
+                int size = Math.Min(value.Length, MAX_GATT_PACKET_SIZE);
+                while (size < value.Length && (value[size] & 0xC0) == 0x80)
+                {
+                    size--;
+                }
+                _commandRest = Encoding.UTF8.GetString(value, size, value.Length - size);
+                if (_rXCharacteristic.SetValue(value.Take(size).ToArray()))
                 {
                     // _gatt is not null-checked; it is set whenever the RX characteristic is.
                     if (!_gatt.WriteCharacteristic(_rXCharacteristic))

@@ -15,6 +15,11 @@ namespace Plugin.Bluetooth
         public event EventHandler<BluetoothEventArgs> BluetoothEventTriggered;
 
         /// <summary>
+        /// The client of the last connection made.
+        /// </summary>
+        public BluetoothGatt Gatt { get; private set; }
+
+        /// <summary>
         /// Decodes each notification with Encoding.Default, so the device must send text in a
         /// compatible encoding.
         /// </summary>
@@ -40,6 +45,7 @@ namespace Plugin.Bluetooth
 
             if (newState == ProfileState.Connected)
             {
+                Gatt = gatt;
                 DoOnBluetoothEventTriggered(BluetoothEvent.GattConnected, null, null);
             }
             else if (newState == ProfileState.Disconnected)
@@ -63,6 +69,18 @@ namespace Plugin.Bluetooth
             // Raised whatever the discovery status is; the handler then looks up the requested
             // service.
             DoOnBluetoothEventTriggered(BluetoothEvent.ConnectServiceFound, null, null);
+        }
+
+        /// <summary>
+        /// Each packet of a command written moves on to the next one.
+        /// </summary>
+        public override void OnCharacteristicWrite(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic, [GeneratedEnum] GattStatus status)
+        {
+            base.OnCharacteristicWrite(gatt, characteristic, status);
+            if (status == GattStatus.Success)
+            {
+                DoOnBluetoothEventTriggered(BluetoothEvent.GattCharacteristicWriteSuccess, null, null);
+            }
         }
 
         public override void OnDescriptorWrite(BluetoothGatt gatt, BluetoothGattDescriptor descriptor, [GeneratedEnum] GattStatus status)
