@@ -200,6 +200,19 @@ namespace EvlaNo.Tests
         }
 
         [Fact]
+        public void IngredientWithoutAPictureShowsNoImageInTheListAndTheDetail()
+        {
+            Device.Start();
+            // The rose water has no picture on the server.
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+            Device.WaitFor(() => vm.AllTypeIngredients?.Count == 3 && vm.AllTypeIngredients[2].Ingredients.Count > 0, "the sections");
+            Device.OnMain(() => vm.DisplayedTypeIndex = 2);
+            Device.WaitFor(() => Tree(TabPage).OfType<Image>().Any(i => (i.BindingContext as Ingredient)?.Id == 105 && i.Source == null && Screen.Visible(i)), "the tile without a picture");
+            OpenIngredient(2, 105);
+            Device.WaitFor(() => Tree(Device.Shown).OfType<Image>().Any(i => (i.BindingContext as Ingredient)?.Id == 105 && i.Source == null && Screen.Visible(i)), "the detail without a picture");
+        }
+
+        [Fact]
         public void IngredientFavouriteAndBlacklistAreToggledOnTheServerAndTheListsShowThem()
         {
             Device.Start();

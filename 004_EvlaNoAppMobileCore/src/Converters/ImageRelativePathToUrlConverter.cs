@@ -25,6 +25,12 @@ namespace EvlaNo.AppMobile.Core.Converters
 
         public ImageSource Convert(string relativePath)
         {
+            // An item without an image path shows no image.
+            if (relativePath == null)
+            {
+                return null;
+            }
+
             // Absolute http addresses and names starting "ing_" or "rec_" are used as they are.
             // All other paths are resolved against the fixed base address.
             if (relativePath.StartsWith("http") || relativePath.StartsWith("ing_") || relativePath.StartsWith("rec_"))
