@@ -14,6 +14,8 @@ namespace EvlaNo.AppMobile.Core.Behaviors
     public class StepsChangedBehavior : Behavior<Frame>
     {
         Frame _frame = null;
+        // The step whose changes are followed, let go when the frame moves to another one.
+        RecipeStep _step = null;
         protected override void OnAttachedTo(Frame frame)
         {
             // Holds a single frame, so one instance can serve only one frame at a time.
@@ -34,22 +36,26 @@ namespace EvlaNo.AppMobile.Core.Behaviors
 
         void FrameBindingContextChanged(object sender, System.EventArgs e)
         {
-            // Each new binding context is styled at once and then followed for further changes.
+            // The previous step is let go; each new binding context is styled at once and then
+            // followed for further changes.
+            OnAttacheToRecipeStep(false);
             OnAttacheToRecipeStep(true);
         }
 
         void OnAttacheToRecipeStep (bool attached)
         {
-            if (_frame != null && _frame.BindingContext is RecipeStep step)
+            if (_frame != null && (attached ? _frame.BindingContext : _step) is RecipeStep step)
             {
                 if (attached)
                 {
                     UpdateRecipeStep(step);
                     step.PropertyChanged += InvalidateBackground;
+                    _step = step;
                 }
                 else
                 {
                     step.PropertyChanged -= InvalidateBackground;
+                    _step = null;
                 }
             }
         }
