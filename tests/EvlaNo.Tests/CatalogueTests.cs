@@ -95,6 +95,26 @@ namespace EvlaNo.Tests
             Assert.Equal((3, 104), (detail.Parameter.IngredientTypeId, detail.Parameter.SelectedIngredientId));
         }
 
+        [Fact]
+        public void IngredientTypeNamesDraggedToTheirEndSettleOnTheLastTypeOnTheMainThread()
+        {
+            Device.Start();
+            var vm = ServerDataTests.OpenTab<MyIngredientsViewModel>(2);
+            var sections = Device.WaitFor(() => vm.AllTypeIngredients?.Count == 3 && vm.AllTypeIngredients.All(s => s.Ingredients.Count > 0) ? vm.AllTypeIngredients : null, "the sections");
+            var page = TabPage;
+            var picker = Device.OnMain(() => page.FindByName<HorizontalPicker>("SubSectionNames"));
+            var carousel = Device.OnMain(() => page.FindByName<CarouselViewControl>("carousel"));
+            Device.WaitFor(() => carousel.Content?.BindingContext == sections[0], "the first type");
+            var offMain = false;
+            Device.OnMain(() => { picker.PropertyChanged += (s, e) => offMain |= e.PropertyName == nameof(HorizontalPicker.Position) && Xamarin.Forms.Device.IsInvokeRequired; return true; });
+
+            // The finger drags the type names to their end and lets go: once they are still, the
+            // picker settles on the last type, on the main thread, and the carousel follows.
+            Device.OnMain(() => { ((IScrollViewController)picker).SetScrolledPosition(1000, 0); return true; });
+            Device.WaitFor(() => picker.Position == 2 && carousel.Content?.BindingContext == sections[2], "the last type");
+            Assert.False(offMain);
+        }
+
         /// <summary>Opens the filter popup with the filter button of the page, lets the user set it, and validates.</summary>
         private static void Filter<T>(Page page, string button, System.Action<T> choose) where T : Page
         {

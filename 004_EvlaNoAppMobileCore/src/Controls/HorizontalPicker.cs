@@ -58,7 +58,8 @@ namespace EvlaNo.AppMobile.Core.Controls
             _timer.AutoReset = false;
             _timer.Interval = CONST_TRIGGER_SECONDS_WITHOUT_SCROLL;
 
-            _timer.Elapsed += TimedEvent;
+            // Elapsed comes on a pool thread; the layout is read and Position set on the main thread.
+            _timer.Elapsed += (s, e) => Device.BeginInvokeOnMainThread(() => TimedEvent(s, e));
             _lastScrollPosition = 0;
 
             this.Scrolled += Event_Scrolled;
@@ -167,9 +168,9 @@ namespace EvlaNo.AppMobile.Core.Controls
                         _displayedView = viewToCenter;
                         this._displayedView.Style = HighLightStyle;
                     }
-
-                    _isScrollprogrammaticallyChanged = false;
                 }
+
+                _isScrollprogrammaticallyChanged = false;
             });
         }
 
