@@ -67,7 +67,8 @@ namespace EvlaNo.AppMobile.Core.Controls
 
 		/// <summary>
 		/// Async void because BindableProperty change callbacks must return void; the download
-		/// finishes after SetValue has already returned.
+		/// finishes after SetValue has already returned. An address that cannot be loaded (not
+		/// absolute, unreachable, or the network fails) leaves the previous image.
 		/// </summary>
 		private static async void ImageUrlChanged(BindableObject bindable, object oldValue, object newValue)
 		{
@@ -77,7 +78,13 @@ namespace EvlaNo.AppMobile.Core.Controls
                 string newString = newValue as string;
                 if (uc != null)
 				{
-					await uc.DrawImageByUrl(newString);
+					try
+					{
+						await uc.DrawImageByUrl(newString);
+					}
+					catch (Exception e) when (e is HttpRequestException || e is IOException || e is InvalidOperationException || e is TaskCanceledException)
+					{
+					}
 				}
 			}
 		}
@@ -116,13 +123,19 @@ namespace EvlaNo.AppMobile.Core.Controls
             // GetType() is the runtime type, so a subclass in another assembly would look up
             // resources in its own assembly.
             Assembly assembly = GetType().GetTypeInfo().Assembly;
-            using (Stream stream = assembly.GetManifestResourceStream(imageSource))
+            // A null or unknown name gives no stream, and so no image.
+            using (Stream stream = imageSource == null ? null : assembly.GetManifestResourceStream(imageSource))
             {
-                using (SKManagedStream skStream = new SKManagedStream(stream))
+                using (SKManagedStream skStream = stream == null ? null : new SKManagedStream(stream))
                 {
-                    bitmap = SKBitmap.Decode(skStream);
+                    // The replaced bitmap's pixels are freed at once.
+                    bitmap?.Dispose();
+                    bitmap = skStream == null ? null : SKBitmap.Decode(skStream);
                 }
             }
+
+            // Repaints, so the new image replaces the one already drawn.
+            CanvasView?.InvalidateSurface();
         }
 
         public async Task DrawImageByUrl(string imageUrl)
@@ -151,6 +164,7 @@ namespace EvlaNo.AppMobile.Core.Controls
                         memStream.Seek(0, SeekOrigin.Begin);
                         using (SKManagedStream skStream = new SKManagedStream(memStream))
                         {
+                            bitmap?.Dispose();
                             bitmap = SKBitmap.Decode(skStream);
                         }
                     }
@@ -227,7 +241,7 @@ namespace EvlaNo.AppMobile.Core.Controls
             float iconOffsetX = 0.5f * minDimension - borderWidth / 2;
             float radius = minDimension / 2 - iconOffsetX - borderWidth / 2;
 
-            SKPaint borderPaint = new SKPaint
+            using SKPaint borderPaint = new SKPaint
             {
                 Style = SKPaintStyle.Stroke,
                 Color = SKColors.Green,
@@ -235,14 +249,14 @@ namespace EvlaNo.AppMobile.Core.Controls
                 StrokeJoin = SKStrokeJoin.Round
             };
 
-            SKPaint fillPaint = new SKPaint
+            using SKPaint fillPaint = new SKPaint
             {
                 Style = SKPaintStyle.Fill,
                 Color = SKColors.Green
             };
 
             // Draw circle
-            SKPath circlePath = new SKPath();
+            using SKPath circlePath = new SKPath();
             circlePath.AddCircle(-radius, -radius, iconOffsetX, SKPathDirection.Clockwise);
 
             canvas.DrawPath(circlePath, borderPaint);
@@ -252,7 +266,7 @@ namespace EvlaNo.AppMobile.Core.Controls
 
             // The matrix is reset before the mark, so its position is measured from the top-left
             // corner, not the centre.
-            SKPath starPath = SKPath.ParseSvgPathData("M8.5319849,0C11.560988,7.3866431E-08 14.464015,1.6680007 15.99997,4.5209999 18.139016,0.55099538 22.921994,-1.1230173 27.008008,0.7949839 31.297024,2.8069787 33.185032,8.0069957 31.22604,12.411997 29.27303,16.804 15.998994,30.380001 15.998994,30.380001 15.915985,30.327022 2.7269701,16.804 0.77395964,12.411997 -1.1850933,8.0069957 0.70291448,2.8069787 4.9929701,0.7949839 6.1419612,0.25497467 7.3469826,7.3866431E-08 8.5319849,0z");
+            using SKPath starPath = SKPath.ParseSvgPathData("M8.5319849,0C11.560988,7.3866431E-08 14.464015,1.6680007 15.99997,4.5209999 18.139016,0.55099538 22.921994,-1.1230173 27.008008,0.7949839 31.297024,2.8069787 33.185032,8.0069957 31.22604,12.411997 29.27303,16.804 15.998994,30.380001 15.998994,30.380001 15.915985,30.327022 2.7269701,16.804 0.77395964,12.411997 -1.1850933,8.0069957 0.70291448,2.8069787 4.9929701,0.7949839 6.1419612,0.25497467 7.3469826,7.3866431E-08 8.5319849,0z");
             starPath.Transform(SKMatrix.MakeScale(iconScale, iconScale));
 
             // Translate the path to position it in view
