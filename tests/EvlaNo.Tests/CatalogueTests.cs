@@ -438,5 +438,30 @@ namespace EvlaNo.Tests
             Device.WaitFor(() => ((IngredientDetailViewModel)Device.Shown.BindingContext).BadgeCount == 0, "no badge once signed out");
             Assert.DoesNotContain(Tree(Device.Shown).OfType<Label>(), l => l.Text == count.ToString() && Screen.Visible(l));
         }
+
+        [Fact]
+        public void APageLeftBeforeItsBadgeCountArrivesNoLongerFollowsTheUser()
+        {
+            Device.Start();
+            Screen.SignIn("bob@example.com", "bob123");
+            var count = Device.OnMain(() => App.Container.Resolve<IShoppingService>().AddItemInShoppingCart(1051, 1)).Result;
+            var home = Device.WaitForPage<HomeView>();
+            var homeVm = (HomeViewModel)home.BindingContext;
+            var search = Icon(home, "ic_search_black.png");
+
+            // The search page is opened and left at once, before its badge count has arrived.
+            var left = Device.OnMain(() =>
+            {
+                Screen.Tap(search);
+                var vm = (SearchViewModel)Device.Shown.BindingContext;
+                vm.NavigateBack.Execute(null);
+                return vm;
+            });
+            Device.WaitFor(() => left.BadgeCount == count && homeVm.BadgeCount == count && Device.Shown == home, "the counts");
+
+            Device.Run(() => App.Container.Resolve<IUserService>().Disconnect());
+            Device.WaitFor(() => homeVm.BadgeCount == 0, "no badge on the home page once signed out");
+            Assert.Equal(count, left.BadgeCount);
+        }
     }
 }

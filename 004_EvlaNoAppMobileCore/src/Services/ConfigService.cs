@@ -19,8 +19,8 @@ namespace EvlaNo.AppMobile.Core.Services
         }
 
 	    /// <summary>
-	    /// On a null result or an ApiException, shows the API error toast and returns an empty
-	    /// ResultConfig. Other exceptions propagate to the caller.
+	    /// On a null result or an ApiException, shows the API error toast and returns null. Other
+	    /// exceptions propagate to the caller.
 	    /// </summary>
 	    public async Task<ResultConfig> GetConfig()
 	    {
@@ -44,7 +44,7 @@ namespace EvlaNo.AppMobile.Core.Services
                 Console.WriteLine("BTM : Une erreur est survenue lors de la récupération de la config.");
                 e.LogErrorAndInformUser();
             }
-            return new ResultConfig();
+            return null;
         }
 
 	    /// <summary>

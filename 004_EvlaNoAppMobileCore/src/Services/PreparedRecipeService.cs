@@ -31,11 +31,18 @@ namespace EvlaNo.AppMobile.Core.Services
             if (preparedRecipe != null)
             {
                 var preparedRecipesList = await GetPreparedRecipes() ?? new List<PreparedRecipe>();
-                // Every call assigns a new id and appends, so passing an already stored recipe
-                // adds a second copy rather than replacing it.
-                preparedRecipe.PreparedId = await GetNewRecipeId();
-                
-                preparedRecipesList.Add(preparedRecipe);
+                // An already stored recipe replaces its entry; a new one (-1) gets a fresh id
+                // and is appended.
+                int index = preparedRecipesList.FindIndex(x => x.PreparedId == preparedRecipe.PreparedId);
+                if (index != -1)
+                {
+                    preparedRecipesList[index] = preparedRecipe;
+                }
+                else
+                {
+                    preparedRecipe.PreparedId = await GetNewRecipeId();
+                    preparedRecipesList.Add(preparedRecipe);
+                }
                 await _cacheService.AddOrUpdateAsync("PreparedRecipesList", preparedRecipesList, CacheMode.Device);
             }
         }

@@ -40,26 +40,30 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             {
                 _isAnIngredientBeingAdded = true;
                 variant.AddingIngredientInBasket = true;
-                var shoppingService = App.Container.Resolve<IShoppingService>();
-                // The count is read before adding so success can be judged by growth: going from 3
-                // to 4 counts as success, while 0 or an unchanged 3 shows the error notice.
-                var oldBasketCount = await shoppingService.GetShoppingCartItemCount();
-
-                var newBasketCount = await shoppingService.AddItemInShoppingCart(variant.VariantId, 1);
-
-                if (newBasketCount > 0 && newBasketCount > oldBasketCount)
+                try
                 {
-                    DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketSuccessMessage);
-                }
-                else
-                {
-                    DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketErrorMessage);
-                }
+                    var shoppingService = App.Container.Resolve<IShoppingService>();
+                    // The count is read before adding so success can be judged by growth: going from 3
+                    // to 4 counts as success, while 0 or an unchanged 3 shows the error notice.
+                    var oldBasketCount = await shoppingService.GetShoppingCartItemCount();
 
-                // Both flags are reset only on this path; if a shopping call throws, they stay
-                // true and later adds are ignored.
-                variant.AddingIngredientInBasket = false;
-                _isAnIngredientBeingAdded = false;
+                    var newBasketCount = await shoppingService.AddItemInShoppingCart(variant.VariantId, 1);
+
+                    if (newBasketCount > 0 && newBasketCount > oldBasketCount)
+                    {
+                        DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketSuccessMessage);
+                    }
+                    else
+                    {
+                        DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketErrorMessage);
+                    }
+                }
+                finally
+                {
+                    // Both flags are reset even when a shopping call throws, so later adds still run.
+                    variant.AddingIngredientInBasket = false;
+                    _isAnIngredientBeingAdded = false;
+                }
             }
         }
 

@@ -143,17 +143,16 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
             ResultConfig result = await _configService.GetConfigWithAlertOnError(null);
 
-            // The flag is absent on a fresh install, so onboarding shows then; it is cleared even
-            // when the config could not be loaded, so a failed load skips onboarding for good
-            // rather than retrying next launch.
+            // The flag is absent on a fresh install, so onboarding shows then; it is cleared only
+            // once onboarding was shown, so a failed config load retries it on the next launch.
             if (!Application.Current.Properties.ContainsKey("IsFirstLaunch") || (bool)Application.Current.Properties["IsFirstLaunch"])
             {
                 if(result != null)
                 {
                     await _popupService.ShowPopupWebViewFullScreen(result.WebViewOnBoarding, null);
-                }
 
-                Application.Current.Properties["IsFirstLaunch"] = false;
+                    Application.Current.Properties["IsFirstLaunch"] = false;
+                }
             }
         }
 

@@ -241,36 +241,43 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                 if (CheckIngredient() && !_isAnIngredientBeingAdded)
                 {
                     _isAnIngredientBeingAdded = true;
-
-                    var currentIngredient = Ingredients.ElementAt(IngredientPosition);
-
-                    if (currentIngredient.Variants?.Count > 0)
+                    try
                     {
-                        // variantId must match one of the variants of the current ingredient, or
-                        // First throws.
-                        var currentVariant = currentIngredient.Variants.First(x => x.VariantId == variantId);
+                        var currentIngredient = Ingredients.ElementAt(IngredientPosition);
 
-                        // This marks only this variant as busy in the view while the add runs.
-                        currentVariant.AddingIngredientInBasket = true;
-
-                        // The count is read before the add so it can be compared with the count
-                        // after it.
-                        var oldBasketCount = await _shoppingService.GetShoppingCartItemCount();
-                        var newBasketCount = await _shoppingService.AddItemInShoppingCart(variantId, 1);
-                        // Success is judged by the count going up, not by the returned value
-                        // alone. If the count stays at 3 after the add, the error message is shown
-                        // and the badge is not updated.
-                        if (newBasketCount > 0 && newBasketCount > oldBasketCount)
+                        if (currentIngredient.Variants?.Count > 0)
                         {
-                            BadgeCount = newBasketCount;
-                            DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketSuccessMessage);
-                        }
-                        else
-                        {
-                            DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketErrorMessage);
-                        }
+                            // variantId must match one of the variants of the current ingredient, or
+                            // First throws.
+                            var currentVariant = currentIngredient.Variants.First(x => x.VariantId == variantId);
 
-                        currentVariant.AddingIngredientInBasket = false;
+                            // This marks only this variant as busy in the view while the add runs.
+                            currentVariant.AddingIngredientInBasket = true;
+
+                            // The count is read before the add so it can be compared with the count
+                            // after it.
+                            var oldBasketCount = await _shoppingService.GetShoppingCartItemCount();
+                            var newBasketCount = await _shoppingService.AddItemInShoppingCart(variantId, 1);
+                            // Success is judged by the count going up, not by the returned value
+                            // alone. If the count stays at 3 after the add, the error message is shown
+                            // and the badge is not updated.
+                            if (newBasketCount > 0 && newBasketCount > oldBasketCount)
+                            {
+                                BadgeCount = newBasketCount;
+                                DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketSuccessMessage);
+                            }
+                            else
+                            {
+                                DependencyService.Get<IToastNotification>().LongAlert(Labels.IngredientDetailAddToBasketErrorMessage);
+                            }
+
+                            currentVariant.AddingIngredientInBasket = false;
+                        }
+                    }
+                    finally
+                    {
+                        // Reset on every path, an ingredient without variants or a failed call
+                        // included, so later adds on this screen still run.
                         _isAnIngredientBeingAdded = false;
                     }
                 }

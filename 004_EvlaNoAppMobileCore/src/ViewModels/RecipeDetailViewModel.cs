@@ -84,18 +84,22 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             if (Recipes != null &&
                 RecipePosition < Recipes.Count)
             {
-                // The loading flag is cleared only when navigation returns normally. An exception
-                // from the resolve step or from navigation leaves it set to true.
+                // The loading flag is cleared when navigation returns, and also when the resolve
+                // step or navigation throws.
                 IsRecipePreparationLoading = true;
+                try
+                {
+                    // Ingredient names are resolved into a copy of the recipe (a JSON round trip, as the
+                    // cache stores recipes), so the preparation receives a filled-in instance and its
+                    // scaled quantities and flagged steps leave the detail's recipe as shown.
+                    Recipe recipe = await CalculateDisplayedIngredientAsync(JsonConvert.DeserializeObject<Recipe>(JsonConvert.SerializeObject(Recipes[RecipePosition])));
 
-                // Ingredient names are resolved into a copy of the recipe (a JSON round trip, as the
-                // cache stores recipes), so the preparation receives a filled-in instance and its
-                // scaled quantities and flagged steps leave the detail's recipe as shown.
-                Recipe recipe = await CalculateDisplayedIngredientAsync(JsonConvert.DeserializeObject<Recipe>(JsonConvert.SerializeObject(Recipes[RecipePosition])));
-
-                await NavigationService.NavigateToInsideParentAsync<RecipePreparationViewModel, Recipe>(recipe);
-
-                IsRecipePreparationLoading = false;
+                    await NavigationService.NavigateToInsideParentAsync<RecipePreparationViewModel, Recipe>(recipe);
+                }
+                finally
+                {
+                    IsRecipePreparationLoading = false;
+                }
             }
         }
 
@@ -128,9 +132,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                 else
                 {
                     DependencyService.Get<IToastNotification>(DependencyFetchTarget.GlobalInstance).ShortAlert(Labels.RecipeAddFavoriteError);
-                    // When Recipes or the current item is null, isSuccess is false and this line
-                    // is still reached, so it throws in that case.
-                    Recipes[RecipePosition].IsFavorite = false;
+                    // When Recipes or the current item is missing there is nothing to reset.
+                    if (Recipes?.ElementAtOrDefault(RecipePosition) != null)
+                        Recipes[RecipePosition].IsFavorite = false;
                 }
             }
         }
@@ -159,8 +163,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             {
                 DependencyService.Get<IToastNotification>(DependencyFetchTarget.GlobalInstance).ShortAlert(Labels.RecipeRemoveFavoriteError);
                 // On failure the recipe is marked as a favorite again, on the assumption that the
-                // remove did not take effect.
-                Recipes[RecipePosition].IsFavorite = true;
+                // remove did not take effect; a missing list or item has nothing to mark.
+                if (Recipes?.ElementAtOrDefault(RecipePosition) != null)
+                    Recipes[RecipePosition].IsFavorite = true;
             }
         }
 
@@ -268,8 +273,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
             // This looks up the index of the recipe the screen first opened on, not the one being
             // shown. The custom recipe is reloaded only while the user is still on that first
-            // recipe, which is the case after returning from the edit screen.
-            int recipeIndex = Recipes.ToList().FindIndex(x => x.Id == Parameter.SelectedRecipeId);
+            // recipe, which is the case after returning from the edit screen. Without a parameter
+            // no recipes are loaded, and no index is found.
+            int recipeIndex = Recipes?.ToList().FindIndex(x => x.Id == Parameter.SelectedRecipeId) ?? -1;
 
             // _displayedRecipe still holds the object from before the reload. It is not reassigned
             // here, so a later check still uses the older copy.

@@ -523,8 +523,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 												  .AddOrUpdate("RunningStepID", step.StepNumber);
                     Application.Current.SavePropertiesAsync();
 
-                    // A new timer is created per sent step; when it elapses it cancels reminder
-                    // notification 1 and clears the running flag.
+                    // A new timer is created per sent step, the previous step's one stopped first;
+                    // when it elapses it cancels reminder notification 1 and clears the running flag.
+                    _stepTimer?.Stop();
                     _stepTimer = new System.Timers.Timer();
 					_stepTimer.Elapsed += (object source, System.Timers.ElapsedEventArgs e) => StepTimerElapsed(source, e);
 					// Duration is in seconds; the Timer interval is in milliseconds.
@@ -549,7 +550,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 			TimerTextLabel = SecondsToString(duration);
 
-			// Ticks once per second on a pool thread and stops itself after reaching zero.
+			// Ticks once per second on a pool thread and stops itself after reaching zero; a
+			// countdown still running for an earlier step is stopped first.
+			_timerTicks?.Stop();
 			_timerTicks = new Timer(1000);
 			_timerTicks.Elapsed += new ElapsedEventHandler(CompteDown);
 			_timerTicks.Start();

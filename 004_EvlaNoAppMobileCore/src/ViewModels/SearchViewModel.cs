@@ -85,8 +85,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             set
             {
                 SetProperty(ref _searchText, value);
-                // Each change of the text starts a new search. Nothing cancels an earlier one, so
-                // a slower earlier search can finish last and overwrite newer results.
+                // Each change of the text starts a new search. An earlier one that finishes last
+                // is dropped, so it cannot overwrite newer results.
                 GetSearchResults(value);
             }
         }
@@ -275,7 +275,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         private Task ShowIngredientPopupFilter()
         {
             // The filter passed here carries the OriginList and CertificationList built in
-            // ViewAppearing.
+            // ViewAppearing and on each search.
             return _popupService.ShowPopupFilterIngredient(_ingredientActualFilter, IngredientFilterChanged);
         }
 
@@ -318,13 +318,18 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         /// <summary>
         /// Runs on every SearchText change. The service results are narrowed by the current filters
         /// before they are published, so what is shown always reflects both the text and the chosen
-        /// filters.
+        /// filters. Results for a text that is no longer the current one are discarded.
         /// </summary>
         private async void GetSearchResults(string searchText)
         {
             var ingredients =  await _ingredientService.SearchIngredients(searchText);
             var recipes =  await _recipeService.SearchRecipes(searchText);
+            if (searchText != _searchText)
+                return;
 
+            // As in ViewAppearing, the popup's choices follow the ingredients of this search.
+            _ingredientActualFilter.OriginList = ingredients.GetOriginList();
+            _ingredientActualFilter.CertificationList = ingredients.GetCertificationList();
             IngredientResults = ingredients.FilterBy(_ingredientActualFilter);
             RecipeResults = recipes.FilterBy(_recipeActualFilter);
         }

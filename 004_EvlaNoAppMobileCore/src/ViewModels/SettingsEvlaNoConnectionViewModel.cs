@@ -17,6 +17,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 		private IBluetooth _bluetooth;
 		private bool _mustCloseOnConnected;
 		private bool _isBluetoothStatusChangedSubscribed;
+		private Timer _connectingDeviceTimer;
 		private bool _bluetoothState;
 		private string _errorMessage;
 		private bool _evlaNoFound;
@@ -213,10 +214,10 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 								_bluetooth.FindDevices(15000);
 								break;
 						}
-						// A new timer is created on every call and is never disposed, so each
-						// retry after a disconnect starts its own 15 second timeout check
-						// alongside any that are still pending.
-						Timer connectingDeviceTimer = new Timer();
+						// A new timer is created on every call and the previous one disposed, so
+						// each retry after a disconnect has only its own 15 second timeout check.
+						_connectingDeviceTimer?.Dispose();
+						Timer connectingDeviceTimer = _connectingDeviceTimer = new Timer();
 						connectingDeviceTimer.Elapsed += DoOnconnectingDeviceTimerElapsed;
 						// Matches the 15000 ms scan duration passed to FindDevices, so the timeout
 						// is checked when the scan window closes.

@@ -117,18 +117,18 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         }
 
         /// <summary>
-        /// The badge is refreshed before subscribing, so the first count is set before any
-        /// user-change update arrives.
+        /// The handler is added before the badge is refreshed, so a screen left before the count
+        /// arrives has already subscribed when ViewDisappearing removes it.
         /// </summary>
         public override async void ViewAppearing()
         {
             base.ViewAppearing();
 
-            await UpdateBadgeCount();
-
             // Each appearance adds one handler; the matching removal in ViewDisappearing keeps the
             // two balanced so updates stop while the screen is hidden.
             _userService.ConnectedUserHasChanged += ViewModelBaseGenericConnectedUserHasChanged;
+
+            await UpdateBadgeCount();
         }
 
         public override void ViewDisappearing()

@@ -100,8 +100,8 @@ namespace EvlaNo.AppMobile.Core.Services.Core
         protected async Task<TResponse> Post<TResponse, TData>(string url, TData data)
         {
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
-            // The body is UTF-8 JSON sent through CallCore, with no caching.
-            var content = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8);
+            // The body is UTF-8 JSON, labelled as such, sent through CallCore, with no caching.
+            var content = new StringContent(JsonConvert.SerializeObject(data), Encoding.UTF8, "application/json");
 
             return await CallCore<TResponse>(() => HttpClient.PostAsync(url, content));
         }
