@@ -46,11 +46,13 @@ namespace EvlaNo.Tests
             Device.Start();
             // A language the server does not know: every API path then answers 404.
             Device.Run(() => { Application.Current.Properties["Language"] = "xx_XX"; return Application.Current.SavePropertiesAsync(); });
+            var toasts = AndroidStandIn.AndroidDevice.Toasts.Count;
             Device.Start(keepData: true);
             var recipes = OpenTab<MyRecipesViewModel>(3);
 
             var sections = Device.WaitFor(() => recipes.AllTypeRecipes, "the recipe sections");
-            Assert.Equal(Labels.ApiErrorMessage, Device.LastToast);
+            // The home page's config error toast may come after it.
+            Assert.Contains(Labels.ApiErrorMessage, AndroidStandIn.AndroidDevice.Toasts.Skip(toasts));
             Assert.Equal(-1, Assert.Single(sections).TypeId);
         }
     }
