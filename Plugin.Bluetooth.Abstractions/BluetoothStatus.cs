@@ -16,7 +16,7 @@ namespace Plugin.Bluetooth.Abstractions
         GattDescriptorWriteSuccess,
         DeviceDisconnected,
 
-        // The names the plugin (003) uses, in the order of its connection flow.
+        // The names the plugin (Plugin.Bluetooth) uses, in the order of its connection flow.
         UNKNOW = None,
         DEVICE_SCAN_ONPROGRESS = SearchingDevice,
         DEVICE_SCAN_ENDED = DeviceDiscoverEnded,

@@ -17,7 +17,7 @@ namespace Plugin.Bluetooth.Abstractions
         ErrorOccured,
         GattCharacteristicWriteSuccess,
 
-        // The names the plugin (003) and the app (004) use for the same events.
+        // The names the plugin (Plugin.Bluetooth) and the app (EvlaNo.AppMobile.Core) use for the same events.
         Stop = None,
         PowerTurnedOff = BTPoweredOff,
         DeviceDiscovered = DeviceFound,
