@@ -28,7 +28,7 @@ namespace EvlaNo.AppMobile.Droid.Services
 
             // From API 26, background apps may not start plain services, so the foreground variant
             // is needed there.
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 context.StartService(serviceStarter);
             }
@@ -72,7 +72,7 @@ namespace EvlaNo.AppMobile.Droid.Services
             {
                 // From API 26 the receiver starts this service in the foreground: Android kills the app
                 // unless it calls StartForeground, with a notification on a channel, within seconds.
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     var manager = (NotificationManager)GetSystemService(Context.NotificationService);
                     manager.CreateNotificationChannel(new NotificationChannel(_channelId, "Rappels", NotificationImportance.Low));
@@ -84,7 +84,7 @@ namespace EvlaNo.AppMobile.Droid.Services
 
                 ReSendNotificationAtReboot();
 
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     StopForeground(true);
                 }
