@@ -9,8 +9,8 @@ namespace EvlaNo.AppMobile.Droid.Services
         public string GetAppVersion()
         {
             // Returns the manifest's display version name, not the numeric version code.
-            using (var manager = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, PackageInfoFlags.MetaData))
-                return manager.VersionName;
+            using (var packageInfo = Application.Context.PackageManager.GetPackageInfo(Application.Context.PackageName, PackageInfoFlags.MetaData))
+                return packageInfo.VersionName;
         }
     }
 }
