@@ -29,7 +29,7 @@ namespace EvlaNo.AppMobile.Droid.CustomRenderers
                 Control.Background = null;
                 Control.InputType = InputTypes.TextFlagNoSuggestions;
 
-                var layoutParam = (new MarginLayoutParams(Control.LayoutParameters));
+                var layoutParam = new MarginLayoutParams(Control.LayoutParameters);
                 layoutParam.SetMargins(0, 0, 0, 0);
 
                 LayoutParameters = layoutParam;
