@@ -79,7 +79,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
                     return mp.CurrentPage as NavigationPage;
 
                 // Covers a NavigationPage whose current page is the MultiPage.
-                return (((currentPage as NavigationPage)?.CurrentPage as MultiPage<Page>))?.CurrentPage as NavigationPage;
+                return ((currentPage as NavigationPage)?.CurrentPage as MultiPage<Page>)?.CurrentPage as NavigationPage;
             }
         }
 
@@ -116,7 +116,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
         public Task NavigateToAsync<TViewModel>()
             where TViewModel : ViewModelBase
         {
-            return InternalNavigateToAsync<TViewModel, object>(false, default(object), false, true);
+            return InternalNavigateToAsync<TViewModel, object>(false, null, false, true);
         }
 
         public Task NavigateToAsync<TViewModel, TParam>(TParam parameter)
@@ -134,7 +134,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
         public Task NavigateToInsideParentAsync<TViewModel>()
             where TViewModel : ViewModelBase
         {
-            return InternalNavigateToAsync<TViewModel, object>(false, default(object), true, true);
+            return InternalNavigateToAsync<TViewModel, object>(false, null, true, true);
         }
 
         #endregion LIFECYCLE
@@ -162,12 +162,12 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
             {
                 // Removes pages from just below the top downward until only the current page is
                 // left. Example: with 4 pages it removes index 2, then 1, then 0.
-                int _i = navPage.Navigation.NavigationStack.Count - 2;
+                int index = navPage.Navigation.NavigationStack.Count - 2;
                 while (navPage.Navigation.NavigationStack.Count > 1)
                 {
-                    Page page = navPage.Navigation.NavigationStack[_i];
+                    Page page = navPage.Navigation.NavigationStack[index];
                     navPage.Navigation.RemovePage(page);
-                    _i--;
+                    index--;
                 }
             }
 
