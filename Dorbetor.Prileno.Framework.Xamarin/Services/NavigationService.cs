@@ -197,39 +197,39 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
         public async Task NavigateToDeepLinkAsync(Uri deeplink)
         {
             // An unrecognised link (the service returns null) is ignored.
-            List<DeepLinkStackItemBase> viewModelTypes = _container.Resolve<IDeepLinkService>().GetStackItemsFromDeepLink(deeplink);
-            if (viewModelTypes == null)
+            List<DeepLinkStackItemBase> stackItems = _container.Resolve<IDeepLinkService>().GetStackItemsFromDeepLink(deeplink);
+            if (stackItems == null)
                 return;
 
             // The last item is the page that is shown. The earlier items are inserted beneath it
             // in list order.
-            DeepLinkStackItemBase targetVm = viewModelTypes.Last();
+            DeepLinkStackItemBase targetItem = stackItems.Last();
             Page targetPage;
-            if (targetVm.HasParameter)
+            if (targetItem.HasParameter)
             {
                 // Reflection is needed because the view model and parameter types are known only
                 // at run time. Initialization after navigation is held back until the stack below
                 // has been built.
-                targetPage = await (Task<Page>)GetType().GetMethod("InternalNavigateToAsync", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(targetVm.ViewModelType, targetVm.ViewModelParameterType).Invoke(this, new object[] { true, targetVm.Parameter, targetVm.IsInner, false });
+                targetPage = await (Task<Page>)GetType().GetMethod("InternalNavigateToAsync", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(targetItem.ViewModelType, targetItem.ViewModelParameterType).Invoke(this, new object[] { true, targetItem.Parameter, targetItem.IsInner, false });
             }
             else
             {
-                targetPage = await (Task<Page>)GetType().GetMethod("InternalNavigateToAsync", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(targetVm.ViewModelType, typeof(object)).Invoke(this, new object[] { false, null, targetVm.IsInner, false });
+                targetPage = await (Task<Page>)GetType().GetMethod("InternalNavigateToAsync", BindingFlags.NonPublic | BindingFlags.Instance).MakeGenericMethod(targetItem.ViewModelType, typeof(object)).Invoke(this, new object[] { false, null, targetItem.IsInner, false });
             }
 
             // Each item goes just below the current top page, so list order becomes bottom-to-top
             // order. Example: for items A, B, C, the code pushes C, then inserts A and then B,
             // giving A, B, C.
-            for (int i = 0; i <= viewModelTypes.Count() - 2; i++)
+            for (int i = 0; i <= stackItems.Count - 2; i++)
             {
-                await InsertDeepLinkStackItemBefore(viewModelTypes[i]);
+                await InsertDeepLinkStackItemBefore(stackItems[i]);
             }
 
             if (targetPage.BindingContext is ViewModelBase vm) await vm.InitializeAfterNavigationIfNecessaryAsync();
 
             // Inner items are pushed inside the parent, which resolves to the nested
             // NavigationPage when one exists.
-            if (targetVm is DeepLinkStackItem dsi && dsi.HasStackItemInner && targetPage is MultiPage<Page> innerMultiPage)
+            if (targetItem is DeepLinkStackItem dsi && dsi.HasStackItemInner && targetPage is MultiPage<Page> innerMultiPage)
             {
                 foreach (var si in dsi.StackItemInnerList)
                 {
@@ -287,12 +287,12 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
             return page;
         }
 
-        private async Task<Page> InsertDeepLinkStackItemBefore(DeepLinkStackItemBase viewModelType)
+        private async Task<Page> InsertDeepLinkStackItemBefore(DeepLinkStackItemBase stackItem)
         {
-            Page page = await CreatePageFromDeepLinkStackItem(viewModelType);
+            Page page = await CreatePageFromDeepLinkStackItem(stackItem);
             // The current top page stays on top, and each new page goes directly beneath it, in the
             // stack that InternalNavigateToAsync pushes such an item onto.
-            INavigation navigation = (viewModelType.IsInner ? NestedNavigationPage ?? Application.Current.MainPage : Application.Current.MainPage).Navigation;
+            INavigation navigation = (stackItem.IsInner ? NestedNavigationPage ?? Application.Current.MainPage : Application.Current.MainPage).Navigation;
             Page last = navigation.NavigationStack[navigation.NavigationStack.Count - 1];
             if (page is MultiPage<Page> mp)
             {
@@ -309,7 +309,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
 
             if (page.BindingContext is ViewModelBase vm) await vm.InitializeAfterNavigationIfNecessaryAsync();
 
-            if (viewModelType is DeepLinkStackItem dsi && dsi.HasStackItemInner)
+            if (stackItem is DeepLinkStackItem dsi && dsi.HasStackItemInner)
             {
                 if (page is MultiPage<Page> multiPage)
                 {
@@ -329,14 +329,14 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
             return page;
         }
 
-        private async Task<Page> CreatePageFromDeepLinkStackItem(DeepLinkStackItemBase viewModelType)
+        private async Task<Page> CreatePageFromDeepLinkStackItem(DeepLinkStackItemBase stackItem)
         {
-            Page page = _viewModelManager.CreatePage(viewModelType.ViewModelType);
+            Page page = _viewModelManager.CreatePage(stackItem.ViewModelType);
 
             // The parameter is checked against the view model's parameter type, and a null
             // parameter throws.
-            if (viewModelType.HasParameter)
-                await _viewModelManager.CreateAndAssociateToViewWithParameter(page as IView, _container, viewModelType.Parameter);
+            if (stackItem.HasParameter)
+                await _viewModelManager.CreateAndAssociateToViewWithParameter(page as IView, _container, stackItem.Parameter);
             else
                 await _viewModelManager.CreateAndAssociateToView(page as IView, _container);
             return page;
