@@ -64,8 +64,7 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Services
             var viewName = viewModelType.FullName.Replace("Model", string.Empty);
             var viewModelAssemblyName = viewModelType.GetTypeInfo().Assembly.FullName;
             var viewAssemblyName = string.Format(CultureInfo.InvariantCulture, "{0}, {1}", viewName, viewModelAssemblyName);
-            var viewType = Type.GetType(viewAssemblyName);
-            return viewType;
+            return Type.GetType(viewAssemblyName);
         }
 
         public Page CreatePage(Type viewModelType)
