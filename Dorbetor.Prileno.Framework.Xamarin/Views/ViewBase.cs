@@ -112,10 +112,10 @@ namespace Dorbetor.Prileno.Framework.Xamarin.Views
 		private readonly BindableProperty _hasNavigationBarProperty;
 		private readonly BindableProperty _contentProperty;
 
-		public ViewBaseComponent(TView attachTo, BindableProperty contentPropertyChanged, BindableProperty hasNavigationBarProperty)
+		public ViewBaseComponent(TView attachTo, BindableProperty contentProperty, BindableProperty hasNavigationBarProperty)
 		{
 			_hostView = attachTo;
-			_contentProperty = contentPropertyChanged;
+			_contentProperty = contentProperty;
 			_hasNavigationBarProperty = hasNavigationBarProperty;
 		}
 
