@@ -26,7 +26,6 @@ namespace Plugin.Bluetooth.Abstractions
         ConnectServiceFound = GattServiceDiscoverEnded,
         DescriptorWriteSuccess = GattDescriptorWriteSuccess,
         Disconnected = DeviceDisconnected,
-        CharacteristicValueChanged = DeviceDisconnected,
         DataReceivedEvent = ValueReceived,
         CharacteristicReadMessageReceived = ValueReceived,
         GenericErrorMessage = ErrorOccured,

@@ -451,9 +451,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 		{
 			switch (a.BTEvent)
 			{
-				// A characteristic change here is treated as a possible lost connection and offers
-				// the connection screen again.
-				case BluetoothEvent.CharacteristicValueChanged:
+				// A lost connection offers the connection screen again.
+				case BluetoothEvent.DeviceDisconnected:
 					await AskForConnectionAsync();
 					break;
 
