@@ -69,8 +69,7 @@ namespace Plugin.Bluetooth
             {
                 // Asks the package manager rather than the adapter, so this works even when
                 // btAdapter is null.
-                Boolean isSupportedByDevice = Android.App.Application.Context.PackageManager.HasSystemFeature(Android.Content.PM.PackageManager.FeatureBluetooth);
-                return isSupportedByDevice;
+                return Android.App.Application.Context.PackageManager.HasSystemFeature(Android.Content.PM.PackageManager.FeatureBluetooth);
             }
         }
 
@@ -343,7 +342,7 @@ namespace Plugin.Bluetooth
                 this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic not found");
                 return;
             }
-            if (((int)_tXCharacteristic.Properties & (int)GattProperty.Notify) == 0)
+            if ((_tXCharacteristic.Properties & GattProperty.Notify) == 0)
             {
                 this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic does not accept NOTIFY");
                 return;
@@ -401,7 +400,7 @@ namespace Plugin.Bluetooth
         {
             // NoResponse is chosen only when the RX characteristic advertises WriteNoResponse;
             // otherwise its current write type is kept.
-            if (_rXCharacteristic != null && ((int)_rXCharacteristic.Properties & (int)GattProperty.WriteNoResponse) > 0)
+            if (_rXCharacteristic != null && (_rXCharacteristic.Properties & GattProperty.WriteNoResponse) > 0)
             {
                 _rXCharacteristic.WriteType = GattWriteType.NoResponse;
             }
