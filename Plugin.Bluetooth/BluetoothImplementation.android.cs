@@ -34,7 +34,7 @@ namespace Plugin.Bluetooth
 
         // Client Characteristics Configuration is a standardized Descriptor : https://developer.bluetooth.org/gatt/descriptors/Pages/DescriptorViewer.aspx?u=org.bluetooth.descriptor.gatt.client_characteristic_configuration.xml
         internal static Java.Util.UUID _clientCharacteristicConfigDescriptorUUID;
-        private BluetoothStatus _status = BluetoothStatus.UNKNOW;
+        private BluetoothStatus _status = BluetoothStatus.None;
 
 
         private bool _isReceiverBluetoothEventSubscribed = false;
@@ -118,32 +118,32 @@ namespace Plugin.Bluetooth
             // re-raised to subscribers.
             switch (btevent)
             {
-                case BluetoothEvent.Stop:
-                    _status = BluetoothStatus.UNKNOW;
+                case BluetoothEvent.None:
+                    _status = BluetoothStatus.None;
                     break;
                 case BluetoothEvent.DeviceFound:
                     break;
-                case BluetoothEvent.DeviceScanEnded:
-                    _status = BluetoothStatus.DEVICE_SCAN_ENDED;
+                case BluetoothEvent.DeviceDiscoverEnded:
+                    _status = BluetoothStatus.DeviceDiscoverEnded;
                     break;
-                case BluetoothEvent.DataReceivedEvent:
+                case BluetoothEvent.ValueReceived:
                     break;
                 // Connection leads to service discovery, then the notification subscription, then
                 // a characteristic read; each step is started by the event of the previous one.
-                case BluetoothEvent.GattConnected:
+                case BluetoothEvent.DeviceConnected:
                     DoOnDeviceGattConnected();
                     break;
-                case BluetoothEvent.ConnectServiceFound:
-                    _status = BluetoothStatus.READY_TO_COMMUNICATE;
+                case BluetoothEvent.GattServiceDiscoverEnded:
+                    _status = BluetoothStatus.GattServiceDiscoverEnded;
                     DoOnServicesDiscoverEnded();
                     break;
-                case BluetoothEvent.DescriptorWriteSuccess:
+                case BluetoothEvent.GattDescriptorWriteSuccess:
                     //started
-                    _status = BluetoothStatus.LISTENING_GATT_ONPROGRESS;
+                    _status = BluetoothStatus.GattDescriptorWriteSuccess;
                     DoOnDescriptorWriteSuccess();
                     break;
-                case BluetoothEvent.Disconnected:
-                    _status = BluetoothStatus.DISCONNECTED;
+                case BluetoothEvent.DeviceDisconnected:
+                    _status = BluetoothStatus.DeviceDisconnected;
                     // Frees the client's slot in the Bluetooth stack; the next ConnectByGattAsync
                     // makes a new client.
                     _gatt?.Close();
@@ -167,12 +167,12 @@ namespace Plugin.Bluetooth
         {
             if (btAdapter == null)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Device does not support Bluetooth");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "Device does not support Bluetooth");
                 return;
             }
             // A new receiver is registered on every call; it is unregistered only when its own
             // timer fires.
-            _status = BluetoothStatus.DEVICE_SCAN_ONPROGRESS;
+            _status = BluetoothStatus.SearchingDevice;
 
             BluetoothBroadcastReceiver receiver = new BluetoothBroadcastReceiver();
             IntentFilter filter = new IntentFilter();
@@ -220,7 +220,7 @@ namespace Plugin.Bluetooth
             if (btAdapter.IsDiscovering)
             {
                 btAdapter.CancelDiscovery();
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.DeviceScanEnded, null, null);
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.DeviceDiscoverEnded, null, null);
             }
 
 
@@ -237,8 +237,8 @@ namespace Plugin.Bluetooth
         public async override Task ConnectByGattAsync(IBluetoothDevice device, string serviceUUID, string rxCharasteristicUUID, string txCharasteristicUUID, string clientCharacteristicConfigDescriptorUUID)
         {
             // Set before validation, so a rejected device or a null BluetoothDevice still leaves
-            // the status at CONNECTION_GATT_ONPROGRESS.
-            _status = BluetoothStatus.CONNECTION_GATT_ONPROGRESS;
+            // the status at ConnectingDevice.
+            _status = BluetoothStatus.ConnectingDevice;
 
             //try to cancel device search, just to be safe.
             if (btAdapter.IsDiscovering)
@@ -251,7 +251,7 @@ namespace Plugin.Bluetooth
             //check to the the connectionGatt is asked on the good device type and continue.
             if (!(device is AndroidBluetoothDevice))
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Device must be of type AndroidBluetoothDevice");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "Device must be of type AndroidBluetoothDevice");
                 return;
             }
 
@@ -282,7 +282,7 @@ namespace Plugin.Bluetooth
                     catch (Exception e)
                     {
                         // A bad UUID string is reported, and no connection is attempted.
-                        this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, $"Error creating UUID Object : {e}");
+                        this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, $"Error creating UUID Object : {e}");
                         return;
                     }
 
@@ -293,7 +293,7 @@ namespace Plugin.Bluetooth
                 }
                 catch (Exception e)
                 {
-                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, $"Error during ConnectGatt: {e}");
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, $"Error during ConnectGatt: {e}");
                 }
 
             }
@@ -305,10 +305,10 @@ namespace Plugin.Bluetooth
             _gatt = _bluetoothGattCallback.Gatt;
             if (_gatt == null)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "gatt is null, error during ConnectGatt");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "gatt is null, error during ConnectGatt");
                 return;
             }
-            _status = BluetoothStatus.CONNECTED;
+            _status = BluetoothStatus.DeviceConnected;
             _gatt.DiscoverServices();
         }
 
@@ -316,7 +316,7 @@ namespace Plugin.Bluetooth
         {
             if (_gatt == null)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnServicesDiscoverEnded : gatt is null");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "DoOnServicesDiscoverEnded : gatt is null");
                 return;
             }
             // Runs for every services-discovered callback regardless of its status; a missing
@@ -330,7 +330,7 @@ namespace Plugin.Bluetooth
             }
             else
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnServicesDiscoverEnded : service is null");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "DoOnServicesDiscoverEnded : service is null");
             }
         }
 
@@ -339,12 +339,12 @@ namespace Plugin.Bluetooth
             // The TX characteristic must be in the service and support Notify.
             if (_tXCharacteristic == null)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic not found");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "TXCharacteristic not found");
                 return;
             }
             if ((_tXCharacteristic.Properties & GattProperty.Notify) == 0)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "TXCharacteristic does not accept NOTIFY");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "TXCharacteristic does not accept NOTIFY");
                 return;
             }
             _gatt.SetCharacteristicNotification(_tXCharacteristic, true);
@@ -357,12 +357,12 @@ namespace Plugin.Bluetooth
                 // OnDescriptorWrite.
                 if (!this.internalWriteDescriptorWorkaround(descriptor))
                 {
-                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Error occurend during WriteDescriptor");
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "Error occurend during WriteDescriptor");
                 }
             }
             else
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "Descriptor not found");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "Descriptor not found");
             }
         }
 
@@ -387,7 +387,7 @@ namespace Plugin.Bluetooth
         {
             if (_gatt == null || _tXCharacteristic == null)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DoOnDescriptorWriteSuccess gatt ou TXCharacteristic are null");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "DoOnDescriptorWriteSuccess gatt ou TXCharacteristic are null");
                 return;
             }
             // Reads the TX value once after notifications are enabled; later data arrives through
@@ -422,18 +422,18 @@ namespace Plugin.Bluetooth
                     // _gatt is not null-checked; it is set whenever the RX characteristic is.
                     if (!_gatt.WriteCharacteristic(_rXCharacteristic))
                     {
-                        this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : Error during WriteCharacteristic");
+                        this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "SendCommandByGatt : Error during WriteCharacteristic");
                     }
                 }
                 else
                 {
 
-                    this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : Error setting value in RXCharacteristic");
+                    this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "SendCommandByGatt : Error setting value in RXCharacteristic");
                 }
             }
             else
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "SendCommandByGatt : RXCharacteristic is null, can't send command");
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "SendCommandByGatt : RXCharacteristic is null, can't send command");
             }
         }
 
@@ -444,35 +444,35 @@ namespace Plugin.Bluetooth
             try
             {
                 // Only the GATT states call Disconnect; the resulting Disconnected callback sets
-                // the status to DISCONNECTED.
+                // the status to DeviceDisconnected.
                 switch (_status)
                 {
-                    case BluetoothStatus.UNKNOW:
+                    case BluetoothStatus.None:
                         break;
-                    case BluetoothStatus.DEVICE_SCAN_ONPROGRESS:
+                    case BluetoothStatus.SearchingDevice:
                         if (btAdapter.IsDiscovering)
                         {
                             btAdapter.CancelDiscovery();
                         }
                         break;
-                    case BluetoothStatus.DEVICE_SCAN_ENDED:
+                    case BluetoothStatus.DeviceDiscoverEnded:
                         break;
-                    case BluetoothStatus.CONNECTION_GATT_ONPROGRESS:
-                    case BluetoothStatus.CONNECTION_GATT_ENDED:
-                    case BluetoothStatus.CONNECTED:
-                    case BluetoothStatus.READY_TO_COMMUNICATE:
-                    case BluetoothStatus.LISTENING_GATT_ONPROGRESS:
+                    case BluetoothStatus.ConnectingDevice:
+                    case BluetoothStatus.GattServiceDiscovering:
+                    case BluetoothStatus.DeviceConnected:
+                    case BluetoothStatus.GattServiceDiscoverEnded:
+                    case BluetoothStatus.GattDescriptorWriteSuccess:
                         // If the status is GATT-related but _gatt is still null, the exception is
                         // caught and reported as an error event.
                         _gatt.Disconnect();
                         break;
-                    case BluetoothStatus.DISCONNECTED:
+                    case BluetoothStatus.DeviceDisconnected:
                         break;
                 }
             }
             catch (Exception e)
             {
-                this.DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "DisconnectionGatt : Error : " + e);
+                this.DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "DisconnectionGatt : Error : " + e);
             }
 
         }

@@ -28,7 +28,7 @@ namespace Plugin.Bluetooth
             base.OnCharacteristicChanged(gatt, characteristic);
             byte[] _Value = characteristic.GetValue();
             string _strValue = Encoding.Default.GetString(_Value);
-            this.DoOnBluetoothEventTriggered(BluetoothEvent.DataReceivedEvent, null, _strValue);
+            this.DoOnBluetoothEventTriggered(BluetoothEvent.ValueReceived, null, _strValue);
 
         }
 
@@ -46,13 +46,13 @@ namespace Plugin.Bluetooth
             if (newState == ProfileState.Connected)
             {
                 Gatt = gatt;
-                DoOnBluetoothEventTriggered(BluetoothEvent.GattConnected, null, null);
+                DoOnBluetoothEventTriggered(BluetoothEvent.DeviceConnected, null, null);
             }
             else if (newState == ProfileState.Disconnected)
             {
                 // Both a clean disconnect and a failed connection arrive here; the GattStatus text
                 // tells them apart.
-                DoOnBluetoothEventTriggered(BluetoothEvent.Disconnected, null, "Gatt Status : " + status.ToString());
+                DoOnBluetoothEventTriggered(BluetoothEvent.DeviceDisconnected, null, "Gatt Status : " + status.ToString());
             }
         }
 
@@ -68,7 +68,7 @@ namespace Plugin.Bluetooth
             base.OnServicesDiscovered(gatt, status);
             // Raised whatever the discovery status is; the handler then looks up the requested
             // service.
-            DoOnBluetoothEventTriggered(BluetoothEvent.ConnectServiceFound, null, null);
+            DoOnBluetoothEventTriggered(BluetoothEvent.GattServiceDiscoverEnded, null, null);
         }
 
         /// <summary>
@@ -90,11 +90,11 @@ namespace Plugin.Bluetooth
             // characteristic.
             if (status == GattStatus.Success)
             {
-                DoOnBluetoothEventTriggered(BluetoothEvent.DescriptorWriteSuccess, null, null);
+                DoOnBluetoothEventTriggered(BluetoothEvent.GattDescriptorWriteSuccess, null, null);
             }
             else
             {
-                DoOnBluetoothEventTriggered(BluetoothEvent.GenericErrorMessage, null, "OnDescriptorWrite : Error occured. GattStatus : " + status.ToString());
+                DoOnBluetoothEventTriggered(BluetoothEvent.ErrorOccured, null, "OnDescriptorWrite : Error occured. GattStatus : " + status.ToString());
             }
         }
 

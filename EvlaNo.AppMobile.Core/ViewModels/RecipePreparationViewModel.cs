@@ -95,7 +95,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 		{
 			// Starting without Bluetooth on only offers the connection screen; the recipe starts
 			// at step 1 whatever the user answers.
-			if (Consts.BLUETOOTH_FEATURES_ENABLED && _bluetooth?.Status != BluetoothStatus.On)
+			if (Consts.BLUETOOTH_FEATURES_ENABLED && _bluetooth?.Status != BluetoothStatus.GattDescriptorWriteSuccess)
 			{
 				await AskForConnectionAsync();
 			}
@@ -403,7 +403,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 						else if (step.StepNumber == stepOrder)
 						{
 							// Current step
-							if (step.IsApplianceStep && _bluetooth?.Status == BluetoothStatus.On)
+							if (step.IsApplianceStep && _bluetooth?.Status == BluetoothStatus.GattDescriptorWriteSuccess)
 							{
 								step.IsCurrentApplianceStep = true;
 							}
@@ -456,7 +456,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 					await AskForConnectionAsync();
 					break;
 
-				case BluetoothEvent.CharacteristicReadMessageReceived:
+				case BluetoothEvent.ValueReceived:
 					DoOnValueReceived(a);
 					break;
 

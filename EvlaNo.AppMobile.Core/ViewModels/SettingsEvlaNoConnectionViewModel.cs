@@ -196,11 +196,11 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 						} 
 						switch (_bluetooth.Status)
 						{
-							case BluetoothStatus.Connected:
+							case BluetoothStatus.GattDescriptorWriteSuccess:
 								SearchingEvlaNo = false;
 								ConnectedToEvlaNo = true;
 								break;
-							case BluetoothStatus.Disconnected:
+							case BluetoothStatus.DeviceDisconnected:
 								SearchingEvlaNo = true;
 								NoEvlaNoFound = false;
 								_bluetooth.FindDevices(15000);
@@ -239,11 +239,11 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			// Runs on a timer thread, not the UI thread, so the property changes below are raised
 			// off the UI thread. The check is skipped once the status reads Connected, even if the
 			// connection is later lost.
-			if (_bluetooth == null || _bluetooth.Status != BluetoothStatus.Connected)
+			if (_bluetooth == null || _bluetooth.Status != BluetoothStatus.GattDescriptorWriteSuccess)
 				{
 					DoOnBluetoothStatusChanged(this, new Plugin.Bluetooth.Abstractions.Args.BluetoothEventArgs()
 					{
-						BTEvent = BluetoothEvent.Error,
+						BTEvent = BluetoothEvent.ErrorOccured,
 						Message = Labels.BluetoothConnexionTimedOutErrorMessage
 					});
 					NoEvlaNoFound = true;
@@ -258,7 +258,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 				case BluetoothEvent.ScanModeChanged:
 				case BluetoothEvent.ValueUpdated:
 					break;
-				case BluetoothEvent.DeviceDiscovered:
+				case BluetoothEvent.DeviceFound:
 					DoOnDeviceDiscovered(a);
 					break;
 				case BluetoothEvent.DeviceDiscoverEnded:
@@ -273,10 +273,10 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 				case BluetoothEvent.DeviceDisconnected:
 					DoOnDeviceDisconnected(a);
 					break;
-				case BluetoothEvent.PowerTurnedOff:
+				case BluetoothEvent.BTPoweredOff:
 					DoOnBTPoweredOff();
 					break;
-				case BluetoothEvent.Error:
+				case BluetoothEvent.ErrorOccured:
 					DoOnErrorOccured(a);
 					break;
 			}

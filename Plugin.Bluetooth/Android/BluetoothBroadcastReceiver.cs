@@ -35,7 +35,7 @@ namespace Bluetooth.Plugin.Android
             }
             else if (BluetoothAdapter.ActionDiscoveryFinished.Equals(action))
             {
-                DoOnBluetoothEventTriggered(BluetoothEvent.DeviceScanEnded, null);
+                DoOnBluetoothEventTriggered(BluetoothEvent.DeviceDiscoverEnded, null);
             }
             else if (BluetoothDevice.ActionFound.Equals(action))
             {

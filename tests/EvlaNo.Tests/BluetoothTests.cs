@@ -41,7 +41,7 @@ namespace EvlaNo.Tests
             AndroidDevice.ApplianceMillisecondsPerSecond = 100;
             // The plugin lives as long as the process: the next test starts unlinked.
             AndroidDevice.DropApplianceLink();
-            Device.WaitFor(() => CrossBluetooth.Current.Status != BluetoothStatus.On, "the link to drop");
+            Device.WaitFor(() => CrossBluetooth.Current.Status != BluetoothStatus.GattDescriptorWriteSuccess, "the link to drop");
             UserDialogs.ConfirmAnswer = null;
         }
 
@@ -80,7 +80,7 @@ namespace EvlaNo.Tests
             var (page, vm) = OpenAppliance();
             Device.WaitFor(() => SettingsTests.VisibleTexts(page).Contains(Labels.SettingsBluetoothConnected), "the connected state");
             Assert.Contains(Labels.SettingsBluetoothEnabledState, SettingsTests.VisibleTexts(page));
-            Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.On, "the appliance's notifications");
+            Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.GattDescriptorWriteSuccess, "the appliance's notifications");
 
             var replies = Record(vm, nameof(vm.ValueReceived));
             Screen.Tap(page, Labels.SettingsBluetoothSendToBM);
@@ -126,7 +126,7 @@ namespace EvlaNo.Tests
         public void LostLinkShowsTheErrorAndReconnects()
         {
             var (page, vm) = OpenAppliance();
-            Device.WaitFor(() => vm.ConnectedToEvlaNo && CrossBluetooth.Current.Status == BluetoothStatus.On, "the connection");
+            Device.WaitFor(() => vm.ConnectedToEvlaNo && CrossBluetooth.Current.Status == BluetoothStatus.GattDescriptorWriteSuccess, "the connection");
             var states = Record(vm, nameof(vm.ConnectedToEvlaNo));
             var errors = Record(vm, nameof(vm.ErrorMessage));
 
@@ -168,7 +168,7 @@ namespace EvlaNo.Tests
             // Starting offers to connect the appliance; its screen closes once connected.
             UserDialogs.ConfirmAnswer = c => true;
             Device.OnMain(() => { preparation.StartRecipeCommand.Execute(null); return true; });
-            Device.WaitFor(() => Device.Shown is RecipePreparationView && CrossBluetooth.Current.Status == BluetoothStatus.On, "the connection and the way back");
+            Device.WaitFor(() => Device.Shown is RecipePreparationView && CrossBluetooth.Current.Status == BluetoothStatus.GattDescriptorWriteSuccess, "the connection and the way back");
             var steps = preparation.CurrentRecipe.Steps;
             Device.OnMain(() => { preparation.ValideStepCommand.Execute(steps[0]); return true; });
             var step = (RecipeApplianceStep)steps[1];
@@ -192,7 +192,7 @@ namespace EvlaNo.Tests
         public void ServerRecipesApplianceStepRunsWhenTheApplianceWasConnectedFromTheSettingsFirst()
         {
             OpenAppliance();
-            Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.On, "the appliance's notifications");
+            Device.WaitFor(() => CrossBluetooth.Current.Status == BluetoothStatus.GattDescriptorWriteSuccess, "the appliance's notifications");
             AndroidDevice.PressBack();
             var (page, preparation) = PreparationTests.OpenPreparation(2, "Brume corps");
             var step = (RecipeApplianceStep)preparation.CurrentRecipe.Steps[0];
