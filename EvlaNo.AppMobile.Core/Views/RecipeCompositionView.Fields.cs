@@ -5,7 +5,8 @@ namespace EvlaNo.AppMobile.Core.Views
 {
     /// <summary>
     /// The fields of RecipeCompositionView that its main file uses, and the ingredient row
-    /// template of RecipeCompositionView.3 exposed for the XAML's ingredient list.
+    /// template of RecipeCompositionView.IngredientTemplate.cs exposed for the XAML's ingredient
+    /// list.
     /// </summary>
     public partial class RecipeCompositionView
     {

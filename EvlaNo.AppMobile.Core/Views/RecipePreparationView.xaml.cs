@@ -19,7 +19,8 @@ namespace EvlaNo.AppMobile.Core.Views
             InitializeComponent();
 
             // The ingredient rows (with the picker of a choice ingredient) and the step cards (with
-            // the validate button) are built in code: RecipePreparationView.cs and .3.
+            // the validate button) are built in code: RecipePreparationView.cs and
+            // RecipePreparationView.StepTemplate.cs.
             BindDataTemplate();
             InitStepTemplate();
         }
