@@ -16,7 +16,7 @@ namespace EvlaNo.AppMobile.Core.Controls
 
         public event EventHandler<WebNavigatingEventArgs> Navigating;
 
-        public event System.ComponentModel.PropertyChangedEventHandler WebViewProperyChanged;
+        public event System.ComponentModel.PropertyChangedEventHandler WebViewPropertyChanged;
 
         public LoadingCookieWebView()
         {
@@ -42,7 +42,7 @@ namespace EvlaNo.AppMobile.Core.Controls
 
             WebView.PropertyChanged += (s, a) =>
             {
-                WebViewProperyChanged?.Invoke(s, a);
+                WebViewPropertyChanged?.Invoke(s, a);
             };
         }
 

@@ -18,7 +18,7 @@ namespace EvlaNo.AppMobile.Core.Views
 
             // ImageButtonWebviewBack is declared by the ViewBase layout, not in this page's XAML.
             this.ImageButtonWebviewBack.Clicked += this.ImageButtonWebviewBack_Clicked;
-            webviewApplianceShop.WebViewProperyChanged += this.OnPropertyChanged;
+            webviewApplianceShop.WebViewPropertyChanged += this.OnPropertyChanged;
             // Links using the app's own scheme are handled by the app instead of loading in the
             // web view.
             webviewApplianceShop.Navigating += async (object s, WebNavigatingEventArgs e) =>

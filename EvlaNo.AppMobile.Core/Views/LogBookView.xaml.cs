@@ -15,7 +15,7 @@ namespace EvlaNo.AppMobile.Core.Views
             ImageButtonWebviewBack.Clicked += ImageButtonWebviewBack_Clicked;
             // Only CanGoBack changes are acted on, so the back button shows only when there is
             // history to go back to.
-            WebViewDiagnosticsHistory.WebViewProperyChanged += OnPropertyChanged;
+            WebViewDiagnosticsHistory.WebViewPropertyChanged += OnPropertyChanged;
             WebViewDiagnosticsHistory.Navigating += async (s, e) =>
             {
                 // Links in the app's own scheme are handed to the app instead of being loaded in

@@ -20,7 +20,7 @@ namespace EvlaNo.AppMobile.Core.Views
             // button exist only once it has run.
             this.InitializeComponent();
             this.ImageButtonWebviewBack.Clicked += this.ImageButtonWebviewBack_Clicked;
-            this.webviewMagazine.WebViewProperyChanged += this.OnPropertyChanged;
+            this.webviewMagazine.WebViewPropertyChanged += this.OnPropertyChanged;
             this.webviewMagazine.Navigating += async (s, e) =>
             {
                 // Links using the app's own scheme are kept out of the web view and handed to the

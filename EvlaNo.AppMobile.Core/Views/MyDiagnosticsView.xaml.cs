@@ -20,7 +20,7 @@ namespace EvlaNo.AppMobile.Core.Views
             // button exist only once it has run.
             this.InitializeComponent();
             this.ImageButtonWebviewBack.Clicked += this.ImageButtonWebviewBack_Clicked;
-            this.webviewDiagnostic.WebViewProperyChanged += this.OnPropertyChanged;
+            this.webviewDiagnostic.WebViewPropertyChanged += this.OnPropertyChanged;
             this.webviewDiagnostic.Navigating += async (s, e) =>
             {
                 // Links using the app's own scheme are kept out of the web view and handed to the
