@@ -43,7 +43,7 @@ namespace EvlaNo.AppMobile.Core.Controls
         /// <summary>
         /// Timer.Interval is in milliseconds, so this is 0.2 s without a Scrolled event.
         /// </summary>
-        private const int CONST_TRIGGER_SECONDS_WITHOUT_SCROLL = 200;
+        private const int CONST_TRIGGER_MILLISECONDS_WITHOUT_SCROLL = 200;
         private bool _mustAdjustPosition = true;
         private bool _isScrollprogrammaticallyChanged = false;
         private ItemsStack _containerItemStack;
@@ -56,7 +56,7 @@ namespace EvlaNo.AppMobile.Core.Controls
             _timer = new Timer();
             // Fires once per quiet period; Event_Scrolled restarts it on every user scroll.
             _timer.AutoReset = false;
-            _timer.Interval = CONST_TRIGGER_SECONDS_WITHOUT_SCROLL;
+            _timer.Interval = CONST_TRIGGER_MILLISECONDS_WITHOUT_SCROLL;
 
             // Elapsed comes on a pool thread; the layout is read and Position set on the main thread.
             _timer.Elapsed += (s, e) => Device.BeginInvokeOnMainThread(() => TimedEvent(s, e));
