@@ -222,7 +222,7 @@ namespace EvlaNo.AppMobile.Core
             // registration.
             var applicationLogger = Container.Resolve<ILog>();
 
-            applicationLogger?.Log(LogLevel.Fatal, () => $"EvlaNo.AppMobile start", e.ExceptionObject as Exception);
+            applicationLogger?.Log(LogLevel.Fatal, () => "EvlaNo.AppMobile start", e.ExceptionObject as Exception);
         }
 
         protected override async void OnAppLinkRequestReceived(Uri uri)

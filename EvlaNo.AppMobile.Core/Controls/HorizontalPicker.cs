@@ -79,7 +79,7 @@ namespace EvlaNo.AppMobile.Core.Controls
                 {
                     // The stack becomes the scroll content. Only children added after this
                     // assignment get a tap recognizer.
-                    this.Content = (View)value;
+                    this.Content = value;
                     value.ChildAdded += (s, a) =>
                     {
                         if (a != null)

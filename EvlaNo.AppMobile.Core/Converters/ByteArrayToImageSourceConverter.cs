@@ -35,7 +35,7 @@ namespace EvlaNo.AppMobile.Core.Converters
         {
             // The factory makes a new stream on every call, so the image can be loaded again
             // without reading a used stream.
-            return ImageSource.FromStream(() => new MemoryStream((byte[])value));
+            return ImageSource.FromStream(() => new MemoryStream(value));
         }
     }
 }

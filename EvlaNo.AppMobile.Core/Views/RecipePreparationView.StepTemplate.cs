@@ -129,7 +129,7 @@ namespace EvlaNo.AppMobile.Core.Views
             var detailApplianceLabel = new Label
             {
                 StyleId = "DetailApplianceLabel",
-                Text = (string)((IMarkupExtension)new TranslateExtension { Text = "RecipeDetailApplianceStepRunning" }).ProvideValue(null),
+                Text = (string)new TranslateExtension { Text = "RecipeDetailApplianceStepRunning" }.ProvideValue(null),
                 Style = (Style)FindResource("LabelRecipeDetailRunningApplianceStep")
             };
             // The notice, the timer row and the spinner all bind to IsRunningApplianceStep, so

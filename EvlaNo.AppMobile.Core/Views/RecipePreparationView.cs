@@ -29,9 +29,9 @@ namespace EvlaNo.AppMobile.Core.Views
 			var stepIndex = index.Value - 1;
 			// An index of 0, an index past the last step, or a StepsList without children leaves
 			// the scroll position unchanged.
-			if (((Layout<View>)this.StepsList)?.Children != null && stepIndex >= 0 && stepIndex < ((Layout<View>)this.StepsList).Children.Count)
+			if (this.StepsList?.Children != null && stepIndex >= 0 && stepIndex < this.StepsList.Children.Count)
 			{
-				var childAt = ((Layout<View>)this.StepsList).Children[stepIndex];
+				var childAt = this.StepsList.Children[stepIndex];
 				await this.ScrollviewRecipe.ScrollToAsync(childAt, ScrollToPosition.Center, true);
 			}
 		}
@@ -78,7 +78,7 @@ namespace EvlaNo.AppMobile.Core.Views
 				};
 				_stepPickerValueType.SetBinding(Picker.TitleProperty, "RecipeIngredient.DisplayedIngredient");
 				_stepPickerValueType.SetBinding(Picker.ItemsSourceProperty, "RecipeIngredient.IngredientsList");
-				_stepPickerValueType.ItemDisplayBinding = new Binding($"{nameof(Ingredient.CommercialName)}");
+				_stepPickerValueType.ItemDisplayBinding = new Binding(nameof(Ingredient.CommercialName));
 				_stepPickerValueType.SetBinding(Picker.SelectedItemProperty, "RecipeIngredient.SelectedIngredient");
 				_stepPickerValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
 
