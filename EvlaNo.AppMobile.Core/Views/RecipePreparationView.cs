@@ -40,49 +40,49 @@ namespace EvlaNo.AppMobile.Core.Views
 		{
 			IngredientsList.ItemTemplate = new DataTemplate(() =>
 			{
-				var _stackLayoutDataTemplate = new StackLayout
+				var row = new StackLayout
 				{
 					Orientation = StackOrientation.Horizontal,
 					HorizontalOptions = LayoutOptions.Center,
 					Spacing = 3
 				};
 
-				var _stepLabelValue = new Label()
+				var quantityLabel = new Label()
 				{
 					Style = (Style)App.Current.Resources["LabelQuantity"]
 				};
 				// "0.##" keeps at most two decimals and drops trailing zeros: 2.50 shows "2.5",
 				// 3.0 shows "3" and 1.236 shows "1.24".
-				_stepLabelValue.SetBinding(Label.TextProperty, "Quantity", stringFormat: "{0:0.##}");
+				quantityLabel.SetBinding(Label.TextProperty, "Quantity", stringFormat: "{0:0.##}");
 
-				var _stepLabelUnit = new Label()
+				var unitLabel = new Label()
 				{
 					Style = (Style)App.Current.Resources["LabelQuantity"]
 				};
-				_stepLabelUnit.SetBinding(Label.TextProperty, "Unit");
+				unitLabel.SetBinding(Label.TextProperty, "Unit");
 
-				var _stepLabelValueType = new Label()
+				var ingredientLabel = new Label()
 				{
 					Style = (Style)App.Current.Resources["LabelBase"],
 					VerticalOptions = LayoutOptions.Center
 				};
-				_stepLabelValueType.SetBinding(Label.TextProperty, "RecipeIngredient.DisplayedIngredient");
+				ingredientLabel.SetBinding(Label.TextProperty, "RecipeIngredient.DisplayedIngredient");
 				// This label and the picker below use opposite converters on the same
 				// RecipeIngredient, so a row shows either a fixed name or a choice.
-				_stepLabelValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsNotChoiceTypeToBoolConverter.Default);
+				ingredientLabel.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsNotChoiceTypeToBoolConverter.Default);
 
-				var _stepPickerValueType = new AutoWidthPicker()
+				var ingredientPicker = new AutoWidthPicker()
 				{
 					Style = (Style)App.Current.Resources["PickerRecipeDetailIngredientByType"],
 					VerticalOptions = LayoutOptions.Center
 				};
-				_stepPickerValueType.SetBinding(Picker.TitleProperty, "RecipeIngredient.DisplayedIngredient");
-				_stepPickerValueType.SetBinding(Picker.ItemsSourceProperty, "RecipeIngredient.IngredientsList");
-				_stepPickerValueType.ItemDisplayBinding = new Binding(nameof(Ingredient.CommercialName));
-				_stepPickerValueType.SetBinding(Picker.SelectedItemProperty, "RecipeIngredient.SelectedIngredient");
-				_stepPickerValueType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
+				ingredientPicker.SetBinding(Picker.TitleProperty, "RecipeIngredient.DisplayedIngredient");
+				ingredientPicker.SetBinding(Picker.ItemsSourceProperty, "RecipeIngredient.IngredientsList");
+				ingredientPicker.ItemDisplayBinding = new Binding(nameof(Ingredient.CommercialName));
+				ingredientPicker.SetBinding(Picker.SelectedItemProperty, "RecipeIngredient.SelectedIngredient");
+				ingredientPicker.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
 
-				var _stepType = new Image
+				var dropdownImage = new Image
 				{
 					Source = "ic_recipe_detail_dropdown.png",
 					Margin = new Thickness(4, 0, 0, 0),
@@ -91,17 +91,17 @@ namespace EvlaNo.AppMobile.Core.Views
 				};
 				// The dropdown icon shares the picker's converter, so it appears only alongside
 				// the picker.
-				_stepType.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
+				dropdownImage.SetBinding(VisualElement.IsVisibleProperty, "RecipeIngredient", converter: RecipeIngredientIsChoiceTypeToBoolConverter.Default);
 
 				// The order of adding sets the left-to-right order: quantity, unit, name or
 				// picker, then icon.
-				_stackLayoutDataTemplate.Children.Add(_stepLabelValue);
-				_stackLayoutDataTemplate.Children.Add(_stepLabelUnit);
-				_stackLayoutDataTemplate.Children.Add(_stepLabelValueType);
-				_stackLayoutDataTemplate.Children.Add(_stepPickerValueType);
-				_stackLayoutDataTemplate.Children.Add(_stepType);
+				row.Children.Add(quantityLabel);
+				row.Children.Add(unitLabel);
+				row.Children.Add(ingredientLabel);
+				row.Children.Add(ingredientPicker);
+				row.Children.Add(dropdownImage);
 
-				return _stackLayoutDataTemplate;
+				return row;
 			});
 		}
 
