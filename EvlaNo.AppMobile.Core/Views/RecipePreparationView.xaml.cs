@@ -1,3 +1,4 @@
+using EvlaNo.AppMobile.Core.Configuration;
 using EvlaNo.AppMobile.Core.Models;
 using EvlaNo.AppMobile.Core.Resources;
 using EvlaNo.AppMobile.Core.Services.Contracts;
@@ -61,15 +62,15 @@ namespace EvlaNo.AppMobile.Core.Views
             // and revert, 120 is kept.
             if (int.TryParse(EntryRecipeQuantityIngredients.Text, out var entryValue))
             {
-                if (entryValue < 5)
+                if (entryValue < Consts.CONST_RECIPE_QUANTITY_ML_MIN)
                 {
-                    DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityLowerMinToastMessage, 5));
+                    DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityLowerMinToastMessage, Consts.CONST_RECIPE_QUANTITY_ML_MIN));
 
                     EntryRecipeQuantityIngredients.Text = oldRecipeQuantity;
                 }
-                else if (entryValue > 200)
+                else if (entryValue > Consts.CONST_RECIPE_QUANTITY_ML_MAX)
                 {
-                    DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityHigherMaxToastMessage, 200));
+                    DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityHigherMaxToastMessage, Consts.CONST_RECIPE_QUANTITY_ML_MAX));
 
                     EntryRecipeQuantityIngredients.Text = oldRecipeQuantity;
                 }
@@ -84,7 +85,7 @@ namespace EvlaNo.AppMobile.Core.Views
             {
                 // Decimals, signs the parser rejects, or values outside the int range all land
                 // here.
-                DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityNotIntToastMessage, 5, 200));
+                DependencyService.Get<IToastNotification>().ShortAlert(string.Format(Labels.RecipeDetailQuantityNotIntToastMessage, Consts.CONST_RECIPE_QUANTITY_ML_MIN, Consts.CONST_RECIPE_QUANTITY_ML_MAX));
 
                 EntryRecipeQuantityIngredients.Text = oldRecipeQuantity;
             }
