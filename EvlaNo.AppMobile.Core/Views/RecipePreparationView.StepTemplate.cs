@@ -14,12 +14,11 @@ namespace EvlaNo.AppMobile.Core.Views
     {
         void InitStepTemplate()
         {
-            var collectionViewSteps = StepsList;
-            if (null != collectionViewSteps)
+            if (null != StepsList)
             {
                 // The template is built in code and not in XAML, so each step in the list gets its
                 // own frame whose bindings resolve against that item's step.
-                collectionViewSteps.ItemTemplate = new DataTemplate(LoadStepTemplate);
+                StepsList.ItemTemplate = new DataTemplate(LoadStepTemplate);
             }
         }
 
