@@ -3,7 +3,7 @@ using Xamarin.Forms.Xaml;
 
 namespace EvlaNo.AppMobile.Core.Views
 {
-    using global::EvlaNo.AppMobile.Core.ViewModels;
+    using EvlaNo.AppMobile.Core.ViewModels;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HomeView : ViewBase<HomeViewModel>
