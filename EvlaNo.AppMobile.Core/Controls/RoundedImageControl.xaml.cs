@@ -273,7 +273,7 @@ namespace EvlaNo.AppMobile.Core.Controls
             starPath.GetBounds(out SKRect bounds);
             // Right-aligns the scaled mark against x = Width/2 + iconOffsetX and keeps it at the
             // top edge.
-            canvas.Translate((float)(info.Width / 2) + iconOffsetX - bounds.Width, 0);
+            canvas.Translate(info.Width / 2 + iconOffsetX - bounds.Width, 0);
 
             canvas.DrawPath(starPath, fillPaint);
         }
