@@ -14,12 +14,11 @@ namespace EvlaNo.AppMobile.Core.Views
     {
         void InitStepTemplate()
         {
-            var collectionViewSteps = StepsList;
-            if (null != collectionViewSteps)
+            if (null != StepsList)
             {
                 // The template is built in code and not in XAML, so each step in the list gets its
                 // own frame whose bindings resolve against that item's step.
-                collectionViewSteps.ItemTemplate = new DataTemplate(LoadStepTemplate);
+                StepsList.ItemTemplate = new DataTemplate(LoadStepTemplate);
             }
         }
 
@@ -129,7 +128,7 @@ namespace EvlaNo.AppMobile.Core.Views
             var detailApplianceLabel = new Label
             {
                 StyleId = "DetailApplianceLabel",
-                Text = (string)((IMarkupExtension)new TranslateExtension { Text = "RecipeDetailApplianceStepRunning" }).ProvideValue(null),
+                Text = (string)new TranslateExtension { Text = "RecipeDetailApplianceStepRunning" }.ProvideValue(null),
                 Style = (Style)FindResource("LabelRecipeDetailRunningApplianceStep")
             };
             // The notice, the timer row and the spinner all bind to IsRunningApplianceStep, so
