@@ -14,11 +14,3 @@ namespace Rg.Plugins.Popup.Events
         public PopupPage Page { get; }
     }
 }
-
-namespace Rg.Plugins.Popup.Extensions
-{
-    // Empty: RecipeCompositionView.4.xaml.cs imports this namespace but calls nothing in it.
-    public static class NavigationExtension
-    {
-    }
-}
