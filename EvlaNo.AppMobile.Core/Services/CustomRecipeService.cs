@@ -138,7 +138,7 @@ namespace EvlaNo.AppMobile.Core.Services
 		{
 			int newRecipeId = -1;
 
-			newRecipeId = await _cacheService.GetOrFetchAsync<int>("CustomRecipeLatestID", () => Task.FromResult(100000), CacheMode.Device);
+			newRecipeId = await _cacheService.GetOrFetchAsync<int>("CustomRecipeLatestID", () => Task.FromResult(Configuration.Consts.CONST_CUSTOM_RECIPE_FIRST_ID), CacheMode.Device);
 			newRecipeId++;
 
 			await _cacheService.AddOrUpdateAsync<int>("CustomRecipeLatestID", newRecipeId, CacheMode.Device);

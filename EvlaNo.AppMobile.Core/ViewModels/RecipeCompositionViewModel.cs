@@ -783,9 +783,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             if (CustomRecipe.Id == -1)
             { //New recipe case
                 CustomRecipe.Mode = RecipeMode.Custom;
-                CustomRecipe.DefaultQuantity = 50;
+                CustomRecipe.DefaultQuantity = Configuration.Consts.CONST_CUSTOM_RECIPE_DEFAULT_QUANTITY;
                 CustomRecipe.DefaultUnit = "mL";
-                CustomRecipe.PreparationTime = 30;
+                CustomRecipe.PreparationTime = Configuration.Consts.CONST_CUSTOM_RECIPE_DEFAULT_PREPARATION_TIME;
                 // Fallback image used until a photo is taken or picked.
                 CustomRecipe.Source = "img_default.png"; //if no image taken
             }

@@ -203,7 +203,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 							case BluetoothStatus.Disconnected:
 								SearchingEvlaNo = true;
 								NoEvlaNoFound = false;
-								_bluetooth.FindDevices(15000);
+								_bluetooth.FindDevices(Configuration.Consts.SCAN_DURATION);
 								break;
 							default:
 								SearchingEvlaNo = true;
@@ -211,7 +211,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 								// For any status other than Connected or Disconnected, the GATT
 								// link is closed before a new scan starts.
 								_bluetooth.DisconnectionGatt();
-								_bluetooth.FindDevices(15000);
+								_bluetooth.FindDevices(Configuration.Consts.SCAN_DURATION);
 								break;
 						}
 						// A new timer is created on every call and the previous one disposed, so
@@ -221,7 +221,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 						connectingDeviceTimer.Elapsed += DoOnconnectingDeviceTimerElapsed;
 						// Matches the 15000 ms scan duration passed to FindDevices, so the timeout
 						// is checked when the scan window closes.
-						connectingDeviceTimer.Interval = 15000;
+						connectingDeviceTimer.Interval = Configuration.Consts.CONNECTION_DEVICE_TIMEOUT;
 						connectingDeviceTimer.Enabled = true;
 					}
 				}

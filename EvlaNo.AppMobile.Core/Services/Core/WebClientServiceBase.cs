@@ -58,7 +58,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
             // With cache the entry lives 24 * 60 * 60 = 86400 seconds, one day; without it the
             // expiration is 0.
-            int expiration = (withCache) ? 24 * 60 * 60 : 0;
+            int expiration = (withCache) ? Configuration.Consts.CONST_API_CACHE_DURATION : 0;
             // The formatted url is the cache key, so the same path in another language is cached
             // separately.
             return _cacheService.GetOrFetchWithExpirationAsync(url, () =>
@@ -86,7 +86,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
         protected Task<string> GetRawString(string url, bool withCache = false)
         {
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
-            int expiration = (withCache) ? 24 * 60 * 60 : 0;
+            int expiration = (withCache) ? Configuration.Consts.CONST_API_CACHE_DURATION : 0;
 
             // The "RAW" prefix keeps raw text apart from typed responses that share the same url
             // in the cache.
