@@ -51,12 +51,12 @@ namespace EvlaNo.AppMobile.Core.Services
 	    /// The custom text is shown on error. When it is null, the web view config error label is
 	    /// used.
 	    /// </summary>
-	    public async Task<ResultConfig> GetConfigWithAlertOnError(string TextToShowOnError = null)
+	    public async Task<ResultConfig> GetConfigWithAlertOnError(string textToShowOnError = null)
 	    {
 	        var result = await GetConfig();
 	        if (result == null)
 	        {
-	            DependencyService.Get<IToastNotification>().LongAlert(TextToShowOnError ?? Labels.WebViewConfigErrorText);
+	            DependencyService.Get<IToastNotification>().LongAlert(textToShowOnError ?? Labels.WebViewConfigErrorText);
             }
 	        return result;
 	    }

@@ -99,10 +99,10 @@ namespace EvlaNo.AppMobile.Core.Services
 				throw new Exception("CustomRecipeService GetCustomRecipes error : Mvx.GetSingleton<IFavoriteRecipeService>() is null");
 			}
 
-			List<Recipe> customeRecipes = await _cacheService.GetOrFetchAsync<List<Recipe>>("CustomRecipesList", () => Task.FromResult(new List<Recipe>()), CacheMode.Device);
+			List<Recipe> customRecipes = await _cacheService.GetOrFetchAsync<List<Recipe>>("CustomRecipesList", () => Task.FromResult(new List<Recipe>()), CacheMode.Device);
 
 			// The favourite service only sets IsFavorite while the user is connected.
-			return await favoriteRecipeService.UpdateRelevantProperty(customeRecipes);
+			return await favoriteRecipeService.UpdateRelevantProperty(customRecipes);
 		}
 
 		public async Task<List<Recipe>> GetCustomRecipes(int typeId)

@@ -178,11 +178,11 @@ namespace EvlaNo.AppMobile.Core.Services
 		/// Fills the derived fields in place: TypeId, variant prices, origin and certification
 		/// text, and variant order.
 		/// </summary>
-		private void CalculateFields(List<Ingredient> Ingredients)
+		private void CalculateFields(List<Ingredient> ingredients)
 		{
-			if (Ingredients?.Count > 0)
+			if (ingredients?.Count > 0)
 			{
-				foreach (Ingredient ing in Ingredients)
+				foreach (Ingredient ing in ingredients)
 				{
 					if (ing != null)
 					{

@@ -57,14 +57,14 @@ namespace EvlaNo.AppMobile.Core.Services
             return recipes.OrderByDescending(r => r.PreparationDateTime).ToList();
         }
 
-        public async Task DeletePreparedRecipe(int PreparedId)
+        public async Task DeletePreparedRecipe(int preparedId)
         {
             var preparedRecipes = await GetPreparedRecipes();
             if (preparedRecipes != null)
             {
                 // Removes every entry with that id; an unknown id leaves the list unchanged but
                 // still rewrites it.
-                preparedRecipes.RemoveAll(x => x.PreparedId == PreparedId);
+                preparedRecipes.RemoveAll(x => x.PreparedId == preparedId);
                 await _cacheService.AddOrUpdateAsync("PreparedRecipesList", preparedRecipes, CacheMode.Device);
             }
         }

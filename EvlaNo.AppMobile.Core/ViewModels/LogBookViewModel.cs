@@ -77,7 +77,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         /// </summary>
         async void DeletePreparedRecipe(PreparedRecipe preparedRecipe)
         {
-            var MustDelete = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
+            var mustDelete = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
             {
                 Title = Labels.LogBookDeletePreparedRecipeConfirmDialogTitle,
                 Message = Labels.LogBookDeletePreparedRecipeConfirmDialogMessage,
@@ -87,7 +87,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
             // The stored record is deleted first and the list entry is removed only afterwards, so
             // a failed service call leaves the item visible.
-            if (MustDelete)
+            if (mustDelete)
             {
                 await _preparedRecipeService.DeletePreparedRecipe(preparedRecipe.PreparedId);
                 // Removes through the field rather than the property; this stays correct only

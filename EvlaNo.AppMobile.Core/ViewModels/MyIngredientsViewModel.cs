@@ -77,9 +77,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             }
         }
 
-        public ICommand ShowPopupFilterIngredientCommand => new Command(async () => await ShowPopupFilterRecipe());
+        public ICommand ShowPopupFilterIngredientCommand => new Command(async () => await ShowPopupFilterIngredient());
 
-        private Task ShowPopupFilterRecipe()
+        private Task ShowPopupFilterIngredient()
         {
             return _popupService.ShowPopupFilterIngredient(_filter, FilterChanged);
         }

@@ -29,7 +29,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         private string _requestResponse;
         private User _userConnected;
         private bool _userIsConnected;
-        private string _Selectedlang;
+        private string _selectedLang;
         private string _appVersion;
         private ICommand _goToRecipeCompositionCommand;
         private ICommand _goToLogBookCommand;
@@ -130,11 +130,11 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         {
             get
             {
-                return _Selectedlang;
+                return _selectedLang;
             }
             set
             {
-                SetProperty(ref _Selectedlang, value);
+                SetProperty(ref _selectedLang, value);
             }
         }
 
@@ -445,15 +445,15 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         /// <summary>
         /// Get language from language  code
         /// </summary>
-        /// <param name="LanguageCode">The language code.</param>
+        /// <param name="languageCode">The language code.</param>
         /// <returns></returns>
-        private string GetLanguageFromLanguageCode(string LanguageCode)
+        private string GetLanguageFromLanguageCode(string languageCode)
         {
             // First throws InvalidOperationException when no entry has this code as its value, so
             // a saved or account language must be one of the values in
             // CONST_API_USER_AVAILABLE_LANGS. When several display names share a code, the first
             // one in dictionary order wins.
-            return Consts.CONST_API_USER_AVAILABLE_LANGS.First(x => x.Value == LanguageCode).Key;
+            return Consts.CONST_API_USER_AVAILABLE_LANGS.First(x => x.Value == languageCode).Key;
 
         }
 

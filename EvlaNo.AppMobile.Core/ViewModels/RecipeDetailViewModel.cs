@@ -177,7 +177,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
         private async Task DeleteCustomRecipe()
         {
-            bool MustDelete =
+            bool mustDelete =
                 await Acr.UserDialogs.UserDialogs.Instance.ConfirmAsync(new Acr.UserDialogs.ConfirmConfig()
                 {
                     Title = Labels.RecipeDetailDeleteRecipeConfirmDialogTitle,
@@ -186,7 +186,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                     CancelText = Labels.RecipeDetailDeleteRecipeConfirmDialogCancelText,
                 });
 
-            if (MustDelete)
+            if (mustDelete)
             {
                 if (Recipes != null &&
                     RecipePosition < Recipes.Count)

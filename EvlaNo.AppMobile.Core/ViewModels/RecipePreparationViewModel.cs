@@ -433,13 +433,13 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			{
 				for (int i = 0; i < CurrentRecipe.Ingredients.Count; i++)
 				{
-					var iQ = CurrentRecipe.Ingredients[i];
+					var ingredientQuantity = CurrentRecipe.Ingredients[i];
 
 					// Ingredients measured in drops are rounded to whole drops, e.g. 5 drops × 1.5
 					// = 7.5 becomes 8 (round-half-to-even); other units keep the exact scaled
 					// value. Scaling always starts from _defaultQuantities, so repeated changes
 					// never accumulate rounding error.
-					if (iQ != null && string.Compare(iQ.Unit.Trim(), Labels.DropsUnit.Trim(), true) != 0)
+					if (ingredientQuantity != null && string.Compare(ingredientQuantity.Unit.Trim(), Labels.DropsUnit.Trim(), true) != 0)
                         CurrentRecipe.Ingredients[i].Quantity = _defaultQuantities[i] * difference;
 					else
 						CurrentRecipe.Ingredients[i].Quantity = Math.Round(_defaultQuantities[i] * difference);
@@ -489,7 +489,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 		private async Task AskForConnectionAsync()
 		{
-			bool MustConnect = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
+			bool mustConnect = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
             {
 				Title = Labels.RecipeDetailStartConfirmDialogTitle, 
 				Message = Labels.RecipeDetailStartConfirmDialogMessage, 
@@ -497,7 +497,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 				CancelText = Labels.RecipeDetailStartConfirmDialogCancelText
 			});
 
-            if (MustConnect)
+            if (mustConnect)
 			{
 				await NavigationService.NavigateToInsideParentAsync<SettingsEvlaNoConnectionViewModel, bool>(true);
 			}
@@ -554,11 +554,11 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			// countdown still running for an earlier step is stopped first.
 			_timerTicks?.Stop();
 			_timerTicks = new Timer(1000);
-			_timerTicks.Elapsed += new ElapsedEventHandler(CompteDown);
+			_timerTicks.Elapsed += new ElapsedEventHandler(CountDown);
 			_timerTicks.Start();
 		}
 
-		private void CompteDown(object sender, ElapsedEventArgs e)
+		private void CountDown(object sender, ElapsedEventArgs e)
 		{
 			if (_ticksCountDown > 0)
 			{

@@ -218,7 +218,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 						// each retry after a disconnect has only its own 15 second timeout check.
 						_connectingDeviceTimer?.Dispose();
 						Timer connectingDeviceTimer = _connectingDeviceTimer = new Timer();
-						connectingDeviceTimer.Elapsed += DoOnconnectingDeviceTimerElapsed;
+						connectingDeviceTimer.Elapsed += DoOnConnectingDeviceTimerElapsed;
 						// Matches the 15000 ms scan duration passed to FindDevices, so the timeout
 						// is checked when the scan window closes.
 						connectingDeviceTimer.Interval = Configuration.Consts.CONNECTION_DEVICE_TIMEOUT;
@@ -233,7 +233,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			}
 		}
 
-		private void DoOnconnectingDeviceTimerElapsed(object source, System.Timers.ElapsedEventArgs a)
+		private void DoOnConnectingDeviceTimerElapsed(object source, System.Timers.ElapsedEventArgs a)
 		{
 			((Timer)source).Stop();
 			// Runs on a timer thread, not the UI thread, so the property changes below are raised

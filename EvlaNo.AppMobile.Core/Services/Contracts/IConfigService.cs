@@ -14,6 +14,6 @@ namespace EvlaNo.AppMobile.Core.Services.Contracts
 		/// <summary>
 		/// The argument is the message text meant for the alert when loading fails.
 		/// </summary>
-		Task<ResultConfig> GetConfigWithAlertOnError(string TextToShowOnError = null);
+		Task<ResultConfig> GetConfigWithAlertOnError(string textToShowOnError = null);
 	}
 }

@@ -14,6 +14,6 @@ namespace EvlaNo.AppMobile.Core.Services.Contracts
 
         Task<List<PreparedRecipe>> GetPreparedRecipes();
 
-        Task DeletePreparedRecipe(int PreparedId);
+        Task DeletePreparedRecipe(int preparedId);
     }
 }

@@ -171,7 +171,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
 
             // Error statuses throw before the cookie is saved, so only successful answers update
             // the stored session.
-            await CheckIfResponsIsValid(response);
+            await CheckIfResponseIsValid(response);
 
             
             await _cookieContainerService.SaveSessionCookie();
@@ -198,7 +198,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
                 throw ApiException.Create(ex);
             }
 
-            await CheckIfResponsIsValid(response);
+            await CheckIfResponseIsValid(response);
 
             // A 204 reply returns null without saving the cookie or reading the body.
             if (response.StatusCode == HttpStatusCode.NoContent)
@@ -213,7 +213,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
             return responseContent;
         }
 
-        protected static async Task CheckIfResponsIsValid(HttpResponseMessage response)
+        protected static async Task CheckIfResponseIsValid(HttpResponseMessage response)
         {
             if (!response.IsSuccessStatusCode)
             {
