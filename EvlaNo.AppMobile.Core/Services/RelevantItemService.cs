@@ -95,8 +95,7 @@ namespace EvlaNo.AppMobile.Core.Services
             try
             {
                 var actionUri = new Uri(_baseUri, _apiPath + "/" + itemId);
-                var result = await Get<bool>(actionUri.ToString(),false);
-                return result;
+                return await Get<bool>(actionUri.ToString(),false);
             }
             catch (ApiException e)
             {

@@ -321,8 +321,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                     // the text is the origin label followed by ": France", with no trailing
                     // spaces. With both values blank, the text is empty.
                     OriginCertificationText = (
-                        (!string.IsNullOrWhiteSpace(currentIngredient.Origin) ? $"{Labels.IngredientDetailOrigin}: " + @currentIngredient.Origin + "  " : "") + "  " +
-                        (!string.IsNullOrWhiteSpace(currentIngredient.Certification) ? $"{Labels.IngredientDetailCertification}: " + @currentIngredient.Certification + "   " : "")
+                        (!string.IsNullOrWhiteSpace(currentIngredient.Origin) ? $"{Labels.IngredientDetailOrigin}: " + currentIngredient.Origin + "  " : "") + "  " +
+                        (!string.IsNullOrWhiteSpace(currentIngredient.Certification) ? $"{Labels.IngredientDetailCertification}: " + currentIngredient.Certification + "   " : "")
                     ).Trim();
                 }
 

@@ -169,7 +169,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                 {
                     // TypeId -2 marks the favourites section. It is always inserted at index 0, so
                     // the favourites code further down can rely on AllTypeIngredients[0].
-                    if (!AllTypeIngredients.Any<IngredientsListByType>(x => x.TypeId == -2))
+                    if (!AllTypeIngredients.Any(x => x.TypeId == -2))
                     {
                         AllTypeIngredients.Insert(0, new IngredientsListByType()
                         {
@@ -232,7 +232,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
                     // section at index 0 gets the empty-favourites message.
                     if (myOwnIngredients != null && myOwnIngredientsUnfiltered.Count > 0)
                     {
-                        if (AllTypeIngredients.Any<IngredientsListByType>())
+                        if (AllTypeIngredients.Any())
                         {
                             AllTypeIngredients[0].Ingredients = new ObservableCollection<Ingredient>(myOwnIngredients);
                         }

@@ -94,7 +94,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
                 // UserIsConnected is always derived from this setter. Setting UserConnected to
                 // null is how the view is switched to its signed-out state.
-                UserIsConnected = value != null ? true : false;
+                UserIsConnected = value != null;
             }
         }
 

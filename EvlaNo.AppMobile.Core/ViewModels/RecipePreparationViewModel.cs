@@ -554,7 +554,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			// countdown still running for an earlier step is stopped first.
 			_timerTicks?.Stop();
 			_timerTicks = new Timer(1000);
-			_timerTicks.Elapsed += new ElapsedEventHandler(CountDown);
+			_timerTicks.Elapsed += CountDown;
 			_timerTicks.Start();
 		}
 
@@ -581,9 +581,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			var minutes = timeInSeconds / 60;
 			timeInSeconds -= minutes * 60;
 
-			string timeString = NumberToString(minutes) + ":" + NumberToString(timeInSeconds);
-
-			return timeString;
+			return NumberToString(minutes) + ":" + NumberToString(timeInSeconds);
 		}
 
 		private string NumberToString(int number)

@@ -176,9 +176,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
             
             await _cookieContainerService.SaveSessionCookie();
 
-            TResponse responseContent = await response.Content.ReadAsAsync<TResponse>(response.RequestMessage.RequestUri.ToString());
-
-            return responseContent;
+            return await response.Content.ReadAsAsync<TResponse>(response.RequestMessage.RequestUri.ToString());
         }
 
         protected async Task<string> CallCore(Func<Task<HttpResponseMessage>> callAction)
@@ -208,9 +206,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
 
             await _cookieContainerService.SaveSessionCookie();
 
-            string responseContent = await response.Content.ReadAsStringAsync();
-
-            return responseContent;
+            return await response.Content.ReadAsStringAsync();
         }
 
         protected static async Task CheckIfResponseIsValid(HttpResponseMessage response)
