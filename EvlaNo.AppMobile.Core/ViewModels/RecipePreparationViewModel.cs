@@ -145,8 +145,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 					{
 						// Reminder fires at 85% of the conservation span, rounded to whole days,
 						// so the user is warned before the mix expires; e.g. 30 days gives
-						// Math.Round(25.5) = 26 days (round-half-to-even), 10 days gives 9 days
-						// (8.5 rounds to 8? no: 8.5 rounds to even 8).
+						// Math.Round(25.5) = 26 days and 10 days gives Math.Round(8.5) = 8 days
+						// (round-half-to-even).
 						var expirationTime = (int)Math.Round(_currentRecipe.ConservationDaySpan * 0.85);
 						var date = DateTime.Now.AddDays(expirationTime);
 
