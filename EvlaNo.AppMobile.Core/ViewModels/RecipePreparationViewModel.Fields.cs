@@ -23,7 +23,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         private readonly IPopupService _popupService;
         private readonly IIngredientService _ingredientService;
         private Recipe _currentRecipe;
-        private int _recipesquantity;
+        private int _recipeQuantity;
         private string _startRecipeLabelText;
         private string _timerTextLabel;
         private IBluetooth _bluetooth;

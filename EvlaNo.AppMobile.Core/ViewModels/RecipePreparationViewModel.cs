@@ -60,14 +60,14 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 		public int RecipeQuantity
 		{
-			get => _recipesquantity;
+			get => _recipeQuantity;
 			set
 			{
 				// Quantities are rescaled before the new value is stored; the old value is passed
 				// but only the new value and the default drive the result.
-				if (_recipesquantity != value)
-					CalculateIngredientsQuantities(_recipesquantity, value);
-                SetProperty(ref _recipesquantity, value);
+				if (_recipeQuantity != value)
+					CalculateIngredientsQuantities(_recipeQuantity, value);
+                SetProperty(ref _recipeQuantity, value);
 			}
 		}
 

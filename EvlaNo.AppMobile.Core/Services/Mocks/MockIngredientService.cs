@@ -56,7 +56,7 @@ namespace EvlaNo.AppMobile.Core.Services.Mocks
             // An unknown type id yields null from the mock. Coalescing to an empty list lets the
             // flag updaters and callers such as GetAllIngredients' AddRange run without a null
             // check.
-            var IngredientsList = await GetIngredientsByTypeMocked(ingredientTypeId) ?? new List<Ingredient>();
+            var ingredientsList = await GetIngredientsByTypeMocked(ingredientTypeId) ?? new List<Ingredient>();
 
             // Favourite and blacklist flags are only filled for a signed-in user. Otherwise every
             // item keeps the defaults from its initialiser.
@@ -64,11 +64,11 @@ namespace EvlaNo.AppMobile.Core.Services.Mocks
             {
                 // Both updaters receive the same list instance. Whatever they change on the items
                 // is what the caller gets back.
-                await _favoriteIngredientService.UpdateRelevantProperty(IngredientsList);
-                await _blacklistedIngredientService.UpdateRelevantProperty(IngredientsList);
+                await _favoriteIngredientService.UpdateRelevantProperty(ingredientsList);
+                await _blacklistedIngredientService.UpdateRelevantProperty(ingredientsList);
             }
 
-            return IngredientsList;
+            return ingredientsList;
         }
 
         private async Task<List<Ingredient>> GetIngredientsByTypeMocked(int ingredientTypeId)

@@ -58,19 +58,19 @@ namespace EvlaNo.AppMobile.Core.Services.Mocks
         {
             // The fallback guarantees the two update services and every caller receive a non-null
             // list.
-            List<Ingredient> IngredientsList = await GetIngredientsByTypeMocked(ingredientTypeId) ?? new List<Ingredient>();
+            List<Ingredient> ingredientsList = await GetIngredientsByTypeMocked(ingredientTypeId) ?? new List<Ingredient>();
 
             // Favourite and blacklist state belong to a signed-in user. With no user, the flags
             // are left at whatever the freshly built objects hold.
             if (this._userService.IsConnected)
             {
-                await _favoriteIngredientService.UpdateRelevantProperty(IngredientsList);
+                await _favoriteIngredientService.UpdateRelevantProperty(ingredientsList);
                 // The blacklist update runs after the favourite update, on the same list
                 // instances, so both sets of flags end up on the returned objects.
-                await _blacklistedIngredientService.UpdateRelevantProperty(IngredientsList);
+                await _blacklistedIngredientService.UpdateRelevantProperty(ingredientsList);
             }
 
-            return IngredientsList;
+            return ingredientsList;
         }
 
         /// <summary>
