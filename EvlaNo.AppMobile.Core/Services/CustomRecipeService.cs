@@ -99,10 +99,10 @@ namespace EvlaNo.AppMobile.Core.Services
 				throw new Exception("CustomRecipeService GetCustomRecipes error : Mvx.GetSingleton<IFavoriteRecipeService>() is null");
 			}
 
-			List<Recipe> customeRecipes = await _cacheService.GetOrFetchAsync<List<Recipe>>("CustomRecipesList", () => Task.FromResult(new List<Recipe>()), CacheMode.Device);
+			List<Recipe> customRecipes = await _cacheService.GetOrFetchAsync<List<Recipe>>("CustomRecipesList", () => Task.FromResult(new List<Recipe>()), CacheMode.Device);
 
 			// The favourite service only sets IsFavorite while the user is connected.
-			return await favoriteRecipeService.UpdateRelevantProperty(customeRecipes);
+			return await favoriteRecipeService.UpdateRelevantProperty(customRecipes);
 		}
 
 		public async Task<List<Recipe>> GetCustomRecipes(int typeId)
@@ -138,7 +138,7 @@ namespace EvlaNo.AppMobile.Core.Services
 		{
 			int newRecipeId = -1;
 
-			newRecipeId = await _cacheService.GetOrFetchAsync<int>("CustomRecipeLatestID", () => Task.FromResult(100000), CacheMode.Device);
+			newRecipeId = await _cacheService.GetOrFetchAsync<int>("CustomRecipeLatestID", () => Task.FromResult(Configuration.Consts.CONST_CUSTOM_RECIPE_FIRST_ID), CacheMode.Device);
 			newRecipeId++;
 
 			await _cacheService.AddOrUpdateAsync<int>("CustomRecipeLatestID", newRecipeId, CacheMode.Device);

@@ -60,14 +60,14 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 		public int RecipeQuantity
 		{
-			get => _recipesquantity;
+			get => _recipeQuantity;
 			set
 			{
 				// Quantities are rescaled before the new value is stored; the old value is passed
 				// but only the new value and the default drive the result.
-				if (_recipesquantity != value)
-					CalculateIngredientsQuantities(_recipesquantity, value);
-                SetProperty(ref _recipesquantity, value);
+				if (_recipeQuantity != value)
+					CalculateIngredientsQuantities(_recipeQuantity, value);
+                SetProperty(ref _recipeQuantity, value);
 			}
 		}
 
@@ -145,8 +145,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 					{
 						// Reminder fires at 85% of the conservation span, rounded to whole days,
 						// so the user is warned before the mix expires; e.g. 30 days gives
-						// Math.Round(25.5) = 26 days (round-half-to-even), 10 days gives 9 days
-						// (8.5 rounds to 8? no: 8.5 rounds to even 8).
+						// Math.Round(25.5) = 26 days and 10 days gives Math.Round(8.5) = 8 days
+						// (round-half-to-even).
 						var expirationTime = (int)Math.Round(_currentRecipe.ConservationDaySpan * 0.85);
 						var date = DateTime.Now.AddDays(expirationTime);
 
@@ -433,13 +433,13 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			{
 				for (int i = 0; i < CurrentRecipe.Ingredients.Count; i++)
 				{
-					var iQ = CurrentRecipe.Ingredients[i];
+					var ingredientQuantity = CurrentRecipe.Ingredients[i];
 
 					// Ingredients measured in drops are rounded to whole drops, e.g. 5 drops × 1.5
 					// = 7.5 becomes 8 (round-half-to-even); other units keep the exact scaled
 					// value. Scaling always starts from _defaultQuantities, so repeated changes
 					// never accumulate rounding error.
-					if (iQ != null && string.Compare(iQ.Unit.Trim(), Labels.DropsUnit.Trim(), true) != 0)
+					if (ingredientQuantity != null && string.Compare(ingredientQuantity.Unit.Trim(), Labels.DropsUnit.Trim(), true) != 0)
                         CurrentRecipe.Ingredients[i].Quantity = _defaultQuantities[i] * difference;
 					else
 						CurrentRecipe.Ingredients[i].Quantity = Math.Round(_defaultQuantities[i] * difference);
@@ -488,7 +488,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
 		private async Task AskForConnectionAsync()
 		{
-			bool MustConnect = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
+			bool mustConnect = await UserDialogs.Instance.ConfirmAsync(new ConfirmConfig
             {
 				Title = Labels.RecipeDetailStartConfirmDialogTitle, 
 				Message = Labels.RecipeDetailStartConfirmDialogMessage, 
@@ -496,7 +496,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 				CancelText = Labels.RecipeDetailStartConfirmDialogCancelText
 			});
 
-            if (MustConnect)
+            if (mustConnect)
 			{
 				await NavigationService.NavigateToInsideParentAsync<SettingsEvlaNoConnectionViewModel, bool>(true);
 			}
@@ -553,11 +553,11 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			// countdown still running for an earlier step is stopped first.
 			_timerTicks?.Stop();
 			_timerTicks = new Timer(1000);
-			_timerTicks.Elapsed += new ElapsedEventHandler(CompteDown);
+			_timerTicks.Elapsed += CountDown;
 			_timerTicks.Start();
 		}
 
-		private void CompteDown(object sender, ElapsedEventArgs e)
+		private void CountDown(object sender, ElapsedEventArgs e)
 		{
 			if (_ticksCountDown > 0)
 			{
@@ -580,9 +580,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			var minutes = timeInSeconds / 60;
 			timeInSeconds -= minutes * 60;
 
-			string timeString = NumberToString(minutes) + ":" + NumberToString(timeInSeconds);
-
-			return timeString;
+			return NumberToString(minutes) + ":" + NumberToString(timeInSeconds);
 		}
 
 		private string NumberToString(int number)

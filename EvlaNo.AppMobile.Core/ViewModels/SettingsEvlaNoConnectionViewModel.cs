@@ -203,7 +203,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 							case BluetoothStatus.DeviceDisconnected:
 								SearchingEvlaNo = true;
 								NoEvlaNoFound = false;
-								_bluetooth.FindDevices(15000);
+								_bluetooth.FindDevices(Configuration.Consts.SCAN_DURATION);
 								break;
 							default:
 								SearchingEvlaNo = true;
@@ -211,17 +211,17 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 								// For any status other than Connected or Disconnected, the GATT
 								// link is closed before a new scan starts.
 								_bluetooth.DisconnectionGatt();
-								_bluetooth.FindDevices(15000);
+								_bluetooth.FindDevices(Configuration.Consts.SCAN_DURATION);
 								break;
 						}
 						// A new timer is created on every call and the previous one disposed, so
 						// each retry after a disconnect has only its own 15 second timeout check.
 						_connectingDeviceTimer?.Dispose();
 						Timer connectingDeviceTimer = _connectingDeviceTimer = new Timer();
-						connectingDeviceTimer.Elapsed += DoOnconnectingDeviceTimerElapsed;
+						connectingDeviceTimer.Elapsed += DoOnConnectingDeviceTimerElapsed;
 						// Matches the 15000 ms scan duration passed to FindDevices, so the timeout
 						// is checked when the scan window closes.
-						connectingDeviceTimer.Interval = 15000;
+						connectingDeviceTimer.Interval = Configuration.Consts.CONNECTION_DEVICE_TIMEOUT;
 						connectingDeviceTimer.Enabled = true;
 					}
 				}
@@ -233,7 +233,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 			}
 		}
 
-		private void DoOnconnectingDeviceTimerElapsed(object source, System.Timers.ElapsedEventArgs a)
+		private void DoOnConnectingDeviceTimerElapsed(object source, System.Timers.ElapsedEventArgs a)
 		{
 			((Timer)source).Stop();
 			// Runs on a timer thread, not the UI thread, so the property changes below are raised

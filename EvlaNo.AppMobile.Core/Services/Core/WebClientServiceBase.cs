@@ -58,7 +58,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
             // With cache the entry lives 24 * 60 * 60 = 86400 seconds, one day; without it the
             // expiration is 0.
-            int expiration = (withCache) ? 24 * 60 * 60 : 0;
+            int expiration = (withCache) ? Configuration.Consts.CONST_API_CACHE_DURATION : 0;
             // The formatted url is the cache key, so the same path in another language is cached
             // separately.
             return _cacheService.GetOrFetchWithExpirationAsync(url, () =>
@@ -86,7 +86,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
         protected Task<string> GetRawString(string url, bool withCache = false)
         {
             url = string.Format(url, Xamarin.Forms.Application.Current.Properties["Language"]);
-            int expiration = (withCache) ? 24 * 60 * 60 : 0;
+            int expiration = (withCache) ? Configuration.Consts.CONST_API_CACHE_DURATION : 0;
 
             // The "RAW" prefix keeps raw text apart from typed responses that share the same url
             // in the cache.
@@ -171,14 +171,12 @@ namespace EvlaNo.AppMobile.Core.Services.Core
 
             // Error statuses throw before the cookie is saved, so only successful answers update
             // the stored session.
-            await CheckIfResponsIsValid(response);
+            await CheckIfResponseIsValid(response);
 
             
             await _cookieContainerService.SaveSessionCookie();
 
-            TResponse responseContent = await response.Content.ReadAsAsync<TResponse>(response.RequestMessage.RequestUri.ToString());
-
-            return responseContent;
+            return await response.Content.ReadAsAsync<TResponse>(response.RequestMessage.RequestUri.ToString());
         }
 
         protected async Task<string> CallCore(Func<Task<HttpResponseMessage>> callAction)
@@ -198,7 +196,7 @@ namespace EvlaNo.AppMobile.Core.Services.Core
                 throw ApiException.Create(ex);
             }
 
-            await CheckIfResponsIsValid(response);
+            await CheckIfResponseIsValid(response);
 
             // A 204 reply returns null without saving the cookie or reading the body.
             if (response.StatusCode == HttpStatusCode.NoContent)
@@ -208,12 +206,10 @@ namespace EvlaNo.AppMobile.Core.Services.Core
 
             await _cookieContainerService.SaveSessionCookie();
 
-            string responseContent = await response.Content.ReadAsStringAsync();
-
-            return responseContent;
+            return await response.Content.ReadAsStringAsync();
         }
 
-        protected static async Task CheckIfResponsIsValid(HttpResponseMessage response)
+        protected static async Task CheckIfResponseIsValid(HttpResponseMessage response)
         {
             if (!response.IsSuccessStatusCode)
             {
