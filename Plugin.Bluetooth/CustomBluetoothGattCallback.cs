@@ -26,9 +26,9 @@ namespace Plugin.Bluetooth
         public override void OnCharacteristicChanged(BluetoothGatt gatt, BluetoothGattCharacteristic characteristic)
         {
             base.OnCharacteristicChanged(gatt, characteristic);
-            byte[] _Value = characteristic.GetValue();
-            string _strValue = Encoding.Default.GetString(_Value);
-            this.DoOnBluetoothEventTriggered(BluetoothEvent.ValueReceived, null, _strValue);
+            byte[] value = characteristic.GetValue();
+            string text = Encoding.Default.GetString(value);
+            this.DoOnBluetoothEventTriggered(BluetoothEvent.ValueReceived, null, text);
 
         }
 
