@@ -20,7 +20,7 @@ namespace EvlaNo.AppMobile.Core.Controls
             BindableProperty.Create(propertyName: "CommandParameter",
                 returnType: typeof(object),
                 declaringType: typeof(ImageButton),
-                defaultValue: default(object),
+                defaultValue: null,
                 propertyChanged: CommandParameterChanged);
 
         public static readonly BindableProperty ImageSourceProperty =
