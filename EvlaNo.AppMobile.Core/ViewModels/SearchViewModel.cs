@@ -274,8 +274,8 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
         private Task ShowIngredientPopupFilter()
         {
-            // The filter passed here carries the OriginList and CertificationList built in
-            // ViewAppearing and on each search.
+            // The filter passed here carries the OriginList and CertificationList built on each
+            // search.
             return _popupService.ShowPopupFilterIngredient(_ingredientActualFilter, IngredientFilterChanged);
         }
 
@@ -283,19 +283,12 @@ namespace EvlaNo.AppMobile.Core.ViewModels
 
         #region ViewAppearing
 
-        public override async void ViewAppearing()
+        public override void ViewAppearing()
         {
             base.ViewAppearing();
 
-            // As in GetSearchResults, the results are narrowed by the current filters.
-            RecipeResults = (await _recipeService.SearchRecipes(SearchText)).FilterBy(_recipeActualFilter);
-            var ingredients = await _ingredientService.SearchIngredients(SearchText);
-
-            // The origin and certification choices are rebuilt from the unfiltered ingredient
-            // results just loaded, so the popup offers every choice of this search.
-            _ingredientActualFilter.OriginList = ingredients.GetOriginList();
-            _ingredientActualFilter.CertificationList = ingredients.GetCertificationList();
-            IngredientResults = ingredients.FilterBy(_ingredientActualFilter);
+            // The same search as on a change of the text, narrowed by the current filters.
+            GetSearchResults(SearchText);
         }
 
         /// <summary>
@@ -316,9 +309,9 @@ namespace EvlaNo.AppMobile.Core.ViewModels
         #region Private methods
 
         /// <summary>
-        /// Runs on every SearchText change. The service results are narrowed by the current filters
-        /// before they are published, so what is shown always reflects both the text and the chosen
-        /// filters. Results for a text that is no longer the current one are discarded.
+        /// Runs on every SearchText change and on each appearance. The service results are narrowed
+        /// by the current filters before they are published, so what is shown always reflects both
+        /// the text and the chosen filters. Results for a text that is no longer the current one are discarded.
         /// </summary>
         private async void GetSearchResults(string searchText)
         {
@@ -327,7 +320,7 @@ namespace EvlaNo.AppMobile.Core.ViewModels
             if (searchText != _searchText)
                 return;
 
-            // As in ViewAppearing, the popup's choices follow the ingredients of this search.
+            // The popup's choices follow the unfiltered ingredients of this search.
             _ingredientActualFilter.OriginList = ingredients.GetOriginList();
             _ingredientActualFilter.CertificationList = ingredients.GetCertificationList();
             IngredientResults = ingredients.FilterBy(_ingredientActualFilter);
